@@ -1,0 +1,10 @@
+namespace Ixvivia.Plugin
+{
+    public enum ActionFailureType
+    {
+        RequestingFailed,
+        PickingFailed,
+        ExtractingFailed,
+        LoadingFailed
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ixvivia.Plugin
+{
+    public enum CheckHistoryUrlResult
+    {
+        HistoryUrlExisted,
+        HistoryUrlNotExisted
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ixvivia.Plugin
+{
+    public enum ClickCacheLoadMode
+    {
+        LoadHtmlAndUrl,
+        NavigateBeforeClick
+    }
+}

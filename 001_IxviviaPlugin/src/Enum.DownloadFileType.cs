@@ -1,0 +1,9 @@
+namespace Ixvivia.Plugin
+{
+    public enum DownloadFileType
+    {
+        ContentImage,
+        ContentAttachment,
+        SingleFile
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ixvivia.Plugin
+{
+    public enum ExtractingFailedReason
+    {
+        None,
+        ExtractionRangeNoContent,
+        IterationExtractionFailed,
+        EssentialExtractionFailed,
+        AllFieldExtractionFailed
+    }
+}

@@ -1,0 +1,12 @@
+namespace Ixvivia.Plugin
+{
+    public enum LoadingFailedReason
+    {
+        None,
+        FindSuccessFlagFailed,
+        IEWaitingReadyStateTimeout,
+        ClickXPathNotExisting,
+        BrowserPageBlank,
+        CefConnectionFailed
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixvivia.Plugin
+{
+    public enum PickingFailedReason
+    {
+        None,
+        PickingRangeNoContent,
+        PickingNextLayerUrlFailed
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ixvivia.Plugin
+{
+    public enum PluginDisposeOccasion
+    {
+        PauseTask,
+        StopTask,
+        FinishTask,
+        StopPublishResult,
+        FinishPublishResult
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ixvivia.Plugin
+{
+    public enum SaveElementActionDataResult
+    {
+        Success,
+        FailedAndStopElementActions
+    }
+}

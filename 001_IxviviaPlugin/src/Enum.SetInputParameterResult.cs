@@ -1,0 +1,8 @@
+namespace Ixvivia.Plugin
+{
+    public enum SetInputParameterResult
+    {
+        Success,
+        FailedAndStopElementActions
+    }
+}

@@ -1,0 +1,4 @@
+namespace Ixvivia.Plugin
+{
+    public delegate byte[] CreateWebScreenshotEventHandler(object sender, CreateWebScreenshotEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Ixvivia.Plugin
+{
+    public delegate void LogEventHandler(object sender, LogEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Ixvivia.Plugin
+{
+    public delegate void RestartIxviviaEventHandler(object sender, RestartIxviviaEventArgs e);
+}

@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Dranetra.Common
+{
+    public static class DataBindingExtension
+    {
+        /// <summary>
+        /// ComboBox binds Text, not SelectedValue; an unlisted control type throws rather than
+        /// guessing a property.
+        /// </summary>
+        public static BindingName GetBindingName(Control control)
+        {
+            if (control is TextBox)
+                return BindingName.Text;
+            else if (control is ComboBox)
+                return BindingName.Text;
+            else if (control is CheckBox || control is RadioButton)
+                return BindingName.Checked;
+            else if (control is NumericUpDown)
+                return BindingName.Value;
+            else if (control is ListSelector)
+                return BindingName.CheckedItemValues;
+            else if (control is RadioFlowPanel)
+                return BindingName.SelectedRadioTag;
+            else
+                throw new Exception("Can not recognize property name for " + control.GetType().Name + " when binding data.");
+        }
+
+        public static string GetDataMemberName(Control control)
+        {
+            // Strips every "chk", "txt" and "rb" anywhere in the name, not just a prefix:
+            // "txtAmount" gives "Amount".
+            return control.Name.Replace("chk", "").Replace("txt", "").Replace("rb", "");
+        }
+
+        /// <summary>
+        /// Round-trips through JSON, so only members Newtonsoft.Json serializes survive, and the
+        /// result is typed by the static T.
+        /// </summary>
+        public static T DeepCopy<T>(this T obj)
+        {
+            string json = JsonConvert.SerializeObject(obj);
+            return JsonConvert.DeserializeObject<T>(json);
+        }
+
+
+        /// <summary>
+        /// Clamps to the control's range, e.g. 150 with Minimum 0 and Maximum 100 gives 100,
+        /// because assigning an out-of-range Value to NumericUpDown throws.
+        /// </summary>
+        public static decimal GetRangeValue(NumericUpDown nudControl,int value)
+        {
+            return Math.Max(Math.Min(value, nudControl.Maximum), nudControl.Minimum);
+        }
+
+        public static void BindData(this Control control, BindingSource dataSource, 
+            string dataMember, BindingName propertyName = BindingName.AutoRecognize, string formatString = null)
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
+            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            if (formatString != null)
+            {
+                b.FormattingEnabled = true;
+                b.FormatString = formatString;
+            }
+            // The cast to int assumes the bound member is an int; a decimal, long or null value
+            // throws here.
+            b.Format += (sender,e) =>
+            {
+                //数值是否在范围内
+                if (control is NumericUpDown)
+                {
+                    e.Value = GetRangeValue((NumericUpDown)control, (int)e.Value);
+                }
+            };
+            // Clearing first lets a control be rebound without a duplicate-binding error for the
+            // same property.
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+        /// <summary>
+        /// Unlike the other overloads this one does not clear existing bindings, so calling it
+        /// twice for one property fails.
+        /// </summary>
+        public static void BindData(this Control control, BindingSource dataSource,
+            string dataMember, DataSourceUpdateMode updateMode, BindingName propertyName = BindingName.AutoRecognize, string formatString = null)
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember, false,updateMode);
+            if (formatString != null)
+            {
+                b.FormattingEnabled = true;
+                b.FormatString = formatString;
+            }
+            b.Format += (sender, e) =>
+            {
+                //数值是否在范围内
+                if (control is NumericUpDown)
+                {
+                    e.Value = GetRangeValue((NumericUpDown)control, (int)e.Value);
+                }
+            };
+            control.DataBindings.Add(b);
+        }
+
+
+        public static void BindData(this Control control, BindingSource dataSource, 
+            string dataMember, ConvertEventHandler format, ConvertEventHandler parse,BindingName propertyName = BindingName.AutoRecognize)
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
+            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            b.Format += format;
+            b.Parse += parse;
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+        
+
+        public static void BindBooleanOneWay(this Control control, BindingSource dataSource, 
+            string dataMember,BindingName propertyName = BindingName.AutoRecognize, bool reverse = false)
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            // Never pushes the control's value back, so reverse only needs to apply on Format.
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember, false, DataSourceUpdateMode.Never);
+            b.Format += (sender, e) =>
+            {
+                if(reverse)
+                    e.Value = !((bool)e.Value);
+            };
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+        public static void BindBooleanOneWay(this Control control, BindingSource dataSource,
+           ConvertEventHandler format, BindingName propertyName = BindingName.AutoRecognize)
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            // An empty data member binds the whole current item, so the format handler receives
+            // the entire object.
+            Binding b = new Binding(propertyName.ToString(), dataSource, "", false, DataSourceUpdateMode.Never);
+            b.Format += format;
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+
+        public static void BindEnumValue<T>(this Control control, BindingSource dataSource, string dataMember,
+            BindingName propertyName = BindingName.AutoRecognize) where T : Enum
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
+            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            b.Parse += (sender, args) =>
+            { 
+                // Empty or null text is left as is, so parsing is skipped until a value is chosen.
+                if (args.Value != null && args.Value.ToString() != "")
+                {
+                    args.Value = EnumParser.Parse<T>(args.Value.ToString());
+                }
+            };
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+        /// <summary>
+        /// The control shows the enum's description while the source keeps the enum name.
+        /// </summary>
+        public static void BindEnumDesc<T>(this Control control, BindingSource dataSource, string dataMember, 
+            BindingName propertyName = BindingName.AutoRecognize) where T:Enum
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
+            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            b.Format += (sender, args) => {
+                if(args.Value != null && args.Value.ToString() != "")
+                {
+                    args.Value = EnumUtility.GetDescriptionByEnum<T>(args.Value.ToString());
+                }
+            };
+            b.Parse += (sender, args) => {
+                if (args.Value != null && args.Value.ToString() != "")
+                {
+                    args.Value = EnumUtility.GetEnumByDescription<T>(args.Value.ToString());
+                }
+            };
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+        /// <summary>
+        /// No conversion: the control's value type must already match the member.
+        /// </summary>
+        public static void BindEnumListByValue<T>(this Control control, BindingSource dataSource, string dataMember,
+            BindingName propertyName = BindingName.AutoRecognize) where T : Enum
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
+            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+        public static void BindEnumListByDesc<T>(this Control control, BindingSource dataSource, string dataMember,
+            BindingName propertyName = BindingName.AutoRecognize) where T : Enum
+        {
+            if (propertyName == BindingName.AutoRecognize)
+                propertyName = GetBindingName(control);
+            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
+            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            b.Format += (sender, args) => {
+                if (args.Value != null)
+                {
+                    // The source holds enum names as a string array; the control receives a list
+                    // of their descriptions.
+                    var list = ((string[])args.Value).Select(v => EnumUtility.GetDescriptionByEnum<T>(v)).ToList();
+                    args.Value = list;
+                }
+            };
+            b.Parse += (sender, args) => {
+                if (args.Value != null)
+                {
+                    // Reverses the Format step, turning description list back into a name array.
+                    var array = ((List<string>)args.Value).Select(v => EnumUtility.GetEnumByDescription<T>(v).ToString()).ToArray();
+                    args.Value = array;
+                }
+            };
+            control.DataBindings.Clear();
+            control.DataBindings.Add(b);
+        }
+
+    }
+}
