@@ -7,7 +7,7 @@ namespace Ixvivia.Plugin
     /// other reason properties keep their enum default.
     /// </summary>
     [Serializable]
-    public class ActionFailureInfo
+    public partial class ActionFailureInfo
     {
         public ActionFailureType FailureType { get; private set; }
         public LoadingFailedReason LoadingFailedReason { get; private set; }

@@ -8,7 +8,7 @@ namespace Ixvivia.Plugin
     /// 0x0.
     /// </summary>
     [Serializable]
-    public class CreateWebScreenshotEventArgs : EventArgs
+    public partial class CreateWebScreenshotEventArgs : EventArgs
     {
         public ScreenshotType ScreenshotType { get; private set; }
 

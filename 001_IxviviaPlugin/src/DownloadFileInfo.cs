@@ -7,7 +7,7 @@ namespace Ixvivia.Plugin
     /// cannot be changed after Create.
     /// </summary>
     [Serializable]
-    public class DownloadFileInfo
+    public partial class DownloadFileInfo
     {
         /// <summary>
         /// 文件网址

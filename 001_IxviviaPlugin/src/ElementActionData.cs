@@ -6,7 +6,7 @@ namespace Ixvivia.Plugin
     /// 元素操作数据
     /// </summary>
     [Serializable]
-    public class ElementActionData
+    public partial class ElementActionData
     {
         /// <summary>
         /// Holds either HTML or an image. CreateElementHtml leaves ImageBytes null, and CreateImage

@@ -3,7 +3,7 @@ using System;
 namespace Ixvivia.Plugin
 {
     [Serializable]
-    public class ExtractionRuleInfo
+    public partial class ExtractionRuleInfo
     {
         /// <summary>
         /// 规则名称

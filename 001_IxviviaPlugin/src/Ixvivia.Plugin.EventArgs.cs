@@ -9,6 +9,7 @@ namespace Ixvivia.Plugin
     /// <summary>
     /// 日志事件参数
     /// </summary>
+    [Serializable]
     public class LogEventArgs : EventArgs
     {
         public string Message { get; private set; }
@@ -36,12 +37,11 @@ namespace Ixvivia.Plugin
     /// <summary>
     /// 重启Bget事件参数
     /// </summary>
-    public class RestartIxviviaEventArgs : EventArgs
+    public partial class RestartIxviviaEventArgs : EventArgs
     {
         public string Reason { get; private set; }
         public bool StopTask { get; private set; }
 
-        private RestartIxviviaEventArgs() { }
         public static RestartIxviviaEventArgs Create(string reason, bool stopTask)
         {
             RestartIxviviaEventArgs restartIxviviaEventArgs = new RestartIxviviaEventArgs();
@@ -51,12 +51,10 @@ namespace Ixvivia.Plugin
         }
     }
 
-    public class CreateWebScreenshotEventArgs : EventArgs
+    public partial class CreateWebScreenshotEventArgs : EventArgs
     {
-        public ScreenshotType ScreenshotType { get; private set; }
         public Point ConversionPoint { get; private set; }
         public Rectangle SnapshotRectangle { get; private set; }
-        private CreateWebScreenshotEventArgs() { }
         public static CreateWebScreenshotEventArgs Create(ScreenshotType screenshotType, Point conversionPoint, Rectangle snapshotRectangle)
         {
             CreateWebScreenshotEventArgs eventArg = new CreateWebScreenshotEventArgs();

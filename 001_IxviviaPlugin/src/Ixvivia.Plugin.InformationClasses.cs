@@ -9,8 +9,7 @@ using System.Security.Permissions;
 
 namespace Ixvivia.Plugin
 {
-    [Serializable()]
-    public class StartingUrlInfo
+    public partial class StartingUrlInfo
     {
         public bool IsProcessed { get; private set; } = false;
         public string OriginalUrl { get; private set; }
@@ -21,7 +20,6 @@ namespace Ixvivia.Plugin
         public string Referer { get; private set; }
         public ResultRow ExtractingResultRow { get; private set; }
 
-        private StartingUrlInfo() { }
 
         public static StartingUrlInfo Create(string originalUrl, bool needLogin, LogInInfo logInInformation, string method, byte[] postData, string referer, ResultRow extractingResultRow)
         {
@@ -73,8 +71,7 @@ namespace Ixvivia.Plugin
         }
     }
 
-    [Serializable()]
-    public class NextPageUrl
+    public partial class NextPageUrl
     {
         public bool IsProcessed { get; private set; } = false;
         public bool IsValid { get; private set; }
@@ -82,7 +79,6 @@ namespace Ixvivia.Plugin
         public string Method { get; private set; }
         public byte[] PostData { get; private set; }
 
-        private NextPageUrl() { }
 
         public static NextPageUrl Create(bool isValid, string url, string method, byte[] postData)
         {
@@ -95,8 +91,7 @@ namespace Ixvivia.Plugin
         }
     }
 
-    [Serializable()]
-    public class NextLayerUrl
+    public partial class NextLayerUrl
     {
         /// <summary>
         /// Starts as true, and the setter is private. Create offers no way to exclude a URL.
@@ -106,7 +101,6 @@ namespace Ixvivia.Plugin
         public string Method { get; private set; }
         public byte[] PostData { get; private set; }
 
-        private NextLayerUrl() { }
 
         public static NextLayerUrl Create(string url, string method, byte[] postData)
         {
@@ -118,14 +112,13 @@ namespace Ixvivia.Plugin
         }
     }
 
-    public class LayerHtmlInfo
+    public partial class LayerHtmlInfo
     {
         public string Url { get; private set; }
         public string Html { get; private set; }
         public bool ResponseJumped { get; private set; }
         public string JumpLayer { get; private set; }
 
-        private LayerHtmlInfo() { }
 
         public static LayerHtmlInfo Create(string url, string html, bool responseJumped)
         {
@@ -143,13 +136,12 @@ namespace Ixvivia.Plugin
         }
     }
 
-    public class ExtractionRuleInfo
+    public partial class ExtractionRuleInfo
     {
         public string Layer { get; private set; }
         public string ExtractionRule { get; private set; }
         public List<string> DefaultReplaceRegulations { get; private set; }
 
-        private ExtractionRuleInfo() { }
 
         public static ExtractionRuleInfo Create(string layer, string extractionRule, List<string> defaultReplaceRegulations)
         {
@@ -161,29 +153,12 @@ namespace Ixvivia.Plugin
         }
     }
 
-    public class LayerPageInfo
-    {
-        public string Layer { get; private set; }
-        public string Url { get; private set; }
-
-        private LayerPageInfo() { }
-
-        public static LayerPageInfo Create(string layer, string url)
-        {
-            LayerPageInfo layerPageInformation = new LayerPageInfo();
-            layerPageInformation.Layer = layer;
-            layerPageInformation.Url = url;
-            return layerPageInformation;
-        }
-    }
-
-    public class ResultInfo
+    public partial class ResultInfo
     {
         public string[] FieldNames { get; private set; }
         public List<Type> FieldTypes { get; private set; }
         public bool TakeAsError { get; private set; }
 
-        private ResultInfo() { }
 
         public static ResultInfo Create(string[] fieldNames, List<Type> fieldTypes, bool takeAsError)
         {
@@ -195,13 +170,11 @@ namespace Ixvivia.Plugin
         }
     }
 
-    public class DownloadFileInfo
+    public partial class DownloadFileInfo
     {
         public string DownloadPath { get; private set; }
         public string Url { get; private set; }
-        public DownloadFileType DownloadFileType { get; private set; }
 
-        private DownloadFileInfo() { }
 
         public static DownloadFileInfo Create(string downloadPath, string url, DownloadFileType downloadFileType)
         {
@@ -213,7 +186,7 @@ namespace Ixvivia.Plugin
         }
     }
 
-    public class ActionFailureInfo
+    public partial class ActionFailureInfo
     {
         /// <summary>
         /// Only CanIgnore is fixed at creation. The type and the reasons stay settable afterwards.
@@ -258,7 +231,7 @@ namespace Ixvivia.Plugin
         }
     }
 
-    public class ElementActionData
+    public partial class ElementActionData
     {
         public string ElementType { get; private set; }
         public string ElementName { get; private set; }
@@ -278,8 +251,7 @@ namespace Ixvivia.Plugin
         }
     }
 
-    [Serializable()]
-    public class PluginReturnSetting
+    public partial class PluginReturnSetting
     {
         public bool StopImmediately { get; private set; } = false;
         public string StartingUrlParameter { get; private set; }
@@ -290,7 +262,6 @@ namespace Ixvivia.Plugin
         public bool IgnoreFlag { get; private set; } = false;
         public Dictionary<string, string> NextLayerUrlFields { get; private set; }
 
-        private PluginReturnSetting() { }
 
         public static PluginReturnSetting CreateStopImmediately()
         {

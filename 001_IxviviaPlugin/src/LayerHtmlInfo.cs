@@ -6,7 +6,7 @@ namespace Ixvivia.Plugin
     /// Pairs a layer and its address with the page HTML.
     /// </summary>
     [Serializable]
-    public class LayerHtmlInfo
+    public partial class LayerHtmlInfo
     {
         public LayerInfo Layer { get; private set; }
         public UrlInfo UrlInfo { get; private set; }

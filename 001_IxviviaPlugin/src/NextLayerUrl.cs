@@ -6,7 +6,7 @@ namespace Ixvivia.Plugin
     /// 进入下一层的网址
     /// </summary>
     [Serializable]
-    public class NextLayerUrl : UrlBase
+    public partial class NextLayerUrl : UrlBase
     {
         /// <summary>
         /// 下一层页面的超链接文本

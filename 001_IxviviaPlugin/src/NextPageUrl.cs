@@ -3,7 +3,7 @@ using System;
 namespace Ixvivia.Plugin
 {
     [Serializable]
-    public class NextPageUrl : UrlBase
+    public partial class NextPageUrl : UrlBase
     {
         /// <summary>
         /// 最后一页，主要用于提取时点击网页元素获取下一层URL时多线程区分无需获取下一页URL的线程。

@@ -6,7 +6,7 @@ namespace Ixvivia.Plugin
     /// Every property is settable, so a plugin can adjust these settings after Create.
     /// </summary>
     [Serializable]
-    public class PluginReturnSetting
+    public partial class PluginReturnSetting
     {
         public bool SupportMuiltThread { get; set; }
         public TaskNavigationMode TaskNavigationMode { get; set; }

@@ -6,7 +6,7 @@ namespace Ixvivia.Plugin
     /// Carries only whether running tasks are moved to the recovery area before restarting.
     /// </summary>
     [Serializable]
-    public class RestartIxviviaEventArgs : EventArgs
+    public partial class RestartIxviviaEventArgs : EventArgs
     {
         /// <summary>
         /// 重新开始之前是否把运行中任务移至恢复区

@@ -7,7 +7,7 @@ namespace Ixvivia.Plugin
     /// changed after Create.
     /// </summary>
     [Serializable]
-    public class ResultInfo
+    public partial class ResultInfo
     {
         public int IterationRowIndex { get; private set; }
         public int IterationRowCount { get; private set; }

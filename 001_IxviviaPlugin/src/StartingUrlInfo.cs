@@ -3,7 +3,7 @@ using System;
 namespace Ixvivia.Plugin
 {
     [Serializable]
-    public class StartingUrlInfo
+    public partial class StartingUrlInfo
     {
         /// <summary>
         /// 插件设置的起始网址

@@ -507,7 +507,8 @@ namespace Dranetra.Common
             // Order numbers are written from the row's position each time it is painted, so they
             // follow moves, inserts and deletes without touching the data. Example: row index 0
             // shows 1.
-            if (Columns.Contains(OrderColumnName))
+            // Only a changed number is written: writing a cell repaints the row, even with the same value.
+            if (Columns.Contains(OrderColumnName) && !Equals(Rows[e.RowIndex].Cells[OrderColumnName].Value, e.RowIndex + 1))
             {
                 Rows[e.RowIndex].Cells[OrderColumnName].Value = e.RowIndex + 1;
             }

@@ -366,12 +366,13 @@ namespace Dranetra.Common
                 // With at least one entry selected, SelectedIndex is the first selected position,
                 // never -1.
                 var index = SelectedIndex;
-                var count = SelectedItems.Count;
-                // Each removal drops the current SelectedItem and the next selected entry takes
-                // its place, so removing it Count times empties the selection.
-                for (var i = 0; i < count; i++)
+                // The selected entries are read before the first removal, because a change of the
+                // list may reset the selection.
+                var selectedItems = new object[SelectedItems.Count];
+                SelectedItems.CopyTo(selectedItems, 0);
+                foreach (var item in selectedItems)
                 {
-                    DataSource.Remove(SelectedItem);
+                    DataSource.Remove(item);
                 }
                 // Reselecting the old index selects the entry that moved up into the gap. When the
                 // last entries were deleted, the index is past the end and nothing is reselected.
@@ -420,10 +421,13 @@ namespace Dranetra.Common
                 CheckDataSourceNotNull();
                 // Moves the entry above the selection to just after the selected entry's current
                 // position, instead of moving the selected entry itself.
-                var i = SelectedIndex - 1;
+                var index = SelectedIndex;
+                var i = index - 1;
                 var selected = Items[i];
                 DataSource.RemoveAt(i);
-                DataSource.Insert(SelectedIndex + 1, selected);
+                DataSource.Insert(index, selected);
+                ClearSelected();
+                SetSelected(i, true);
                 Focus();
                 return true;
             }
@@ -442,10 +446,11 @@ namespace Dranetra.Common
                 // Takes the entry below out and reinserts it in front of the selected one.
                 // Example: selected 2, i = 3; after the insert the selected entry sits at 3, which
                 // is then selected.
-                var i = SelectedIndex + 1;
+                var index = SelectedIndex;
+                var i = index + 1;
                 var selected = Items[i];
                 DataSource.RemoveAt(i);
-                DataSource.Insert(SelectedIndex, selected);
+                DataSource.Insert(index, selected);
                 ClearSelected();
                 ClearSelected();
                 SetSelected(i, true);

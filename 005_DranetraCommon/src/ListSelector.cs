@@ -36,14 +36,28 @@ namespace Dranetra.Common
             }
         }
         /// <summary>
-        /// 选中某项，响应总是晚于CheckedItem的变化至少一步
+        /// 选中项改变后发生，数据绑定据此更新数据源
+        /// </summary>
+        public event System.EventHandler CheckedItemValuesChanged;
+
+        /// <summary>
+        /// 选中某项
         /// </summary>
         protected override void OnItemCheck(ItemCheckEventArgs ice)
         {
-            // ItemCheck is raised before the check state changes. A listener that reads
-            // CheckedItemValues here still sees the old state.
-            this.OnPropertyChanged(nameof(CheckedItemValues));
             base.OnItemCheck(ice);
+            // ItemCheck is raised before the check state changes, so the change is announced
+            // once it has been made.
+            if (IsHandleCreated)
+                BeginInvoke(new System.Action(OnCheckedItemValuesChanged));
+            else
+                OnCheckedItemValuesChanged();
+        }
+
+        private void OnCheckedItemValuesChanged()
+        {
+            this.OnPropertyChanged(nameof(CheckedItemValues));
+            CheckedItemValuesChanged?.Invoke(this, System.EventArgs.Empty);
         }
         /// <summary>
         /// 选中所有项
