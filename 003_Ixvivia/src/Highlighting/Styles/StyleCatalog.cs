@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using LCf;
-using RU;
 namespace Highlighting.Styles
 {
     internal partial class StyleCatalog

@@ -1,13 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Ixvivia.Controls.TextEditor;
-using Ixvivia.Entities.Forms;
-using Ixvivia.Entities.Forms.Common;
 using Ixvivia.Controls.TextEditor.Syntax;
 
 using Dranetra.Common;
 
-using Ixvivia.Plugin.Ctrls.ToolBar;
 using Ixvivia.Plugin;
 using System.Runtime;
 using HtmlAgilityPack;

@@ -1,0 +1,78 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Ixvivia.Controls.TextEditor;
+using Ixvivia.Controls.TextEditor.Common;
+using Ixvivia.Controls.TextEditor.Editor;
+using Xunit;
+
+namespace Ixvivia.Tests
+{
+    public class TextEditorTests
+    {
+        // Built as VisualExtractionForm's layout builds txtCurrentElementHtml.
+        private static SyntaxEdit CreateEdit(Form form, IContainer components)
+        {
+            SyntaxEdit edit = new SyntaxEdit(components);
+            edit.BorderStyle = EditBorderStyle.FixedSingle;
+            edit.Gutter.LineNumbersAlignment = StringAlignment.Center;
+            edit.Gutter.LineNumbersBackColor = SystemColors.Highlight;
+            edit.Gutter.LineNumbersForeColor = SystemColors.HighlightText;
+            edit.Gutter.LineNumbersRightIndent = 4;
+            edit.Gutter.Options = GutterOptions.None;
+            edit.Gutter.Visible = false;
+            edit.HyperText.UrlColor = Color.Red;
+            edit.HyperText.UrlStyle = FontStyle.Regular;
+            edit.LineSeparator.HighlightBackColor = Color.LightGray;
+            edit.LineSeparator.Options = SeparatorOptions.HighlightCurrentLine;
+            edit.ReadOnly = true;
+            edit.Selection.AllowedSelectionMode = AllowedSelectionMode.Stream;
+            edit.Selection.InActiveBackColor = SystemColors.Highlight;
+            edit.Selection.Options = SelectionOptions.None;
+            edit.Size = new Size(554, 152);
+            edit.Text = "";
+            edit.UseDefaultMenu = false;
+            edit.WordWrap = true;
+            form.Controls.Add(edit);
+            form.Show();
+            Application.DoEvents();
+            return edit;
+        }
+
+        [Fact]
+        public void SelectionOfMultiLineText_ReadsBackAsSelectedText()
+        {
+            using (Container components = new Container())
+            using (Form form = new Form())
+            {
+                SyntaxEdit edit = CreateEdit(form, components);
+                edit.Text = "<html>\r\n<body>abc</body>\r\n</html>";
+
+                edit.Selection.SetSelection(SelectionType.Stream, new Point(3, 0), new Point(5, 1));
+
+                Assert.Equal("ml>\n<body", edit.SelectedText.Replace("\r", ""));
+            }
+        }
+
+        [Fact]
+        public void KeyDownOnTheTextBox_ReachesEditHandlers_AndCtrlASelectsAll()
+        {
+            using (Container components = new Container())
+            using (Form form = new Form())
+            {
+                SyntaxEdit edit = CreateEdit(form, components);
+                edit.Text = "one\r\ntwo";
+                Keys seen = Keys.None;
+                edit.KeyDown += (s, e) => seen = e.KeyData;
+                Control box = edit.Controls[0];
+
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Control | Keys.A) });
+
+                Assert.Equal(Keys.Control | Keys.A, seen);
+                Assert.Equal(edit.Text, edit.SelectedText);
+            }
+        }
+    }
+}
