@@ -19,6 +19,8 @@ namespace Dranetra.Common
     }
 }
 
-namespace Dranetra.Common.Collections { }
-namespace Dranetra.Common.Converters { }
-namespace Dranetra.Common.Interfaces { }
+// A namespace reaches another assembly only through a type in it; these stand in for the
+// namespaces' missing types.
+namespace Dranetra.Common.Collections { internal static class NamespaceMarker { } }
+namespace Dranetra.Common.Converters { internal static class NamespaceMarker { } }
+namespace Dranetra.Common.Interfaces { internal static class NamespaceMarker { } }

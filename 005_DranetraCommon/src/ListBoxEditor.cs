@@ -175,6 +175,9 @@ namespace Dranetra.Common
         /// <param name="e"></param>
         private void DataSource_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // Mono keeps showing the old entry after an ItemChanged unless it is refreshed.
+            if (e.ListChangedType == ListChangedType.ItemChanged)
+                DataManager?.Refresh();
             OnDataSourceListChanged(e);
             OnItemCountChanged(EventArgs.Empty);
         }
