@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Ixvivia.Tests
 {
+    [Collection("WinForms")]
     public class TextEditorTests
     {
         // Built as VisualExtractionForm's layout builds txtCurrentElementHtml.

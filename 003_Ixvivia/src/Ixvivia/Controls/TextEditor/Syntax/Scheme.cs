@@ -25,7 +25,7 @@ namespace Ixvivia.Controls.TextEditor.Syntax
             return style >= 0 && style < LexStyles.Count && LexStyles[style].PlainText;
         }
 
-        public void SaveFile(string fileName)
+        public void Save(TextWriter writer)
         {
             foreach (LexState state in LexStates)
                 foreach (LexSyntaxBlock block in state.SyntaxBlocks)
@@ -35,16 +35,13 @@ namespace Ixvivia.Controls.TextEditor.Syntax
                     foreach (LexReswordSet set in block.ReswordSets)
                         set.StyleIndex = LexStyles.IndexOf(set.ReswordStyle as LexStyle);
                 }
-            using (StreamWriter writer = new StreamWriter(fileName))
-                new XmlSerializer(typeof(LexScheme)).Serialize(writer, this);
+            new XmlSerializer(typeof(LexScheme)).Serialize(writer, this);
         }
 
-        /// <summary>Reads a scheme file; a file that is not a scheme throws InvalidOperationException.</summary>
-        public static LexScheme LoadFile(string fileName)
+        /// <summary>Reads a scheme; text that is not a scheme throws InvalidOperationException.</summary>
+        public static LexScheme Load(TextReader reader)
         {
-            LexScheme scheme;
-            using (StreamReader reader = new StreamReader(fileName))
-                scheme = (LexScheme)new XmlSerializer(typeof(LexScheme)).Deserialize(reader);
+            LexScheme scheme = (LexScheme)new XmlSerializer(typeof(LexScheme)).Deserialize(reader);
             foreach (LexState state in scheme.LexStates)
                 foreach (LexSyntaxBlock block in state.SyntaxBlocks)
                 {
@@ -54,6 +51,13 @@ namespace Ixvivia.Controls.TextEditor.Syntax
                         set.ReswordStyle = scheme.StyleAt(set.StyleIndex);
                 }
             return scheme;
+        }
+
+        public LexScheme Clone()
+        {
+            StringWriter writer = new StringWriter();
+            Save(writer);
+            return Load(new StringReader(writer.ToString()));
         }
 
         private LexStyle StyleAt(int index)
