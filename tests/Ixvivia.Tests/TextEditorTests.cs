@@ -57,7 +57,7 @@ namespace Ixvivia.Tests
         }
 
         [Fact]
-        public void KeyDownOnTheTextBox_ReachesEditHandlers_AndCtrlASelectsAll()
+        public void KeyDownOnTheTextBox_ReachesEditHandlers_CtrlASelectsAll_CtrlCCopies()
         {
             using (Container components = new Container())
             using (Form form = new Form())
@@ -68,11 +68,13 @@ namespace Ixvivia.Tests
                 edit.KeyDown += (s, e) => seen = e.KeyData;
                 Control box = edit.Controls[0];
 
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Control | Keys.A) });
+                MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
 
+                onKeyDown.Invoke(box, new object[] { new KeyEventArgs(Keys.Control | Keys.A) });
                 Assert.Equal(Keys.Control | Keys.A, seen);
                 Assert.Equal(edit.Text, edit.SelectedText);
+                onKeyDown.Invoke(box, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+                Assert.Equal("one\ntwo", Clipboard.GetText().Replace("\r", ""));
             }
         }
     }

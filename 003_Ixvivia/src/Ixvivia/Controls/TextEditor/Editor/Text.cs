@@ -88,7 +88,9 @@ namespace Ixvivia.Controls.TextEditor.Editor
         public void BlockDeleting(Rectangle rect) { }
 
         public string GetOutlineHint(IOutlineRange range) { return (range as OutlineRange)?.Text ?? string.Empty; }
-        public int GetOutlineRanges(IList ranges, Point startPoint, Point endPoint) { return ranges.Count; }
+
+        /// <summary>No outline ranges are held, so none are found.</summary>
+        public int GetOutlineRanges(IList ranges, Point startPoint, Point endPoint) { return 0; }
         public IOutlineRange GetOutlineRange(Point position) { return null; }
         public void ToggleOutlining(IList ranges, IOutlineRange range) { range.Visible = !range.Visible; }
 
