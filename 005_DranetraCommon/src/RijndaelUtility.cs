@@ -95,7 +95,8 @@ namespace Dranetra.Common
         /// <returns>参数值，未找到时返回空字符串</returns>
         public static string ParseRequestParameter(string parameters, string paramName)
         {
-            int paramIndex = parameters.IndexOf(paramName);
+            // The name must start the text or follow '&' and be followed by '=', so "id" does not match inside "aid".
+            int paramIndex = ("&" + parameters).IndexOf("&" + paramName + "=");
             if (paramIndex > -1) {
                 paramIndex = paramIndex + paramName.Length + 1;
                 int postIndex = parameters.IndexOf("&", paramIndex);
