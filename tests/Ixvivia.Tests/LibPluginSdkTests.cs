@@ -43,6 +43,7 @@ namespace Ixvivia.Tests
         }
     }
 
+    [Collection("LibWinForms")]
     public class LibPluginSdkTests
     {
         private static T RoundTrip<T>(T value)
