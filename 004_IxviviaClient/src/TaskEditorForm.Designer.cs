@@ -538,6 +538,7 @@ namespace Ixvivia.Client {
             // imageList
             // 
             this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.AddRange(Properties.Resources.TabImages);
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "general");
             this.imageList.Images.SetKeyName(1, "startingUrls");

@@ -1,0 +1,28 @@
+using System.Drawing;
+
+namespace Ixvivia.Client.Properties
+{
+    /// <summary>
+    /// 窗口用到的图片。原图不在源码中，以空白的占位图代替。
+    /// </summary>
+    internal static class Resources
+    {
+        internal static Bitmap NormalMode
+        {
+            get { return new Bitmap(16, 16); }
+        }
+
+        internal static Bitmap PluginMode
+        {
+            get { return new Bitmap(16, 16); }
+        }
+
+        /// <summary>
+        /// 任务编辑窗口各页的图标（布局为 imageList 命名了 7 个键）。
+        /// </summary>
+        internal static Image[] TabImages
+        {
+            get { return new Image[] { new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16) }; }
+        }
+    }
+}

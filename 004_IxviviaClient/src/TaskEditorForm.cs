@@ -1,0 +1,284 @@
+using System;
+using System.Drawing;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+
+using Ixvivia.Controls;
+using Ixvivia.Entities;
+
+namespace Ixvivia.Client
+{
+    /// <summary>
+    /// 任务编辑窗口：各页的编辑控件编辑同一个任务，确定或应用时保存到任务目录的 Task.cfg。
+    /// </summary>
+    public partial class TaskEditorForm : DialogBase
+    {
+        private readonly Task task;
+        private Config config;
+
+        public TaskEditorForm(Task task)
+        {
+            this.task = task;
+            InitializeComponent();
+            // 布局未订阅这些编辑控件的 ListChanged，它们的改变同样使“应用”可用
+            taskGeneralEditor.ListChanged += editor_ListChanged;
+            taskAdvancedEditor.ListChanged += editor_ListChanged;
+            taskLoginEditor.ListChanged += editor_ListChanged;
+            taskResultEditor.ListChanged += editor_ListChanged;
+            taskLockEditor.ListChanged += editor_ListChanged;
+            startingUrlEditor.HtmlViewRequested += delegate { OpenHtmlView(startingUrlEditor.SelectedUrl); };
+            startingUrlEditor.VisualExtractionRequested += btnVisualExtraction_Click;
+        }
+
+        /// <summary>
+        /// 编辑的任务。
+        /// </summary>
+        public Task Task
+        {
+            get { return task; }
+        }
+
+        private TabPage[] NormalModeTabPages
+        {
+            get { return new[] { tabPageGeneral, tabPageStartingUrls, tabPageNavigationRules, tabPageExtractionRules, tabPageResult, tabPagePluginEditor, tabPageLock }; }
+        }
+
+        private void ShowTabPages(params TabPage[] tabPages)
+        {
+            tabControl.TabPages.Clear();
+            tabControl.TabPages.AddRange(tabPages);
+        }
+
+        private void TaskEditorForm_Load(object sender, EventArgs e)
+        {
+            config = Config.Load();
+            if (config.TaskEditorFormWidth > 0 && config.TaskEditorFormHeight > 0)
+                Size = new Size(config.TaskEditorFormWidth, config.TaskEditorFormHeight);
+            taskGeneralEditor.BindDataSource(task);
+            taskAdvancedEditor.BindDataSource(task);
+            taskLoginEditor.BindDataSource(task);
+            scheduleEditor.BindDataSource(task.ScheduleTimes);
+            startingUrlEditor.BindDataSource(task.StartingUrlList);
+            navigationRuleEditor.BindDataSource(task.NavigationRules);
+            extractionRuleEditor.BindDataSource(task.ExtractionRules);
+            taskResultEditor.BindDataSource(task);
+            taskPluginEditor.BindDataSource(task);
+            taskLockEditor.BindDataSource(task);
+            taskUnlockEditor.BindDataSource(task);
+            UpdateExtractionRuleLayers();
+            if (task.IsLocked)
+            {
+                ShowTabPages(tabPageUnlock);
+                btnNormalMode.Enabled = btnPluginMode.Enabled = false;
+            }
+            else
+                ShowTabPages(NormalModeTabPages);
+            btnApply.Enabled = false;
+        }
+
+        private void TaskEditorForm_Shown(object sender, EventArgs e)
+        {
+            // 绑定时编辑控件发出的改变不算修改
+            btnApply.Enabled = false;
+        }
+
+        private void TaskEditorForm_ResizeEnd(object sender, EventArgs e)
+        {
+            config.TaskEditorFormWidth = Width;
+            config.TaskEditorFormHeight = Height;
+            config.Save();
+        }
+
+        private void TaskEditorForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK && btnApply.Enabled
+                && MessageBox.Show(this, "Close the task editor without saving the changes?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                e.Cancel = true;
+        }
+
+        /// <summary>
+        /// 检查任务：名称不合格时转到常规页并返回 false。
+        /// </summary>
+        private bool ValidateTask()
+        {
+            if (taskGeneralEditor.ValidateData())
+                return true;
+            tabControl.SelectedTab = tabPageGeneral;
+            return false;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (!ValidateTask())
+                return;
+            task.Save();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btnApply_Click(object sender, EventArgs e)
+        {
+            if (!ValidateTask())
+                return;
+            task.Save();
+            btnApply.Enabled = false;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        private void editor_ListChanged(object sender, EventArgs e)
+        {
+            btnApply.Enabled = true;
+        }
+
+        private void btnNormalMode_Click(object sender, EventArgs e)
+        {
+            ShowTabPages(NormalModeTabPages);
+        }
+
+        private void btnPluginMode_Click(object sender, EventArgs e)
+        {
+            ShowTabPages(tabPagePluginMode, tabPagePluginEditor);
+        }
+
+        private void taskUnlockEditor_TaskUnlocked(object sender, EventArgs e)
+        {
+            btnNormalMode.Enabled = btnPluginMode.Enabled = true;
+            ShowTabPages(NormalModeTabPages);
+        }
+
+        private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl.SelectedTab == tabPageExtractionRules)
+                UpdateExtractionRuleLayers();
+            tabControl.SelectedTab?.Refresh();
+        }
+
+        private void taskResultEditor_PublicationTargetChanged(object sender, EventArgs e)
+        {
+            btnApply.Enabled = true;
+        }
+
+        private void taskPluginEditor_PluginChanged(object sender, EventArgs e)
+        {
+            btnApply.Enabled = true;
+        }
+
+        #region 隐藏的编辑按钮：启用各部分的编辑
+
+        private void EnableEditing(Button button, Control editor)
+        {
+            editor.Enabled = true;
+            button.Visible = false;
+        }
+
+        private void btnEditDescription_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditDescription, taskGeneralEditor);
+        }
+
+        private void btnEditAdvanced_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditAdvanced, taskAdvancedEditor);
+        }
+
+        private void btnEditLogin_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditLogin, taskLoginEditor);
+        }
+
+        private void btnEditSchedule_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditSchedule, scheduleEditor);
+        }
+
+        private void btnEditStartingUrls_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditStartingUrls, startingUrlEditor);
+        }
+
+        private void btnEditNavigationRules_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditNavigationRules, navigationRuleEditor);
+        }
+
+        private void btnEditExtractionRules_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditExtractionRules, extractionRuleEditor);
+        }
+
+        private void btnEditResult_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditResult, taskResultEditor);
+        }
+
+        private void btnEditPlugin_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditPlugin, taskPluginEditor);
+        }
+
+        private void btnEditPluginMode_Click(object sender, EventArgs e)
+        {
+            EnableEditing(btnEditPluginMode, grpPluginMode);
+        }
+
+        #endregion
+
+        #region 插件模式的链接（随插件部分加入）
+
+        private void lnkPluginModeSelectPlugin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void lnkDownloadPlugin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void lnkCheckPluginUpdate_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        #endregion
+
+        private void btnHtmlView_Click(object sender, EventArgs e)
+        {
+            OpenHtmlView(startingUrlEditor.SelectedUrl);
+        }
+
+        /// <summary>
+        /// 取得网址（file: 或 http）的页面，在 HTML 查看窗口中显示；取得失败时显示错误。
+        /// </summary>
+        private void OpenHtmlView(string url)
+        {
+            string content;
+            try
+            {
+                using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+                    content = client.DownloadString(url);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            SystemUtility.OpenHtmlViewWithContent(content);
+        }
+
+        private void btnVisualExtraction_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(this, "Visual extraction is not available yet.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
