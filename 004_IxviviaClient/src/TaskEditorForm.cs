@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
@@ -157,6 +158,24 @@ namespace Ixvivia.Client
             if (tabControl.SelectedTab == tabPageExtractionRules)
                 UpdateExtractionRuleLayers();
             tabControl.SelectedTab?.Refresh();
+        }
+
+        /// <summary>
+        /// 提取规则可选的层即导航规则的名称。
+        /// </summary>
+        private void UpdateExtractionRuleLayers()
+        {
+            extractionRuleEditor.SetLayers(task.NavigationRules.Select(rule => rule.Name));
+        }
+
+        private void navigationRuleEditor_NavigationRuleNameChanged(object sender, NavigationRuleNameChangedEventArgs e)
+        {
+            extractionRuleEditor.RenameLayer(e.OldName, e.NewName);
+        }
+
+        private void navigationRuleEditor_NavigationRuleListChanged(object sender, NavigationRuleListChangedEventArgs e)
+        {
+            extractionRuleEditor.SetLayers(e.RuleNames);
         }
 
         private void taskResultEditor_PublicationTargetChanged(object sender, EventArgs e)
