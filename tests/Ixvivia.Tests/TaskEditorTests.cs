@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dranetra.Common;
+using Ixvivia.Client;
+using Ixvivia.Controls;
+using Ixvivia.Entities;
+using Xunit;
+
+namespace Ixvivia.Tests
+{
+    [Collection("WinForms")]
+    public class TaskEditorFormTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "ixvivia-task-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is TaskEditorForm || f.Controls["syntaxEdit"] != null).ToList())
+                form.Dispose();
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+        }
+
+        private static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(object owner, string button)
+        {
+            Get<Button>(owner, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private TaskEditorForm Open()
+        {
+            TaskEditorForm form = Program.CreateTaskEditor(folder);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private Task Saved(Action<Task> set)
+        {
+            Task task = Task.Load(folder);
+            task.TaskName = "news";
+            set(task);
+            task.Save();
+            return task;
+        }
+
+        private static void ShowTab(TaskEditorForm form, string tabPage)
+        {
+            Get<TabControl>(form, "tabControl").SelectedTab = Get<TabPage>(form, tabPage);
+            Application.DoEvents();
+        }
+
+        private static string[] TabNames(TaskEditorForm form)
+        {
+            return Get<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
+        }
+
+        private static void SetName(TaskEditorForm form, string name)
+        {
+            Get<TextBox>(Get<TaskGeneralEditor>(form, "taskGeneralEditor"), "txtName").Text = name;
+        }
+
+        [Fact]
+        public void TaskEditor_SavesWhatTheEditorsAdd()
+        {
+            TaskEditorForm form = Open();
+            SetName(form, "news");
+            ShowTab(form, "tabPageStartingUrls");
+            StartingUrlEditor urls = Get<StartingUrlEditor>(form, "startingUrlEditor");
+            urls.InputUrl = "http://127.0.0.1/list";
+            Click(urls, "btnAdd");
+            ShowTab(form, "tabPageNavigationRules");
+            Click(Get<NavigationRuleEditor>(form, "navigationRuleEditor"), "btnNew");
+            ShowTab(form, "tabPageExtractionRules");
+            ExtractionRuleEditor rules = Get<ExtractionRuleEditor>(form, "extractionRuleEditor");
+            Click(rules, "btnNew");
+            Get<ComboBox>(rules, "cbName").Text = "Title";
+            Get<ComboBox>(rules, "cbLayer").SelectedIndex = 0;
+            Click(rules, "btnSave");
+            Click(form, "btnOK");
+            Assert.True(form.IsDisposed);
+
+            Task task = Task.Load(folder);
+            Assert.Equal("news", task.TaskName);
+            Assert.Equal(new[] { "http://127.0.0.1/list" }, task.StartingUrlList.Urls);
+            Assert.Equal(new[] { "Title", "1" }, new[] { task.ExtractionRules.Single().Name, task.ExtractionRules[0].Layer });
+        }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("a/b")]
+        public void TaskEditor_RefusesTaskWithoutValidName(string name)
+        {
+            TaskEditorForm form = Open();
+            SetName(form, name);
+            Click(form, "btnOK");
+            Assert.False(form.IsDisposed);
+            Assert.False(File.Exists(Path.Combine(folder, Task.TaskFileName)));
+        }
+
+        [Fact]
+        public void TaskEditor_ApplyEnablesOnlyAfterChange()
+        {
+            TaskEditorForm form = Open();
+            Button apply = Get<Button>(form, "btnApply");
+            Assert.False(apply.Enabled);
+            SetName(form, "news");
+            Assert.True(apply.Enabled);
+            apply.PerformClick();
+            Assert.False(apply.Enabled);
+            Assert.Equal("news", Task.Load(folder).TaskName);
+        }
+
+        [Fact]
+        public void TaskEditor_LockedTaskOpensOnlyWithItsPassword()
+        {
+            Saved(task => task.LockPassword = SHA1Utility.GetHashHexString("secret"));
+            TaskEditorForm form = Open();
+            TaskUnlockEditor unlock = Get<TaskUnlockEditor>(form, "taskUnlockEditor");
+            Assert.Equal(new[] { "tabPageUnlock" }, TabNames(form));
+            Get<TextBox>(unlock, "txtPassword").Text = "wrong";
+            Click(unlock, "btnUnlock");
+            Assert.Equal(new[] { "tabPageUnlock" }, TabNames(form));
+            Get<TextBox>(unlock, "txtPassword").Text = "secret";
+            Click(unlock, "btnUnlock");
+            Assert.Contains("tabPageGeneral", TabNames(form));
+        }
+
+        [Fact]
+        public void TaskEditor_HtmlViewShowsTheSelectedUrlsPage()
+        {
+            string page = Path.Combine(Path.GetTempPath(), "ixvivia-page-" + Guid.NewGuid().ToString("N") + ".html");
+            File.WriteAllText(page, "<html><body>hello page</body></html>");
+            try
+            {
+                Saved(task => task.StartingUrlList.Urls.Add(new Uri(page).AbsoluteUri));
+                TaskEditorForm form = Open();
+                Click(form, "btnHtmlView");
+                Control view = Application.OpenForms.Cast<Form>().Single(f => f.Controls["syntaxEdit"] != null).Controls["syntaxEdit"];
+                Assert.True(((Ixvivia.Controls.TextEditor.SyntaxEdit)view).ReadOnly);
+                Assert.Contains("hello page", view.Text);
+            }
+            finally
+            {
+                File.Delete(page);
+            }
+        }
+    
+        [Fact]
+        public void TaskEditor_NavigationRuleRenameReachesExtractionRules()
+        {
+            Saved(task =>
+            {
+                task.NavigationRules.Add(new NavigationRule { Name = "list" });
+                task.ExtractionRules.Add(new ExtractionRule { Name = "title", Layer = "list" });
+            });
+            TaskEditorForm form = Open();
+            DataGridEditor grid = Get<DataGridEditor>(Get<NavigationRuleEditor>(form, "navigationRuleEditor"), "dataGridEditor");
+            grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Name").Index].Value = "page";
+            Application.DoEvents();
+
+            Assert.Equal("page", form.Task.ExtractionRules[0].Layer);
+            Assert.Equal(new object[] { "page" }, Get<ComboBox>(Get<ExtractionRuleEditor>(form, "extractionRuleEditor"), "cbLayer").Items.Cast<object>());
+        }
+    }
+}
