@@ -109,14 +109,16 @@ namespace Ixvivia.Tests
         [Fact]
         public void TaskEditor_ApplyEnablesOnlyAfterChange()
         {
+            Saved(task => task.NavigationRules.Add(new NavigationRule { Name = "list" }));
             TaskEditorForm form = Open();
             Button apply = Get<Button>(form, "btnApply");
+            ShowTab(form, "tabPageNavigationRules");
             Assert.False(apply.Enabled);
-            SetName(form, "news");
+            SetName(form, "page");
             Assert.True(apply.Enabled);
             apply.PerformClick();
             Assert.False(apply.Enabled);
-            Assert.Equal("news", Task.Load(folder).TaskName);
+            Assert.Equal("page", Task.Load(folder).TaskName);
         }
 
         [Fact]

@@ -89,7 +89,8 @@ namespace Ixvivia.Controls
         /// </summary>
         private void dataGridEditor_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= ruleNames.Count)
+            // 序号列（不绑定数据）在绘制时写入，不是规则的修改
+            if (e.RowIndex < 0 || e.RowIndex >= ruleNames.Count || dataGridEditor.Columns[e.ColumnIndex].DataPropertyName.Length == 0)
                 return;
             if (dataGridEditor.Columns[e.ColumnIndex].DataPropertyName == nameof(NavigationRule.Name))
             {
