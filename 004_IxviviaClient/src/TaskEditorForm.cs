@@ -30,6 +30,7 @@ namespace Ixvivia.Client
             taskLockEditor.ListChanged += editor_ListChanged;
             startingUrlEditor.HtmlViewRequested += delegate { OpenHtmlView(startingUrlEditor.SelectedUrl); };
             startingUrlEditor.VisualExtractionRequested += btnVisualExtraction_Click;
+            startingUrlEditor.CapturePostUrlRequested += btnVisualExtraction_Click;
         }
 
         /// <summary>
@@ -288,9 +289,12 @@ namespace Ixvivia.Client
             SystemUtility.OpenHtmlViewWithContent(content);
         }
 
+        /// <summary>
+        /// 可视化提取窗口（也用于捕获 POST 网址）随可视化提取部分加入。
+        /// </summary>
         private void btnVisualExtraction_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(this, "Visual extraction is not available yet.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(this, "The visual extraction window is not available yet.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         protected override void Dispose(bool disposing)

@@ -172,5 +172,15 @@ namespace Ixvivia.Tests
             Assert.Equal("page", form.Task.ExtractionRules[0].Layer);
             Assert.Equal(new object[] { "page" }, Get<ComboBox>(Get<ExtractionRuleEditor>(form, "extractionRuleEditor"), "cbLayer").Items.Cast<object>());
         }
+    
+        [Fact]
+        public void TaskEditor_ModeButtonsSwitchTheTabsShown()
+        {
+            TaskEditorForm form = Open();
+            Click(form, "btnPluginMode");
+            Assert.Equal(new[] { "tabPagePluginMode", "tabPagePluginEditor" }, TabNames(form));
+            Click(form, "btnNormalMode");
+            Assert.Equal(new[] { "tabPageGeneral", "tabPageStartingUrls", "tabPageNavigationRules", "tabPageExtractionRules", "tabPageResult", "tabPagePluginEditor", "tabPageLock" }, TabNames(form));
+        }
     }
 }
