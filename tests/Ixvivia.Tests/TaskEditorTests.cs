@@ -124,8 +124,16 @@ namespace Ixvivia.Tests
         [Fact]
         public void TaskEditor_LockedTaskOpensOnlyWithItsPassword()
         {
-            Saved(task => task.LockPassword = SHA1Utility.GetHashHexString("secret"));
             TaskEditorForm form = Open();
+            SetName(form, "news");
+            ShowTab(form, "tabPageLock");
+            TaskLockEditor lockEditor = Get<TaskLockEditor>(form, "taskLockEditor");
+            Get<TextBox>(lockEditor, "txtPassword").Text = "secret";
+            Click(lockEditor, "btnLock");
+            Click(form, "btnOK");
+            Assert.DoesNotContain("secret", File.ReadAllText(Path.Combine(folder, Task.TaskFileName)));
+
+            form = Open();
             TaskUnlockEditor unlock = Get<TaskUnlockEditor>(form, "taskUnlockEditor");
             Assert.Equal(new[] { "tabPageUnlock" }, TabNames(form));
             Get<TextBox>(unlock, "txtPassword").Text = "wrong";
