@@ -43,13 +43,12 @@ namespace Ixvivia.Tests
             return form;
         }
 
-        private Task Saved(Action<Task> set)
+        private void Saved(Action<Task> set)
         {
             Task task = Task.Load(folder);
             task.TaskName = "news";
             set(task);
             task.Save();
-            return task;
         }
 
         private static void ShowTab(TaskEditorForm form, string tabPage)
