@@ -1,0 +1,84 @@
+// Plain stand-in for the CEF browser engine (CefSharp.WinForms), written from this project's
+// callers only; it is not the real library and is not served. It loads file: and
+// http://127.0.0.1 pages by reading them (File/WebClient), keeps a back/forward history, raises
+// the address, loading and load-error events and gives the page source. It has no layout and no
+// script engine: the page source is drawn as plain text, and every script call answers a failed
+// response.
+using System;
+using System.Threading.Tasks;
+
+namespace CefSharp
+{
+    /// <summary>
+    /// The browser operations the project calls.
+    /// </summary>
+    public interface IWebBrowser
+    {
+        string Address { get; }
+        bool IsLoading { get; }
+        bool CanGoBack { get; }
+        bool CanGoForward { get; }
+        event EventHandler<AddressChangedEventArgs> AddressChanged;
+        event EventHandler<LoadingStateChangedEventArgs> LoadingStateChanged;
+        event EventHandler<LoadErrorEventArgs> LoadError;
+        event EventHandler<JavascriptMessageReceivedEventArgs> JavascriptMessageReceived;
+        void Load(string url);
+        void Stop();
+        void Reload(bool ignoreCache);
+        void Back();
+        void Forward();
+        void Paste();
+        void SetZoomLevel(double zoomLevel);
+        Task<string> GetSourceAsync();
+        Task<JavascriptResponse> EvaluateScriptAsync(string script);
+    }
+
+    public class AddressChangedEventArgs : EventArgs
+    {
+        public AddressChangedEventArgs(string address) { Address = address; }
+        public string Address { get; }
+    }
+
+    public class LoadingStateChangedEventArgs : EventArgs
+    {
+        public LoadingStateChangedEventArgs(bool canGoBack, bool canGoForward, bool isLoading)
+        {
+            CanGoBack = canGoBack;
+            CanGoForward = canGoForward;
+            IsLoading = isLoading;
+        }
+        public bool CanGoBack { get; }
+        public bool CanGoForward { get; }
+        public bool IsLoading { get; }
+    }
+
+    public class LoadErrorEventArgs : EventArgs
+    {
+        public LoadErrorEventArgs(string failedUrl, string errorText)
+        {
+            FailedUrl = failedUrl;
+            ErrorText = errorText;
+        }
+        public string FailedUrl { get; }
+        public string ErrorText { get; }
+    }
+
+    /// <summary>
+    /// A message posted by page script; the stand-in runs no script, so it never raises one.
+    /// </summary>
+    public class JavascriptMessageReceivedEventArgs : EventArgs
+    {
+        public JavascriptMessageReceivedEventArgs(object message) { Message = message; }
+        public object Message { get; }
+    }
+
+    /// <summary>
+    /// The answer to a script call.
+    /// </summary>
+    public class JavascriptResponse
+    {
+        public bool Success { get; set; }
+        public string Message { get; set; }
+        public object Result { get; set; }
+    }
+}
