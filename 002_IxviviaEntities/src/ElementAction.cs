@@ -10,6 +10,12 @@ namespace Ixvivia.Entities
         [Column("Name", 120)]
         public string Name { get; set; }
 
+        /// <summary>
+        /// 操作所在的层（导航规则名）。
+        /// </summary>
+        [Column("Layer", 100)]
+        public string Layer { get; set; }
+
         [Column("Element XPath", 300)]
         public string ElementXPath { get; set; }
 
