@@ -52,6 +52,25 @@ namespace Ixvivia.Entities
             return builder.ToString().TrimEnd();
         }
 
+        /// <summary>
+        /// 节点的完整 XPath，与页面脚本报告的相同：/html/body 不带序号，其余每步带同名兄弟中的序号。
+        /// </summary>
+        public static string GetFullXPath(this HtmlNode node)
+        {
+            var xpath = "";
+            for (; node != null && node.NodeType == HtmlNodeType.Element; node = node.ParentNode)
+            {
+                var name = node.Name;
+                int position = 1;
+                for (var sibling = node.PreviousSibling; sibling != null; sibling = sibling.PreviousSibling)
+                {
+                    if (sibling.NodeType == HtmlNodeType.Element && sibling.Name == name) position++;
+                }
+                xpath = "/" + name + (name == "html" || name == "body" ? "" : "[" + position + "]") + xpath;
+            }
+            return xpath;
+        }
+
         private static void WriteNode(StringBuilder builder, HtmlNode node, int depth)
         {
             var indent = string.Concat(Enumerable.Repeat(Indent, depth));

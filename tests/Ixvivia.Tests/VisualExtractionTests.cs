@@ -71,6 +71,9 @@ namespace Ixvivia.Tests
                 "  <span class='s'>x</span>", "</div>");
             Assert.Equal(expected, HtmlUtility.FormatHtml(html, FormatHtmlType.Indented));
             Assert.Equal(html, HtmlUtility.FormatHtml(html, FormatHtmlType.None));
+            var document = new HtmlAgilityPack.HtmlDocument();
+            document.LoadHtml("<html><body><div></div><p></p><div><a>x</a></div></body></html>");
+            Assert.Equal("/html/body/div[2]/a[1]", document.DocumentNode.SelectSingleNode("//a").GetFullXPath());
         }
 
         [Fact]
