@@ -38,6 +38,20 @@ namespace Ixvivia.Entities
             };
         }
 
+        /// <summary>
+        /// 没有内核时由默认过程处理 WM_PAINT：WebView2 自己的处理调用 user32 的 BeginPaint，Mono 上没有此入口。
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_PAINT = 0x000F;
+            if (m.Msg == WM_PAINT && CoreWebView2 == null)
+            {
+                DefWndProc(ref m);
+                return;
+            }
+            base.WndProc(ref m);
+        }
+
         private void SetLoading(bool isLoading)
         {
             IsLoading = isLoading;
