@@ -29,6 +29,7 @@ namespace Ixvivia.Entities
         public UrlListInfo StartingUrlList { get; set; } = new UrlListInfo();
         public List<NavigationRule> NavigationRules { get; set; } = new List<NavigationRule>();
         public List<ExtractionRule> ExtractionRules { get; set; } = new List<ExtractionRule>();
+        public List<ElementAction> ElementActions { get; set; } = new List<ElementAction>();
 
         public string PluginPath { get; set; } = "";
         /// <summary>

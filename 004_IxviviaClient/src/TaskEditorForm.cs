@@ -288,9 +288,25 @@ namespace Ixvivia.Client
             SystemUtility.OpenHtmlViewWithContent(content);
         }
 
+        /// <summary>
+        /// 可视化提取：在任务的第一个起始网址上打开窗口，关闭时取回它编辑的规则。
+        /// </summary>
         private void btnVisualExtraction_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(this, "Visual extraction is not available yet.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            using (VisualExtractionForm form = new VisualExtractionForm(task.StartingUrlList.Urls.FirstOrDefault(), task.NavigationRules, task.ExtractionRules, task.ElementActions))
+            {
+                form.ShowDialog(this);
+                task.NavigationRules.Clear();
+                task.NavigationRules.AddRange(form.NavigationRules);
+                task.ExtractionRules.Clear();
+                task.ExtractionRules.AddRange(form.ExtractionRules);
+                task.ElementActions.Clear();
+                task.ElementActions.AddRange(form.ElementActions);
+            }
+            navigationRuleEditor.BindDataSource(task.NavigationRules);
+            extractionRuleEditor.BindDataSource(task.ExtractionRules);
+            UpdateExtractionRuleLayers();
+            btnApply.Enabled = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -1,9 +1,100 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ixvivia.Client;
+using Ixvivia.Controls;
 using Ixvivia.Entities;
 using Xunit;
 
 namespace Ixvivia.Tests
 {
+    public class VisualExtractionFormTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static bool Pump(Func<bool> until)
+        {
+            var end = DateTime.Now.AddSeconds(10);
+            while (!until() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return until();
+        }
+
+        /// <summary>
+        /// The task editor's button opens the window on the first starting URL; Edge has no runtime here, so the
+        /// question is answered (closed) and CEF loads the page; go, back, view HTML, then copy a reported XPath
+        /// into a new extraction rule that the task holds and saves.
+        /// </summary>
+        [Fact]
+        public void TaskEditorButton_BrowsesWithCefAndCopiesXPathIntoTask()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "VisualExtractionFormTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "a.html"), "<html><body><div id='price'><span>12</span></div>Page A</body></html>");
+                File.WriteAllText(Path.Combine(dir, "b.html"), "<html><body>Page B</body></html>");
+                string a = new Uri(Path.Combine(dir, "a.html")).AbsoluteUri, b = new Uri(Path.Combine(dir, "b.html")).AbsoluteUri;
+                var task = Ixvivia.Entities.Task.Load(Path.Combine(dir, "task"));
+                task.TaskName = "Visual";
+                task.StartingUrlList.Urls.Add(a);
+                task.NavigationRules.Add(new NavigationRule { Name = "Layer1" });
+                var editor = new TaskEditorForm(task);
+                editor.Show();
+                string htmlView = null, urlAfterBack = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) box.Close();
+                    var form = Application.OpenForms.OfType<VisualExtractionForm>().FirstOrDefault();
+                    var cef = form == null ? null : Field<CefWebBrowser>(form, "cefWebBrowser");
+                    if (cef == null || cef.IsLoading || cef.Address != a) return;
+                    timer.Stop();
+                    var txtURL = Field<TextBox>(form, "txtURL");
+                    txtURL.Text = b;
+                    Field<Button>(form, "btnGoto").PerformClick();
+                    Pump(() => !cef.IsLoading && Field<Button>(form, "btnBack").Enabled);
+                    Field<Button>(form, "btnBack").PerformClick();
+                    Pump(() => !cef.IsLoading && txtURL.Text == a && Field<Button>(form, "btnForward").Enabled);
+                    urlAfterBack = txtURL.Text;
+                    Field<Button>(form, "btnViewHtml").PerformClick();
+                    Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Controls.ContainsKey("syntaxEdit")));
+                    var view = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.ContainsKey("syntaxEdit"));
+                    htmlView = view?.Controls["syntaxEdit"].Text;
+                    view?.Close();
+                    typeof(VisualExtractionForm).GetMethod("ShowElement", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] {
+                        new ShowElementXPathEventArgs(-1, "/html/body/div[1]/span[1]", "//div[@id='price']/span[1]", "<span>12</span>") });
+                    Field<TabControl>(form, "tabControl").SelectedIndex = 1;
+                    Field<Button>(form, "btnCopyXPath").PerformClick();
+                    form.Close();
+                };
+                timer.Start();
+                Field<Button>(editor, "btnVisualExtraction").PerformClick();
+                timer.Stop();
+                Field<Button>(editor, "btnOK").PerformClick();
+
+                Assert.Equal(a, urlAfterBack);
+                Assert.Contains("Page A", htmlView);
+                var rule = Assert.Single(Ixvivia.Entities.Task.Load(task.TaskPath).ExtractionRules, r => r.XPath != "");
+                Assert.Equal("//div[@id='price']/span[1]", rule.XPath);
+                Assert.Equal("Layer1", rule.Layer);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+
     public class VisualExtractionRuleTests
     {
         [Theory]
