@@ -44,7 +44,7 @@ namespace Ixvivia.Controls
         private bool elementLocked;
 
         /// <summary>
-        /// 按住 Shift 点复制按钮时替换选中规则的 XPath，而不是新建规则。
+        /// 复制按钮上按下了 Shift（按住 Shift 点复制按钮时替换选中规则的 XPath，而不是新建规则）。
         /// </summary>
         private bool shiftPressed;
 
@@ -54,7 +54,6 @@ namespace Ixvivia.Controls
         public VisualExtractionForm(string url, List<NavigationRule> navigationRules, List<ExtractionRule> extractionRules, List<ElementAction> elementActions)
         {
             InitializeComponent();
-            KeyPreview = true;
             config = Config.Load();
             startingUrl = url ?? "";
             txtURL.Text = startingUrl;
@@ -443,9 +442,10 @@ namespace Ixvivia.Controls
                 ShowMessage("Point at an element in the page first.", true);
                 return;
             }
-            if (tabControl.SelectedTab == tabPageNavigationRules) visualNavigationRuleEditor.CopyXPath(xpath, shiftPressed);
-            else if (tabControl.SelectedTab == tabPageExtractionRules) visualExtractionRuleEditor.CopyXPath(xpath, shiftPressed);
-            else visualElementActionEditor.CopyXPath(xpath, shiftPressed);
+            bool replace = shiftPressed || (ModifierKeys & Keys.Shift) == Keys.Shift;
+            if (tabControl.SelectedTab == tabPageNavigationRules) visualNavigationRuleEditor.CopyXPath(xpath, replace);
+            else if (tabControl.SelectedTab == tabPageExtractionRules) visualExtractionRuleEditor.CopyXPath(xpath, replace);
+            else visualElementActionEditor.CopyXPath(xpath, replace);
             ShowMessage("XPath copied: " + xpath, false);
         }
 
