@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Ixvivia.Tests
 {
+    [Collection("WinForms")]
     public class VisualExtractionFormTests
     {
         private static T Field<T>(object owner, string name)
