@@ -30,6 +30,7 @@ namespace Ixvivia.Client
             taskLockEditor.ListChanged += editor_ListChanged;
             startingUrlEditor.HtmlViewRequested += delegate { OpenHtmlView(startingUrlEditor.SelectedUrl); };
             startingUrlEditor.VisualExtractionRequested += btnVisualExtraction_Click;
+            startingUrlEditor.CapturePostUrlRequested += btnVisualExtraction_Click;
         }
 
         /// <summary>
