@@ -290,11 +290,24 @@ namespace Ixvivia.Client
         }
 
         /// <summary>
-        /// 可视化提取窗口（也用于捕获 POST 网址）随可视化提取部分加入。
+        /// 可视化提取：在任务的第一个起始网址上打开窗口，关闭时取回它编辑的规则。
         /// </summary>
         private void btnVisualExtraction_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(this, "The visual extraction window is not available yet.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            using (VisualExtractionForm form = new VisualExtractionForm(task.StartingUrlList.Urls.FirstOrDefault(), task.NavigationRules, task.ExtractionRules, task.ElementActions))
+            {
+                form.ShowDialog(this);
+                task.NavigationRules.Clear();
+                task.NavigationRules.AddRange(form.NavigationRules);
+                task.ExtractionRules.Clear();
+                task.ExtractionRules.AddRange(form.ExtractionRules);
+                task.ElementActions.Clear();
+                task.ElementActions.AddRange(form.ElementActions);
+            }
+            navigationRuleEditor.BindDataSource(task.NavigationRules);
+            extractionRuleEditor.BindDataSource(task.ExtractionRules);
+            UpdateExtractionRuleLayers();
+            btnApply.Enabled = true;
         }
 
         protected override void Dispose(bool disposing)
