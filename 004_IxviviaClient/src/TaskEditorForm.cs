@@ -1,10 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
 
+using Dranetra.Common;
 using Ixvivia.Controls;
 using Ixvivia.Entities;
 
@@ -248,18 +250,73 @@ namespace Ixvivia.Client
 
         #endregion
 
-        #region 插件模式的链接（随插件部分加入）
+        #region 插件模式的链接
 
         private void lnkPluginModeSelectPlugin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            taskPluginEditor.SelectPlugin();
+            if (taskPluginEditor.Plugin != null)
+                tabControl.SelectedTab = tabPagePluginEditor;
         }
 
         private void lnkDownloadPlugin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (!CheckPluginAddress())
+                return;
+            try
+            {
+                Process.Start(config.PluginAddress);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void lnkCheckPluginUpdate_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (taskPluginEditor.Plugin == null)
+            {
+                MessageBox.Show(this, "Select a plugin first.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (!CheckPluginAddress())
+                return;
+            string message;
+            try
+            {
+                message = taskPluginEditor.CheckPluginUpdate(config.PluginAddress) == CompareVersionResult.FirstHigherThanSecond
+                    ? "A newer version of the plugin is available: use the download link." : "The plugin is up to date.";
+            }
+            catch (Exception ex)
+            {
+                message = ex.Message;
+            }
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// 插件地址未设置时说明，并提供设置对话框；返回地址是否已设置。
+        /// </summary>
+        private bool CheckPluginAddress()
+        {
+            if (config.PluginAddress == ""
+                && MessageBox.Show(this, "The plugin address is not set. Set it in the configuration now?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                OpenConfiguration();
+            return config.PluginAddress != "";
+        }
+
+        /// <summary>
+        /// 打开设置对话框，确定时保存设置。
+        /// </summary>
+        private void OpenConfiguration()
+        {
+            using (ConfigurationForm form = new ConfigurationForm())
+            {
+                form.BindDataSource(config);
+                if (form.ShowDialog(this) == DialogResult.OK)
+                    config.Save();
+            }
         }
 
         #endregion
