@@ -90,11 +90,16 @@ namespace Ixvivia.Tests
                 listener.Start();
                 Thread server = new Thread(() =>
                 {
-                    HttpListenerContext context = listener.GetContext();
-                    byte[] body = Encoding.UTF8.GetBytes(answer);
-                    context.Response.ContentType = "application/json";
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
+                    try
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        byte[] body = Encoding.UTF8.GetBytes(answer);
+                        context.Response.ContentType = "application/json";
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                    catch (HttpListenerException) { } // closed by the test before a request came
+                    catch (ObjectDisposedException) { }
                 }) { IsBackground = true };
                 server.Start();
                 Assert.Equal(expected, editor.CheckPluginUpdate(address));
