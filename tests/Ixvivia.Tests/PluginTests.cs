@@ -36,6 +36,8 @@ namespace Ixvivia.Tests
         public void Dispose()
         {
             form.Dispose();
+            PluginUtility.OpenedByIxvivia = false;
+            PluginUtility.PluginFolderSetByIxvivia = "";
             if (Directory.Exists(taskPath))
                 Directory.Delete(taskPath, true);
         }
