@@ -67,7 +67,8 @@ namespace Ixvivia.Plugin
                     endIndex = searchEndFlagFromBottom ? str.LastIndexOf(endFlag, comparisonType) : str.IndexOf(endFlag, startIndex, comparisonType);
                 }
 
-                if (endIndex > -1)
+                // The last endFlag may stand before startFlag: then no endFlag follows it.
+                if (endIndex >= startIndex)
                 {
                     var result = str.Substring(startIndex, endIndex - startIndex);
                     // Flags are added back in their given spelling, not in the case found in the

@@ -103,6 +103,7 @@ namespace Ixvivia.Tests
             Assert.Equal("b]c", "a[b]c]".SubText("[", "]", false, true));
             Assert.Equal("[B]", "x[B]y".SubText("[", "]", true, false, true, true));
             Assert.Equal("", "abc".SubText("[", "]", false));
+            Assert.Equal("", "x]a[b".SubText("[", "]", false, true));
             Assert.Equal("ab", "  ab#cd ".TrimEndFromFlag("#"));
             Assert.Equal("cd", "ab#cd".TrimStartFromFlag("#"));
             Assert.Equal("abc...", "abcdefgh".SubStr(6, true));
