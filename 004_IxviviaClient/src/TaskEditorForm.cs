@@ -188,6 +188,8 @@ namespace Ixvivia.Client
 
         private void taskPluginEditor_PluginChanged(object sender, EventArgs e)
         {
+            if (taskPluginEditor.Plugin != null)
+                startingUrlEditor.SetStartingUrlParameters(taskPluginEditor.Plugin.GetStartingUrlParametersByUI(task.GetTaskBasicInfo()));
             btnApply.Enabled = true;
         }
 

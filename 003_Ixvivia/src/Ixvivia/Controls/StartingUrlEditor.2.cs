@@ -97,8 +97,6 @@ namespace Ixvivia.Controls
 		private ToolStripMenuItem mnuEncode;
 		private ToolStripMenuItem mnuDecode;
 		private ContextMenuStrip mnuUrlEncoding;
-		private System.Drawing.SizeF AutoScaleDimensions;
-		private System.Drawing.Size Size;
 
 		// 插入菜单的网址变量
 		internal const string PageVariable1 = "{PageVariable1}";
@@ -127,7 +125,7 @@ namespace Ixvivia.Controls
 		public event EventHandler VisualExtractionRequested;
 
 		/// <summary>
-		/// 请求捕获 POST 网址（由任务编辑器处理，结果写入 InputUrl）。
+		/// 请求捕获 POST 网址（由任务编辑器处理：在可视化提取窗口中浏览）。
 		/// </summary>
 		public event EventHandler CapturePostUrlRequested;
 
