@@ -22,14 +22,12 @@ namespace Ixvivia.Entities
 
     public static class FormatHtmlTypeMgr
     {
-        private static FormatHtmlType latest = FormatHtmlType.Indented;
+        private static readonly FormatHtmlType latest = FormatHtmlType.Indented;
 
         /// <summary>
         /// 最近一次选用的格式。
         /// </summary>
         public static FormatHtmlType GetLatestFormatHtmlType() { return latest; }
-
-        public static void SetLatestFormatHtmlType(FormatHtmlType type) { latest = type; }
     }
 
     public static partial class HtmlUtility
