@@ -31,6 +31,26 @@ namespace Ixvivia.Controls
         [DefaultValue(0)]
         public virtual int SelectedIndex { get; set; }
 
+        /// <summary>
+        /// 在文件对话框中选择文件后以其路径执行操作；操作失败时显示错误。
+        /// </summary>
+        protected void UseFileDialog(FileDialog dialog, Action<string> action)
+        {
+            using (dialog)
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    action(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
         protected virtual void OnListChanged(EventArgs e)
         {
             ListChanged?.Invoke(this, e);

@@ -431,36 +431,12 @@ namespace Ixvivia.Controls
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            using (var dialog = new OpenFileDialog { Filter = "JSON (*.json)|*.json|*.*|*.*" })
-            {
-                if (dialog.ShowDialog(this) != DialogResult.OK)
-                    return;
-                try
-                {
-                    ImportRules(dialog.FileName);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            UseFileDialog(new OpenFileDialog { Filter = "JSON (*.json)|*.json|*.*|*.*" }, path => ImportRules(path));
         }
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            using (var dialog = new SaveFileDialog { Filter = "JSON (*.json)|*.json", DefaultExt = "json" })
-            {
-                if (dialog.ShowDialog(this) != DialogResult.OK)
-                    return;
-                try
-                {
-                    ExportRules(dialog.FileName);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            UseFileDialog(new SaveFileDialog { Filter = "JSON (*.json)|*.json", DefaultExt = "json" }, path => ExportRules(path));
         }
 
         /// <summary>

@@ -415,36 +415,12 @@ namespace Ixvivia.Controls
 
 		private void btnImport_Click(object sender, EventArgs e)
 		{
-			using (var dialog = new OpenFileDialog { Filter = "*.txt|*.txt|*.*|*.*" })
-			{
-				if (dialog.ShowDialog(this) != DialogResult.OK)
-					return;
-				try
-				{
-					ImportUrls(dialog.FileName);
-				}
-				catch (Exception ex)
-				{
-					MessageBox.Show(this, ex.Message, ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				}
-			}
+			UseFileDialog(new OpenFileDialog { Filter = "*.txt|*.txt|*.*|*.*" }, path => ImportUrls(path));
 		}
 
 		private void btnExport_Click(object sender, EventArgs e)
 		{
-			using (var dialog = new SaveFileDialog { Filter = "*.txt|*.txt|*.*|*.*" })
-			{
-				if (dialog.ShowDialog(this) != DialogResult.OK)
-					return;
-				try
-				{
-					ExportUrls(dialog.FileName);
-				}
-				catch (Exception ex)
-				{
-					MessageBox.Show(this, ex.Message, ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				}
-			}
+			UseFileDialog(new SaveFileDialog { Filter = "*.txt|*.txt|*.*|*.*" }, path => ExportUrls(path));
 		}
 
 		private void btnBrowse_Click(object sender, EventArgs e)
