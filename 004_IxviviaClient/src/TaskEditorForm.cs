@@ -50,6 +50,9 @@ namespace Ixvivia.Client
 
         private void ShowTabPages(params TabPage[] tabPages)
         {
+            // 焦点在要移除的页中时先移到 TabControl 上，否则 Mono 在清空后把焦点移给无页的 TabControl 而出错
+            if (tabControl.ContainsFocus)
+                tabControl.Focus();
             tabControl.TabPages.Clear();
             tabControl.TabPages.AddRange(tabPages);
         }
@@ -74,7 +77,7 @@ namespace Ixvivia.Client
             if (task.IsLocked)
             {
                 ShowTabPages(tabPageUnlock);
-                btnNormalMode.Enabled = btnPluginMode.Enabled = false;
+                btnNormalMode.Enabled = btnPluginMode.Enabled = btnVisualExtraction.Enabled = btnHtmlView.Enabled = false;
             }
             else
                 ShowTabPages(NormalModeTabPages);
@@ -152,7 +155,7 @@ namespace Ixvivia.Client
 
         private void taskUnlockEditor_TaskUnlocked(object sender, EventArgs e)
         {
-            btnNormalMode.Enabled = btnPluginMode.Enabled = true;
+            btnNormalMode.Enabled = btnPluginMode.Enabled = btnVisualExtraction.Enabled = btnHtmlView.Enabled = true;
             ShowTabPages(NormalModeTabPages);
         }
 

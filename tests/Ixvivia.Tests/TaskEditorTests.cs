@@ -135,12 +135,16 @@ namespace Ixvivia.Tests
             form = Open();
             TaskUnlockEditor unlock = Get<TaskUnlockEditor>(form, "taskUnlockEditor");
             Assert.Equal(new[] { "tabPageUnlock" }, TabNames(form));
-            Get<TextBox>(unlock, "txtPassword").Text = "wrong";
+            Assert.False(Get<Button>(form, "btnVisualExtraction").Enabled || Get<Button>(form, "btnHtmlView").Enabled);
+            TextBox password = Get<TextBox>(unlock, "txtPassword");
+            password.Text = "wrong";
             Click(unlock, "btnUnlock");
             Assert.Equal(new[] { "tabPageUnlock" }, TabNames(form));
-            Get<TextBox>(unlock, "txtPassword").Text = "secret";
+            password.Focus();
+            password.Text = "secret";
             Click(unlock, "btnUnlock");
             Assert.Contains("tabPageGeneral", TabNames(form));
+            Assert.True(Get<Button>(form, "btnVisualExtraction").Enabled && Get<Button>(form, "btnHtmlView").Enabled);
         }
 
         [Fact]
