@@ -92,6 +92,8 @@ namespace Ixvivia.Client
 
         private void TaskEditorForm_ResizeEnd(object sender, EventArgs e)
         {
+            // 可视化提取窗口保存了它自己的设置：先取文件中当前的设置
+            config = Config.Load();
             config.TaskEditorFormWidth = Width;
             config.TaskEditorFormHeight = Height;
             config.Save();
@@ -275,7 +277,7 @@ namespace Ixvivia.Client
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowPluginAddressError(ex.Message);
             }
         }
 
@@ -296,7 +298,8 @@ namespace Ixvivia.Client
             }
             catch (Exception ex)
             {
-                message = ex.Message;
+                ShowPluginAddressError(ex.Message);
+                return;
             }
             MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -313,10 +316,20 @@ namespace Ixvivia.Client
         }
 
         /// <summary>
-        /// 打开设置对话框，确定时保存设置。
+        /// 插件地址用不了时显示错误，并提供设置对话框以改正地址。
+        /// </summary>
+        private void ShowPluginAddressError(string message)
+        {
+            if (MessageBox.Show(this, message + Environment.NewLine + "Correct the plugin address in the configuration now?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+                OpenConfiguration();
+        }
+
+        /// <summary>
+        /// 打开设置对话框（显示文件中当前的设置），确定时保存设置。
         /// </summary>
         private void OpenConfiguration()
         {
+            config = Config.Load();
             using (ConfigurationForm form = new ConfigurationForm())
             {
                 form.BindDataSource(config);
