@@ -20,9 +20,15 @@ namespace Ixvivia.Client
         private readonly Task task;
         private Config config;
 
-        public TaskEditorForm(Task task)
+        /// <summary>
+        /// 批量编辑的其他任务：确定或应用时，启用了编辑的部分从显示的任务写到这些任务。
+        /// </summary>
+        private readonly Task[] batchTasks;
+
+        public TaskEditorForm(Task task, params Task[] batchTasks)
         {
             this.task = task;
+            this.batchTasks = batchTasks;
             InitializeComponent();
             // 布局未订阅这些编辑控件的 ListChanged，它们的改变同样使“应用”可用
             taskGeneralEditor.ListChanged += editor_ListChanged;
@@ -46,6 +52,38 @@ namespace Ixvivia.Client
         private TabPage[] NormalModeTabPages
         {
             get { return new[] { tabPageGeneral, tabPageStartingUrls, tabPageNavigationRules, tabPageExtractionRules, tabPageResult, tabPagePluginEditor, tabPageLock }; }
+        }
+
+        /// <summary>
+        /// 批量编辑的各部分：盖在编辑控件上的按钮、编辑控件，和把该部分从显示的任务写到另一任务的方法。
+        /// 常规部分的按钮只为描述，各任务保留自己的名称。
+        /// </summary>
+        private (Button Button, Control Editor, Action<Task> CopyTo)[] BatchSections
+        {
+            get
+            {
+                Action<Task> copyPlugin = to => { to.PluginPath = task.PluginPath; to.TaskPluginData = task.TaskPluginData; };
+                return new (Button, Control, Action<Task>)[]
+                {
+                    (btnEditDescription, taskGeneralEditor, to => to.Description = task.Description),
+                    (btnEditAdvanced, taskAdvancedEditor, to => to.IgnoreActionFailureMoniter = task.IgnoreActionFailureMoniter),
+                    (btnEditLogin, taskLoginEditor, to => { to.LoginVisitUrl = task.LoginVisitUrl; to.LoginRequestMethod = task.LoginRequestMethod; to.LoginRequestPostData = task.LoginRequestPostData; }),
+                    (btnEditSchedule, scheduleEditor, to => to.ScheduleTimes = task.ScheduleTimes.ToList()),
+                    (btnEditStartingUrls, startingUrlEditor, to => to.StartingUrlList = task.StartingUrlList),
+                    (btnEditNavigationRules, navigationRuleEditor, to => to.NavigationRules = task.NavigationRules.ToList()),
+                    (btnEditExtractionRules, extractionRuleEditor, to => to.ExtractionRules = task.ExtractionRules.ToList()),
+                    (btnEditResult, taskResultEditor, to =>
+                    {
+                        to.DatabaseType = task.DatabaseType;
+                        to.ConnectionString = task.ConnectionString;
+                        to.UseProcedure = task.UseProcedure;
+                        to.PublishingTarget = task.PublishingTarget;
+                        to.PublishResultDircetly = task.PublishResultDircetly;
+                    }),
+                    (btnEditPlugin, taskPluginEditor, copyPlugin),
+                    (btnEditPluginMode, grpPluginMode, copyPlugin),
+                };
+            }
         }
 
         private void ShowTabPages(params TabPage[] tabPages)
@@ -81,6 +119,16 @@ namespace Ixvivia.Client
             }
             else
                 ShowTabPages(NormalModeTabPages);
+            if (batchTasks.Length > 0)
+            {
+                // 批量编辑：各部分先禁用，点击其上的按钮才可编辑
+                foreach (var section in BatchSections)
+                {
+                    section.Editor.Enabled = false;
+                    section.Button.Visible = true;
+                }
+                extractionRuleEditor.EditingInBatches = true;
+            }
             btnApply.Enabled = false;
         }
 
@@ -117,11 +165,25 @@ namespace Ixvivia.Client
             return false;
         }
 
+        /// <summary>
+        /// 保存显示的任务；批量编辑时把启用了编辑的部分写到其他任务，各自保存到自己的目录。
+        /// </summary>
+        private void SaveTasks()
+        {
+            task.Save();
+            foreach (Task batchTask in batchTasks)
+            {
+                foreach (var section in BatchSections.Where(section => section.Editor.Enabled))
+                    section.CopyTo(batchTask);
+                batchTask.Save();
+            }
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (!ValidateTask())
                 return;
-            task.Save();
+            SaveTasks();
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -130,7 +192,7 @@ namespace Ixvivia.Client
         {
             if (!ValidateTask())
                 return;
-            task.Save();
+            SaveTasks();
             btnApply.Enabled = false;
         }
 

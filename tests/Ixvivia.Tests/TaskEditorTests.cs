@@ -198,6 +198,39 @@ namespace Ixvivia.Tests
         }
     
         [Fact]
+        public void TaskEditor_BatchWritesOnlyTheEnabledSectionsIntoEveryTask()
+        {
+            string second = folder + "-2";
+            try
+            {
+                Saved(task => task.StartingUrlList.Urls.Add("http://127.0.0.1/a"));
+                Task other = Task.Load(second);
+                other.TaskName = "sport";
+                other.LoginVisitUrl = "http://127.0.0.1/old";
+                other.Save();
+                TaskEditorForm form = Program.CreateTaskEditor(folder, second);
+                form.Show();
+                Application.DoEvents();
+                Assert.False(Get<Control>(form, "startingUrlEditor").Enabled || Get<Control>(form, "taskLoginEditor").Enabled);
+                Assert.True(Get<Button>(form, "btnEditLogin").Visible && Get<ExtractionRuleEditor>(form, "extractionRuleEditor").EditingInBatches);
+                Click(form, "btnEditLogin");
+                Get<TextBox>(Get<TaskLoginEditor>(form, "taskLoginEditor"), "txtVisitUrl").Text = "http://127.0.0.1/login";
+                Click(form, "btnOK");
+
+                Task first = Task.Load(folder);
+                other = Task.Load(second);
+                Assert.Equal(new[] { "http://127.0.0.1/login", "http://127.0.0.1/login" }, new[] { first.LoginVisitUrl, other.LoginVisitUrl });
+                Assert.Equal(new[] { "news", "sport" }, new[] { first.TaskName, other.TaskName });
+                Assert.Empty(other.StartingUrlList.Urls);
+            }
+            finally
+            {
+                if (Directory.Exists(second))
+                    Directory.Delete(second, true);
+            }
+        }
+    
+        [Fact]
         public void TaskEditor_ModeButtonsSwitchTheTabsShown()
         {
             TaskEditorForm form = Open();
