@@ -143,6 +143,22 @@ namespace Ixvivia.Tests
         }
 
         [Fact]
+        public void ExtractionRuleEditor_Delete_ShowsTheRuleThatIsSelected()
+        {
+            var rules = Rules("Title", "Subtitle", "Price", "Img");
+            var editor = NewExtractionEditor(rules);
+            var grid = Get<DataGridEditor>(editor, "dataGridEditor");
+
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Application.DoEvents();
+            Click(editor, "btnDelete");
+
+            Assert.Equal(1, editor.SelectedIndex);
+            Assert.Equal("Price", Get<ComboBox>(editor, "cbName").Text);
+            editor.FindForm().Close();
+        }
+
+        [Fact]
         public void ExtractionRuleEditor_CopyPaste_AppendsRowsWithUniqueNames()
         {
             var rules = Rules("A", "B");

@@ -387,8 +387,15 @@ namespace Ixvivia.Controls
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (dataGridEditor.RemoveSelectedEntity() && !dataGridEditor.HasSelectedEntity)
-                NewRule();
+            if (dataGridEditor.RemoveSelectedEntity())
+            {
+                // 删除后换选的行在 Mono 下不一定引发 SelectionChanged：明细按选中的规则重新载入。
+                var rule = dataGridEditor.GetSelectedEntity<ExtractionRule>();
+                if (rule != null)
+                    LoadDetails(rule);
+                else
+                    NewRule();
+            }
             UpdateButtons();
         }
 
