@@ -77,7 +77,7 @@ namespace Ixvivia.Client {
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.AutoSize = true;
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(754, 595);
+            this.btnCancel.Location = new System.Drawing.Point(850, 688);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 24);
             this.btnCancel.TabIndex = 3;
@@ -88,7 +88,7 @@ namespace Ixvivia.Client {
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.AutoSize = true;
-            this.btnOK.Location = new System.Drawing.Point(666, 595);
+            this.btnOK.Location = new System.Drawing.Point(762, 688);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 24);
             this.btnOK.TabIndex = 2;
@@ -259,7 +259,7 @@ namespace Ixvivia.Client {
             this.tabControl.Location = new System.Drawing.Point(7, 8);
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
-            this.tabControl.Size = new System.Drawing.Size(921, 582);
+            this.tabControl.Size = new System.Drawing.Size(1017, 675);
             this.tabControl.TabIndex = 0;
             this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
             // 
@@ -562,7 +562,7 @@ namespace Ixvivia.Client {
             this.btnApply.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnApply.AutoSize = true;
             this.btnApply.Enabled = false;
-            this.btnApply.Location = new System.Drawing.Point(848, 595);
+            this.btnApply.Location = new System.Drawing.Point(944, 688);
             this.btnApply.Name = "btnApply";
             this.btnApply.Size = new System.Drawing.Size(75, 24);
             this.btnApply.TabIndex = 4;
@@ -600,7 +600,7 @@ namespace Ixvivia.Client {
             this.flowLayoutPanel.Controls.Add(this.btnPluginMode);
             this.flowLayoutPanel.Controls.Add(this.btnHtmlView);
             this.flowLayoutPanel.Controls.Add(this.btnVisualExtraction);
-            this.flowLayoutPanel.Location = new System.Drawing.Point(8, 594);
+            this.flowLayoutPanel.Location = new System.Drawing.Point(8, 687);
             this.flowLayoutPanel.Name = "flowLayoutPanel";
             this.flowLayoutPanel.Size = new System.Drawing.Size(608, 28);
             this.flowLayoutPanel.TabIndex = 1;
@@ -637,7 +637,7 @@ namespace Ixvivia.Client {
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(934, 631);
+            this.ClientSize = new System.Drawing.Size(1030, 724);
             this.Controls.Add(this.flowLayoutPanel);
             this.Controls.Add(this.btnApply);
             this.Controls.Add(this.btnCancel);
