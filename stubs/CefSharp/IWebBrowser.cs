@@ -3,7 +3,7 @@
 // http://127.0.0.1 pages by reading them (File/WebClient), keeps a back/forward history, raises
 // the address, loading and load-error events and gives the page source. It has no layout and no
 // script engine: the page source is drawn as plain text, and every script call answers a failed
-// response.
+// response. As in the engine, zoom and script calls throw before the browser is initialised.
 using System;
 using System.Threading.Tasks;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -92,6 +93,40 @@ namespace Ixvivia.Tests
             finally
             {
                 Directory.Delete(dir, true);
+            }
+        }
+        private static VisualExtractionForm ShowWithCef(string url, int zoomIndex)
+        {
+            var form = new VisualExtractionForm(url, new List<NavigationRule>(), new List<ExtractionRule>(), new List<ElementAction>());
+            Field<RadioButton>(form, "rbCef").Checked = true;
+            Field<ComboBox>(form, "cbZoomLevel").SelectedIndex = zoomIndex;
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// The CEF engine takes zoom and script calls only once initialised: zoom chosen before the page loads
+        /// reaches it then, and zoom chosen after the load at once.
+        /// </summary>
+        [Fact]
+        public void CefZoom_ChosenBeforeAndAfterLoad_TakesEffect()
+        {
+            var page = Path.Combine(Path.GetTempPath(), "VisualZoom" + Guid.NewGuid().ToString("N") + ".html");
+            File.WriteAllText(page, "<html><body>Zoom</body></html>");
+            var url = new Uri(page).AbsoluteUri;
+            var form = ShowWithCef(url, 3);
+            try
+            {
+                Assert.True(Pump(() => { var c = Field<CefWebBrowser>(form, "cefWebBrowser"); return c != null && !c.IsLoading && c.Address == url; }));
+                var cef = Field<CefWebBrowser>(form, "cefWebBrowser");
+                Assert.Equal(Math.Log(1.25) / Math.Log(1.2), cef.ZoomLevel, 6);
+                Field<ComboBox>(form, "cbZoomLevel").SelectedIndex = 5;
+                Assert.Equal(Math.Log(2.0) / Math.Log(1.2), cef.ZoomLevel, 6);
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(page);
             }
         }
     }

@@ -94,13 +94,26 @@ namespace CefSharp.WinForms
         /// </summary>
         public void Paste() { }
 
-        public void SetZoomLevel(double zoomLevel) { ZoomLevel = zoomLevel; }
+        public void SetZoomLevel(double zoomLevel)
+        {
+            ThrowIfNotInitialized();
+            ZoomLevel = zoomLevel;
+        }
 
         public Task<string> GetSourceAsync() { return Task.FromResult(source); }
 
         public Task<JavascriptResponse> EvaluateScriptAsync(string script)
         {
+            ThrowIfNotInitialized();
             return Task.FromResult(new JavascriptResponse { Success = false, Message = "No script engine in the CEF stand-in." });
+        }
+
+        /// <summary>
+        /// Like the engine, zoom and script calls are refused until the browser is initialised.
+        /// </summary>
+        private void ThrowIfNotInitialized()
+        {
+            if (!IsBrowserInitialized) throw new InvalidOperationException("The browser is not initialised yet.");
         }
 
         private void Navigate(string url)

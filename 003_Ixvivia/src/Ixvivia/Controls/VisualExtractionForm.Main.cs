@@ -135,7 +135,11 @@ namespace Ixvivia.Controls
                 cefWebBrowser.IsLoadingChanged += (s, e) => BeginInvoke(new Action(() => UpdateLoadingState(e.IsLoading)));
                 cefWebBrowser.AddressChanged += (s, e) => BeginInvoke(new Action(() => txtURL.Text = e.Address));
                 cefWebBrowser.LoadError += (s, e) => BeginInvoke(new Action(() => ShowMessage(e.ErrorText + ": " + e.FailedUrl, true)));
-                cefWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
+                cefWebBrowser.IsBrowserInitializedChanged += (s, e) => BeginInvoke(new Action(() =>
+                {
+                    SetXPathOptions();
+                    SetZoom();
+                }));
                 pnlBrowser.Controls.Add(cefWebBrowser);
                 lblFillForm.BringToFront();
             }
@@ -289,8 +293,9 @@ namespace Ixvivia.Controls
             double zoom = ZoomPercents[cbZoomLevel.SelectedIndex] / 100.0;
             if (webBrowserCore == WebBrowserCore.Cef)
             {
-                // CEF 的缩放级别每级为 1.2 倍。
-                cefWebBrowser?.SetZoomLevel(Math.Log(zoom) / Math.Log(1.2));
+                // CEF 的缩放级别每级为 1.2 倍；浏览器初始化之前不接受调用，初始化时再设。
+                if (cefWebBrowser != null && cefWebBrowser.IsBrowserInitialized)
+                    cefWebBrowser.SetZoomLevel(Math.Log(zoom) / Math.Log(1.2));
             }
             else if (edgeWebBrowser.CoreWebView2 != null)
             {
@@ -415,7 +420,8 @@ namespace Ixvivia.Controls
         private void SetXPathOptions()
         {
             if (edgeWebBrowser.CoreWebView2 != null) edgeWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
-            cefWebBrowser?.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
+            if (cefWebBrowser != null && cefWebBrowser.IsBrowserInitialized)
+                cefWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
         }
 
         private void chkUseRangeLinks_CheckedChanged(object sender, EventArgs e)
