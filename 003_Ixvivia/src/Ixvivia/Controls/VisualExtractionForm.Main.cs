@@ -653,6 +653,8 @@ namespace Ixvivia.Controls
                     message = RunOnElement(frame, xpath, (edge, f, x) => edge.SetText(f, x, value), (cef, x) => cef.SetText(x, value));
                     break;
                 case ElementActionType.PasteText:
+                    if (webBrowserCore == WebBrowserCore.Edge)
+                        edgeWebBrowser.FindForm().Activate();
                     message = RunOnElement(frame, xpath, (edge, f, x) => edge.SetFocus(f, x), (cef, x) => cef.SetFocus(x));
                     if (message.Success && !string.IsNullOrEmpty(value))
                     {
