@@ -129,6 +129,28 @@ namespace Ixvivia.Tests
                 File.Delete(page);
             }
         }
+
+        /// <summary>
+        /// "Extract as rule name" cuts the element's text with SubStrUtf8: a wide character counts two.
+        /// </summary>
+        [Fact]
+        public void ExtractAsRuleName_CutsWideTextByUtf8Length()
+        {
+            var form = ShowWithCef("", 2);
+            try
+            {
+                typeof(VisualExtractionForm).GetMethod("ShowElement", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] {
+                    new ShowElementXPathEventArgs(-1, "/html/body/span[1]", "//span[1]", "<span>" + new string('价', 20) + "</span>") });
+                Field<TabControl>(form, "tabControl").SelectedIndex = 1;
+                Field<Button>(form, "btnExtractAsRuleName").PerformClick();
+                var rule = Assert.Single(Field<VisualExtractionRuleEditor>(form, "visualExtractionRuleEditor").Rules);
+                Assert.Equal(new string('价', 15), rule.Name);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 
     public class VisualExtractionRuleTests

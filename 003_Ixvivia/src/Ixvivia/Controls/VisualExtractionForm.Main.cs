@@ -20,7 +20,7 @@ namespace Ixvivia.Controls
     public partial class VisualExtractionForm
     {
         /// <summary>
-        /// 由元素文字得出的规则名的最大长度。
+        /// 由元素文字得出的规则名的最大长度（按 SubStrUtf8 计，宽字符计为 2）。
         /// </summary>
         private const int MaxRuleNameLength = 30;
 
@@ -461,7 +461,7 @@ namespace Ixvivia.Controls
         private void btnExtractAsRuleName_Click(object sender, EventArgs e)
         {
             var text = txtCurrentElementHtml.SelectedText;
-            var name = ExtractionRuleMgr.ExtractRuleName(string.IsNullOrEmpty(text) ? elementHtml : text).SubStr(MaxRuleNameLength).Trim();
+            var name = ExtractionRuleMgr.ExtractRuleName(string.IsNullOrEmpty(text) ? elementHtml : text).SubStrUtf8(MaxRuleNameLength).Trim();
             if (name.Length == 0)
             {
                 ShowMessage("The element has no text to make a rule name of.", true);
