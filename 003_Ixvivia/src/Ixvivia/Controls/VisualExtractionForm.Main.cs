@@ -20,7 +20,7 @@ namespace Ixvivia.Controls
     public partial class VisualExtractionForm
     {
         /// <summary>
-        /// 由元素文字得出的规则名的最大长度。
+        /// 由元素文字得出的规则名的最大长度（按 SubStrUtf8 计，宽字符计为 2）。
         /// </summary>
         private const int MaxRuleNameLength = 30;
 
@@ -135,7 +135,11 @@ namespace Ixvivia.Controls
                 cefWebBrowser.IsLoadingChanged += (s, e) => BeginInvoke(new Action(() => UpdateLoadingState(e.IsLoading)));
                 cefWebBrowser.AddressChanged += (s, e) => BeginInvoke(new Action(() => txtURL.Text = e.Address));
                 cefWebBrowser.LoadError += (s, e) => BeginInvoke(new Action(() => ShowMessage(e.ErrorText + ": " + e.FailedUrl, true)));
-                cefWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
+                cefWebBrowser.IsBrowserInitializedChanged += (s, e) => BeginInvoke(new Action(() =>
+                {
+                    SetXPathOptions();
+                    SetZoom();
+                }));
                 pnlBrowser.Controls.Add(cefWebBrowser);
                 lblFillForm.BringToFront();
             }
@@ -289,8 +293,9 @@ namespace Ixvivia.Controls
             double zoom = ZoomPercents[cbZoomLevel.SelectedIndex] / 100.0;
             if (webBrowserCore == WebBrowserCore.Cef)
             {
-                // CEF 的缩放级别每级为 1.2 倍。
-                cefWebBrowser?.SetZoomLevel(Math.Log(zoom) / Math.Log(1.2));
+                // CEF 的缩放级别每级为 1.2 倍；浏览器初始化之前不接受调用，初始化时再设。
+                if (cefWebBrowser != null && cefWebBrowser.IsBrowserInitialized)
+                    cefWebBrowser.SetZoomLevel(Math.Log(zoom) / Math.Log(1.2));
             }
             else if (edgeWebBrowser.CoreWebView2 != null)
             {
@@ -415,7 +420,8 @@ namespace Ixvivia.Controls
         private void SetXPathOptions()
         {
             if (edgeWebBrowser.CoreWebView2 != null) edgeWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
-            cefWebBrowser?.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
+            if (cefWebBrowser != null && cefWebBrowser.IsBrowserInitialized)
+                cefWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
         }
 
         private void chkUseRangeLinks_CheckedChanged(object sender, EventArgs e)
@@ -455,7 +461,7 @@ namespace Ixvivia.Controls
         private void btnExtractAsRuleName_Click(object sender, EventArgs e)
         {
             var text = txtCurrentElementHtml.SelectedText;
-            var name = ExtractionRuleMgr.ExtractRuleName(string.IsNullOrEmpty(text) ? elementHtml : text).SubStr(MaxRuleNameLength).Trim();
+            var name = ExtractionRuleMgr.ExtractRuleName(string.IsNullOrEmpty(text) ? elementHtml : text).SubStrUtf8(MaxRuleNameLength).Trim();
             if (name.Length == 0)
             {
                 ShowMessage("The element has no text to make a rule name of.", true);
@@ -647,6 +653,8 @@ namespace Ixvivia.Controls
                     message = RunOnElement(frame, xpath, (edge, f, x) => edge.SetText(f, x, value), (cef, x) => cef.SetText(x, value));
                     break;
                 case ElementActionType.PasteText:
+                    if (webBrowserCore == WebBrowserCore.Edge)
+                        edgeWebBrowser.FindForm().Activate();
                     message = RunOnElement(frame, xpath, (edge, f, x) => edge.SetFocus(f, x), (cef, x) => cef.SetFocus(x));
                     if (message.Success && !string.IsNullOrEmpty(value))
                     {
