@@ -77,5 +77,18 @@ namespace Ixvivia.Tests
                 Assert.Equal("one\ntwo", Clipboard.GetText().Replace("\r", ""));
             }
         }
+
+        [Fact]
+        public void HtmlView_InnerTextBoxFillsTheShownEdit()
+        {
+            using (Form form = Ixvivia.Entities.SystemUtility.OpenHtmlViewWithContent("<html>\r\n<body>abc</body>\r\n</html>"))
+            {
+                Application.DoEvents();
+                SyntaxEdit edit = (SyntaxEdit)form.Controls["syntaxEdit"];
+
+                Assert.Equal(form.ClientSize, edit.Size);
+                Assert.Equal(edit.ClientRectangle, edit.Controls[0].Bounds);
+            }
+        }
     }
 }

@@ -133,6 +133,14 @@ namespace Ixvivia.Controls.TextEditor
             }
         }
 
+        /// <summary>Mono gives the text box back its first height when its handle is made, after the docking; laying out again on showing makes it fill the editor.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+                PerformLayout();
+        }
+
         /// <summary>Ctrl+A selects all and Ctrl+C copies; KeyDown handlers of the editor see the key first.</summary>
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
