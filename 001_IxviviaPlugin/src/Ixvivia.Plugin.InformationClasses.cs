@@ -20,7 +20,6 @@ namespace Ixvivia.Plugin
         public string Referer { get; private set; }
         public ResultRow ExtractingResultRow { get; private set; }
 
-
         public static StartingUrlInfo Create(string originalUrl, bool needLogin, LogInInfo logInInformation, string method, byte[] postData, string referer, ResultRow extractingResultRow)
         {
             StartingUrlInfo startingUrlInformation = new StartingUrlInfo();
@@ -79,7 +78,6 @@ namespace Ixvivia.Plugin
         public string Method { get; private set; }
         public byte[] PostData { get; private set; }
 
-
         public static NextPageUrl Create(bool isValid, string url, string method, byte[] postData)
         {
             NextPageUrl nextPageUrl = new NextPageUrl();
@@ -101,7 +99,6 @@ namespace Ixvivia.Plugin
         public string Method { get; private set; }
         public byte[] PostData { get; private set; }
 
-
         public static NextLayerUrl Create(string url, string method, byte[] postData)
         {
             NextLayerUrl nextLayerUrl = new NextLayerUrl();
@@ -118,7 +115,6 @@ namespace Ixvivia.Plugin
         public string Html { get; private set; }
         public bool ResponseJumped { get; private set; }
         public string JumpLayer { get; private set; }
-
 
         public static LayerHtmlInfo Create(string url, string html, bool responseJumped)
         {
@@ -142,7 +138,6 @@ namespace Ixvivia.Plugin
         public string ExtractionRule { get; private set; }
         public List<string> DefaultReplaceRegulations { get; private set; }
 
-
         public static ExtractionRuleInfo Create(string layer, string extractionRule, List<string> defaultReplaceRegulations)
         {
             ExtractionRuleInfo extractionRuleInformation = new ExtractionRuleInfo();
@@ -159,7 +154,6 @@ namespace Ixvivia.Plugin
         public List<Type> FieldTypes { get; private set; }
         public bool TakeAsError { get; private set; }
 
-
         public static ResultInfo Create(string[] fieldNames, List<Type> fieldTypes, bool takeAsError)
         {
             ResultInfo resultInformation = new ResultInfo();
@@ -174,7 +168,6 @@ namespace Ixvivia.Plugin
     {
         public string DownloadPath { get; private set; }
         public string Url { get; private set; }
-
 
         public static DownloadFileInfo Create(string downloadPath, string url, DownloadFileType downloadFileType)
         {
@@ -261,7 +254,6 @@ namespace Ixvivia.Plugin
         public List<List<SetClassFieldValue>> SimulateClick { get; private set; }
         public bool IgnoreFlag { get; private set; } = false;
         public Dictionary<string, string> NextLayerUrlFields { get; private set; }
-
 
         public static PluginReturnSetting CreateStopImmediately()
         {

@@ -538,7 +538,7 @@ namespace Ixvivia.Client {
             // imageList
             // 
             this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
-            this.imageList.Images.AddRange(Properties.Resources.TabImages);
+            this.imageList.Images.AddStrip(new System.Drawing.Bitmap(112, 16)); // the seven tab icons are not in the source: blank placeholders
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "general");
             this.imageList.Images.SetKeyName(1, "startingUrls");

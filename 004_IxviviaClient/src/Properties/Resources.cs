@@ -16,13 +16,5 @@ namespace Ixvivia.Client.Properties
         {
             get { return new Bitmap(16, 16); }
         }
-
-        /// <summary>
-        /// 任务编辑窗口各页的图标（布局为 imageList 命名了 7 个键）。
-        /// </summary>
-        internal static Image[] TabImages
-        {
-            get { return new Image[] { new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16), new Bitmap(16, 16) }; }
-        }
     }
 }

@@ -92,12 +92,14 @@ namespace Ixvivia.Controls
 
         private void rbEdge_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbEdge.Checked) SwitchWebBrowserCore(WebBrowserCore.Edge);
+            if (rbEdge.Checked)
+                SwitchWebBrowserCore(WebBrowserCore.Edge);
         }
 
         private void rbCef_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbCef.Checked) SwitchWebBrowserCore(WebBrowserCore.Cef);
+            if (rbCef.Checked)
+                SwitchWebBrowserCore(WebBrowserCore.Cef);
         }
 
         /// <summary>
@@ -105,7 +107,8 @@ namespace Ixvivia.Controls
         /// </summary>
         private void SwitchWebBrowserCore(WebBrowserCore core)
         {
-            if (!loaded) return;
+            if (!loaded)
+                return;
             webBrowserCore = core;
             Text = "Use " + (core == WebBrowserCore.Edge ? "Edge" : "CEF") + " web engine" + Text.Substring(Text.IndexOf(" - "));
             if (core == WebBrowserCore.Edge)
@@ -116,7 +119,8 @@ namespace Ixvivia.Controls
                     cefWebBrowser.Visible = false;
                 }
                 edgeWebBrowser.Visible = true;
-                if (edgeWebBrowser.CoreWebView2 != null) return;
+                if (edgeWebBrowser.CoreWebView2 != null)
+                    return;
                 if (!Edge.CheckEdgeCoreInstalled())
                 {
                     EdgeCoreNotInstalled();
@@ -126,7 +130,8 @@ namespace Ixvivia.Controls
                 return;
             }
             edgeWebBrowser.Visible = false;
-            if (edgeWebBrowser.CoreWebView2 != null) edgeWebBrowser.Stop();
+            if (edgeWebBrowser.CoreWebView2 != null)
+                edgeWebBrowser.Stop();
             if (cefWebBrowser == null)
             {
                 cefWebBrowser = new CefWebBrowser(txtURL.Text.Trim()) { Name = "cefWebBrowser", Dock = DockStyle.Fill };
@@ -174,7 +179,8 @@ namespace Ixvivia.Controls
             }
             edgeWebBrowser.CoreWebView2.NewWindowRequested += (s, a) =>
             {
-                if (!chkAutoViewInNonPopup.Checked) return;
+                if (!chkAutoViewInNonPopup.Checked)
+                    return;
                 a.Handled = true;
                 edgeWebBrowser.CoreWebView2.Navigate(a.Uri);
             };
@@ -230,7 +236,8 @@ namespace Ixvivia.Controls
         private void Navigate(string url)
         {
             url = url.Trim();
-            if (url.Length == 0) return;
+            if (url.Length == 0)
+                return;
             if (webBrowserCore == WebBrowserCore.Cef)
             {
                 cefWebBrowser?.Load(url);
@@ -250,20 +257,26 @@ namespace Ixvivia.Controls
 
         private void btnBack_Click(object sender, EventArgs e)
         {
-            if (webBrowserCore == WebBrowserCore.Edge) edgeWebBrowser.GoBack();
-            else ((IWebBrowser)cefWebBrowser).Back();
+            if (webBrowserCore == WebBrowserCore.Edge)
+                edgeWebBrowser.GoBack();
+            else
+                ((IWebBrowser)cefWebBrowser).Back();
         }
 
         private void btnForward_Click(object sender, EventArgs e)
         {
-            if (webBrowserCore == WebBrowserCore.Edge) edgeWebBrowser.GoForward();
-            else ((IWebBrowser)cefWebBrowser).Forward();
+            if (webBrowserCore == WebBrowserCore.Edge)
+                edgeWebBrowser.GoForward();
+            else
+                ((IWebBrowser)cefWebBrowser).Forward();
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            if (webBrowserCore == WebBrowserCore.Edge) edgeWebBrowser.Reload();
-            else ((IWebBrowser)cefWebBrowser).Reload(false);
+            if (webBrowserCore == WebBrowserCore.Edge)
+                edgeWebBrowser.Reload();
+            else
+                ((IWebBrowser)cefWebBrowser).Reload(false);
         }
 
         /// <summary>
@@ -274,7 +287,8 @@ namespace Ixvivia.Controls
             operationStopped = true;
             if (webBrowserCore == WebBrowserCore.Edge)
             {
-                if (edgeWebBrowser.CoreWebView2 != null) edgeWebBrowser.Stop();
+                if (edgeWebBrowser.CoreWebView2 != null)
+                    edgeWebBrowser.Stop();
             }
             else
             {
@@ -289,7 +303,8 @@ namespace Ixvivia.Controls
 
         private void SetZoom()
         {
-            if (cbZoomLevel.SelectedIndex < 0) return;
+            if (cbZoomLevel.SelectedIndex < 0)
+                return;
             double zoom = ZoomPercents[cbZoomLevel.SelectedIndex] / 100.0;
             if (webBrowserCore == WebBrowserCore.Cef)
             {
@@ -349,7 +364,8 @@ namespace Ixvivia.Controls
         /// </summary>
         private void ShowElement(ShowElementXPathEventArgs e)
         {
-            if (elementLocked) return;
+            if (elementLocked)
+                return;
             elementFrameIndex = e.FrameIndex;
             elementHtml = e.ElementHtml ?? "";
             rangeManager.SetOriginalXPath(e.FullXPath, e.ShortXPath, chkUseFullXPath.Checked ? XPathType.FullXPath : XPathType.ShortXPath);
@@ -386,7 +402,8 @@ namespace Ixvivia.Controls
         /// </summary>
         private void ChangeRange(bool enlarge)
         {
-            if (txtXPath.Text.Length == 0) return;
+            if (txtXPath.Text.Length == 0)
+                return;
             var xpath = rangeManager.ChangeRange(enlarge, chkUseFullXPath.Checked, chkUseRangeLinks.Enabled && chkUseRangeLinks.Checked,
                 chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
             ShowXPath(xpath);
@@ -399,7 +416,8 @@ namespace Ixvivia.Controls
 
         private void chkUseFullXPath_CheckedChanged(object sender, EventArgs e)
         {
-            if (txtXPath.Text.Length > 0) ShowXPath(rangeManager.ChangeXPathType(chkUseFullXPath.Checked ? XPathType.FullXPath : XPathType.ShortXPath));
+            if (txtXPath.Text.Length > 0)
+                ShowXPath(rangeManager.ChangeXPathType(chkUseFullXPath.Checked ? XPathType.FullXPath : XPathType.ShortXPath));
         }
 
         /// <summary>
@@ -408,7 +426,8 @@ namespace Ixvivia.Controls
         private void chkUseClassNameFirstly_CheckedChanged(object sender, EventArgs e)
         {
             chkUseTextFirstly.Enabled = chkUseClassNameFirstly.Checked;
-            if (!chkUseTextFirstly.Enabled) chkUseTextFirstly.Checked = false;
+            if (!chkUseTextFirstly.Enabled)
+                chkUseTextFirstly.Checked = false;
             SetXPathOptions();
         }
 
@@ -419,7 +438,8 @@ namespace Ixvivia.Controls
 
         private void SetXPathOptions()
         {
-            if (edgeWebBrowser.CoreWebView2 != null) edgeWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
+            if (edgeWebBrowser.CoreWebView2 != null)
+                edgeWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
             if (cefWebBrowser != null && cefWebBrowser.IsBrowserInitialized)
                 cefWebBrowser.SetXPathOptions(chkUseClassNameFirstly.Checked, chkUseTextFirstly.Checked);
         }
@@ -434,7 +454,8 @@ namespace Ixvivia.Controls
         /// </summary>
         private void chkUseRangeLinks_EnabledChanged(object sender, EventArgs e)
         {
-            if (!chkUseRangeLinks.Enabled) chkUseRangeLinks.Checked = false;
+            if (!chkUseRangeLinks.Enabled)
+                chkUseRangeLinks.Checked = false;
         }
 
         /// <summary>
@@ -449,9 +470,12 @@ namespace Ixvivia.Controls
                 return;
             }
             bool replace = shiftPressed || (ModifierKeys & Keys.Shift) == Keys.Shift;
-            if (tabControl.SelectedTab == tabPageNavigationRules) visualNavigationRuleEditor.CopyXPath(xpath, replace);
-            else if (tabControl.SelectedTab == tabPageExtractionRules) visualExtractionRuleEditor.CopyXPath(xpath, replace);
-            else visualElementActionEditor.CopyXPath(xpath, replace);
+            if (tabControl.SelectedTab == tabPageNavigationRules)
+                visualNavigationRuleEditor.CopyXPath(xpath, replace);
+            else if (tabControl.SelectedTab == tabPageExtractionRules)
+                visualExtractionRuleEditor.CopyXPath(xpath, replace);
+            else
+                visualElementActionEditor.CopyXPath(xpath, replace);
             ShowMessage("XPath copied: " + xpath, false);
         }
 
@@ -467,9 +491,12 @@ namespace Ixvivia.Controls
                 ShowMessage("The element has no text to make a rule name of.", true);
                 return;
             }
-            if (tabControl.SelectedTab == tabPageNavigationRules) visualNavigationRuleEditor.CopyExtractedRuleName(name);
-            else if (tabControl.SelectedTab == tabPageExtractionRules) visualExtractionRuleEditor.CopyExtractedRuleName(name);
-            else visualElementActionEditor.CopyExtractedRuleName(name);
+            if (tabControl.SelectedTab == tabPageNavigationRules)
+                visualNavigationRuleEditor.CopyExtractedRuleName(name);
+            else if (tabControl.SelectedTab == tabPageExtractionRules)
+                visualExtractionRuleEditor.CopyExtractedRuleName(name);
+            else
+                visualElementActionEditor.CopyExtractedRuleName(name);
         }
 
         #endregion
@@ -494,7 +521,8 @@ namespace Ixvivia.Controls
         private void visualNavigationRuleEditor_NavigationRuleNameChanged(object sender, NavigationRuleNameChangedEventArgs e)
         {
             var rule = visualNavigationRuleEditor.Rules.FirstOrDefault(r => r.Name == e.NewName);
-            if (rule == null) return;
+            if (rule == null)
+                return;
             visualExtractionRuleEditor.RenameNavigationRule(rule, e.OldName);
             visualElementActionEditor.RenameNavigationRule(rule, e.OldName);
         }
@@ -523,21 +551,25 @@ namespace Ixvivia.Controls
         /// </summary>
         private JsMessage TestXPath(TestXPathEventArgs e)
         {
-            if (string.IsNullOrEmpty(e.XPath)) return null;
+            if (string.IsNullOrEmpty(e.XPath))
+                return null;
             var frameXPath = FrameXPath.Parse(e.XPath);
-            if (!e.MultiHighlight) CancelHighlight();
+            if (!e.MultiHighlight)
+                CancelHighlight();
             JsMessage message = null;
             int frameIndex = frameXPath.FrameIndex;
             for (int i = frameXPath.UseSubFrameWildcard ? 0 : frameIndex; ; i++)
             {
                 message = RunOnElement(i, frameXPath.FullElementXPath, (edge, frame, x) => edge.HighlightElement(frame, x), (cef, x) => cef.HighlightElement(x));
                 frameIndex = i;
-                if (!frameXPath.UseSubFrameWildcard || !message.XPathNotFound || i >= MaxWildcardFrames) break;
+                if (!frameXPath.UseSubFrameWildcard || !message.XPathNotFound || i >= MaxWildcardFrames)
+                    break;
             }
             if (message.Success)
             {
                 RunOnElement(frameIndex, frameXPath.FullElementXPath, (edge, frame, x) => edge.ScrollIntoView(frame, x), (cef, x) => cef.ScrollIntoView(x));
-                if (e.ClickElement) message = RunOnElement(frameIndex, frameXPath.FullElementXPath, (edge, frame, x) => edge.ClickElement(frame, x), (cef, x) => cef.ClickElement(x));
+                if (e.ClickElement)
+                    message = RunOnElement(frameIndex, frameXPath.FullElementXPath, (edge, frame, x) => edge.ClickElement(frame, x), (cef, x) => cef.ClickElement(x));
             }
             ShowJsMessage(message, e.XPath);
             return message;
@@ -550,22 +582,28 @@ namespace Ixvivia.Controls
 
         private JsMessage RunOnElement(int frameIndex, string xpath, Func<EdgeWebBrowser, int, string, JsMessage> edgeCall, Func<CefWebBrowser, string, JsMessage> cefCall)
         {
-            if (webBrowserCore == WebBrowserCore.Edge) return edgeCall(edgeWebBrowser, frameIndex, xpath);
+            if (webBrowserCore == WebBrowserCore.Edge)
+                return edgeCall(edgeWebBrowser, frameIndex, xpath);
             cefWebBrowser.SetUseSubFrame(frameIndex);
             return cefCall(cefWebBrowser, xpath);
         }
 
         private void CancelHighlight()
         {
-            if (webBrowserCore == WebBrowserCore.Edge) edgeWebBrowser.CancelHighlightElement();
-            else cefWebBrowser.CancelHighlightElement();
+            if (webBrowserCore == WebBrowserCore.Edge)
+                edgeWebBrowser.CancelHighlightElement();
+            else
+                cefWebBrowser.CancelHighlightElement();
         }
 
         private void ShowJsMessage(JsMessage message, string xpath)
         {
-            if (message.Success) ShowMessage("Found: " + xpath, false);
-            else if (message.XPathNotFound) ShowMessage("No element found: " + xpath, true);
-            else ShowMessage(message.ErrorMessage ?? "The page did not run the operation.", true);
+            if (message.Success)
+                ShowMessage("Found: " + xpath, false);
+            else if (message.XPathNotFound)
+                ShowMessage("No element found: " + xpath, true);
+            else
+                ShowMessage(message.ErrorMessage ?? "The page did not run the operation.", true);
         }
 
         #endregion
@@ -611,7 +649,8 @@ namespace Ixvivia.Controls
                 var end = DateTime.Now.AddMilliseconds(action.DelayTime);
                 while (DateTime.Now < end && !operationStopped)
                 {
-                    if (action.EndDelayIfContainNextXPath && i + 1 < actions.Count && ContainsXPath(actions[i + 1].ElementXPath)) break;
+                    if (action.EndDelayIfContainNextXPath && i + 1 < actions.Count && ContainsXPath(actions[i + 1].ElementXPath))
+                        break;
                     ControlUtility.DelayMilliseconds(100);
                 }
             }
@@ -633,7 +672,8 @@ namespace Ixvivia.Controls
             {
                 ControlUtility.DelayMilliseconds(100);
             }
-            if (!IsDisposed) lblFillForm.Visible = lnkFinishManualOperation.Visible = false;
+            if (!IsDisposed)
+                lblFillForm.Visible = lnkFinishManualOperation.Visible = false;
         }
 
         private void lnkFinishManualOperation_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -659,8 +699,10 @@ namespace Ixvivia.Controls
                     if (message.Success && !string.IsNullOrEmpty(value))
                     {
                         Clipboard.SetText(value);
-                        if (webBrowserCore == WebBrowserCore.Edge) SendKeys.SendWait("^v");
-                        else ((IWebBrowser)cefWebBrowser).Paste();
+                        if (webBrowserCore == WebBrowserCore.Edge)
+                            SendKeys.SendWait("^v");
+                        else
+                            ((IWebBrowser)cefWebBrowser).Paste();
                     }
                     break;
                 case ElementActionType.SetAttributeValue:
@@ -693,7 +735,8 @@ namespace Ixvivia.Controls
         private void ControlForTipMessage_MouseEnter(object sender, EventArgs e)
         {
             var tip = toolTip.GetToolTip((Control)sender);
-            if (!string.IsNullOrEmpty(tip)) ShowMessage(tip, false);
+            if (!string.IsNullOrEmpty(tip))
+                ShowMessage(tip, false);
         }
 
         private void ControlForTipMessage_MouseLeave(object sender, EventArgs e)
@@ -706,7 +749,8 @@ namespace Ixvivia.Controls
         /// </summary>
         private void DocumentKeyDown(Keys keyCode)
         {
-            if (keyCode != Keys.F2) return;
+            if (keyCode != Keys.F2)
+                return;
             elementLocked = !elementLocked;
             ShowMessage(elementLocked ? "Element locked (F2 unlocks)." : "Element unlocked.", false);
         }
@@ -717,13 +761,20 @@ namespace Ixvivia.Controls
         private void Button_KeyDown(object sender, KeyEventArgs e)
         {
             shiftPressed = e.Shift;
-            if (e.KeyCode == Keys.F2) DocumentKeyDown(e.KeyCode);
-            else if (e.KeyCode == Keys.F5) btnRefresh.PerformClick();
-            else if (e.Alt && e.KeyCode == Keys.Left && btnBack.Enabled) btnBack.PerformClick();
-            else if (e.Alt && e.KeyCode == Keys.Right && btnForward.Enabled) btnForward.PerformClick();
-            else if (e.Control && e.KeyCode == Keys.Up) ChangeRange(true);
-            else if (e.Control && e.KeyCode == Keys.Down) ChangeRange(false);
-            else return;
+            if (e.KeyCode == Keys.F2)
+                DocumentKeyDown(e.KeyCode);
+            else if (e.KeyCode == Keys.F5)
+                btnRefresh.PerformClick();
+            else if (e.Alt && e.KeyCode == Keys.Left && btnBack.Enabled)
+                btnBack.PerformClick();
+            else if (e.Alt && e.KeyCode == Keys.Right && btnForward.Enabled)
+                btnForward.PerformClick();
+            else if (e.Control && e.KeyCode == Keys.Up)
+                ChangeRange(true);
+            else if (e.Control && e.KeyCode == Keys.Down)
+                ChangeRange(false);
+            else
+                return;
             e.SuppressKeyPress = true;
         }
 
@@ -742,7 +793,8 @@ namespace Ixvivia.Controls
         /// </summary>
         private void txtCurrentElementHtml_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode != Keys.Enter) return;
+            if (e.KeyCode != Keys.Enter)
+                return;
             btnExtractAsRuleName.PerformClick();
             e.SuppressKeyPress = true;
         }
@@ -757,7 +809,8 @@ namespace Ixvivia.Controls
 
         private void VisualExtractionForm_ResizeEnd(object sender, EventArgs e)
         {
-            if (WindowState != FormWindowState.Normal) return;
+            if (WindowState != FormWindowState.Normal)
+                return;
             config.VisualExtractionFormWidth = Width;
             config.VisualExtractionFormHeight = Height;
         }
@@ -773,7 +826,8 @@ namespace Ixvivia.Controls
         private void VisualExtractionForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             operationStopped = true;
-            if (cefWebBrowser != null) ((IWebBrowser)cefWebBrowser).Stop();
+            if (cefWebBrowser != null)
+                ((IWebBrowser)cefWebBrowser).Stop();
             if (WindowState == FormWindowState.Normal)
             {
                 config.VisualExtractionFormWidth = Width;
@@ -787,7 +841,8 @@ namespace Ixvivia.Controls
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null) components.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
 

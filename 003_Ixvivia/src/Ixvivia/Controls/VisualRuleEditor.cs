@@ -8,7 +8,7 @@ namespace Ixvivia.Controls
 {
     /// <summary>
     /// 可视化提取窗口中的规则表：可编辑的 DataGridEditor，下方一排按钮（新建、删除及各个测试按钮）。
-    /// 复制来的 XPath 和规则名写入选中的规则，没有选中时写入新规则。
+    /// 复制来的 XPath 写入新规则（按住 Shift 时替换选中规则的 XPath）；规则名写入选中的规则，没有选中时写入新规则。
     /// </summary>
     public abstract class VisualRuleEditor<T> : UserControl where T : class, new()
     {
