@@ -231,8 +231,6 @@ namespace Ixvivia.Controls.TextEditor
         {
             ReadOnly = source.ReadOnly;
             WordWrap = source.WordWrap;
-            BorderStyle = source.BorderStyle;
-            Font = source.Font;
         }
 
         public Splitter CreateSplitter(bool vert)
@@ -279,26 +277,14 @@ namespace Ixvivia.Controls.TextEditor
         public void FinishVerticalNavigate() { }
         public void UpdateCaret() { TextBox.ScrollToCaret(); }
 
-        /// <summary>The default menu: cut, copy, paste, select all.</summary>
+        /// <summary>The default menu of a read-only view (the only editor that keeps it): copy, select all.</summary>
         public void InitDefaultMenu()
         {
-            defaultMenu = new ContextMenu(new[]
-            {
-                new MenuItem("Cut", (s, e) => Selection.Cut()),
-                new MenuItem("Copy", (s, e) => Selection.Copy()),
-                new MenuItem("Paste", (s, e) => Selection.Paste()),
-                new MenuItem("Select All", (s, e) => TextBox.SelectAll())
-            });
-            defaultMenu.Popup += (s, e) => UpdateMenu();
+            defaultMenu = new ContextMenu(new[] { new MenuItem("Copy", (s, e) => Selection.Copy()), new MenuItem("Select All", (s, e) => TextBox.SelectAll()) });
             TextBox.ContextMenu = UseDefaultMenu ? defaultMenu : null;
         }
 
-        public void UpdateMenu()
-        {
-            defaultMenu.MenuItems[0].Enabled = Selection.CanCut();
-            defaultMenu.MenuItems[1].Enabled = Selection.CanCopy();
-            defaultMenu.MenuItems[2].Enabled = Selection.CanPaste();
-        }
+        public void UpdateMenu() { defaultMenu.MenuItems[0].Enabled = Selection.CanCopy(); }
 
         public void PopupDefaultMenu(Point position) { defaultMenu.Show(this, position); }
     }
