@@ -238,13 +238,7 @@ namespace Ixvivia.Controls.TextEditor
             return new Splitter { Dock = vert ? DockStyle.Left : DockStyle.Top };
         }
 
-        public SyntaxEdit CreateSplitEdit(bool vert)
-        {
-            SyntaxEdit edit = new SyntaxEdit();
-            edit.AssignProps(this);
-            edit.Text = Text;
-            return edit;
-        }
+        public SyntaxEdit CreateSplitEdit(bool vert) { return new SyntaxEdit { Text = Text }; }
 
         /// <summary>Replaces word, found at pos, with correction.</summary>
         public void DoAutoCorrection(Point pos, string word, string correction)
