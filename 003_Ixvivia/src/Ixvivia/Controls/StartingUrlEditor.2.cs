@@ -356,6 +356,8 @@ namespace Ixvivia.Controls
 
 		private void StartingUrlEditor_Load(object sender, EventArgs e)
 		{
+			// Mono 的 TextBox 自带的 ContextMenu 先于 ContextMenuStrip 弹出
+			txtStartUrl.ContextMenu = null;
 			txtStartUrl.ContextMenuStrip = mnuInsert;
 			cbUrlEncoding.Items.Clear();
 			cbUrlEncoding.Items.AddRange(Encoding.GetEncodings().Select(info => info.Name).Distinct().OrderBy(name => name).ToArray<object>());
