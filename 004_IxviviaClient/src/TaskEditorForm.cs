@@ -31,7 +31,7 @@ namespace Ixvivia.Client
             taskResultEditor.ListChanged += editor_ListChanged;
             taskLockEditor.ListChanged += editor_ListChanged;
             startingUrlEditor.HtmlViewRequested += delegate { OpenHtmlView(startingUrlEditor.SelectedUrl); };
-            startingUrlEditor.VisualExtractionRequested += btnVisualExtraction_Click;
+            startingUrlEditor.VisualExtractionRequested += delegate { OpenVisualExtraction(startingUrlEditor.SelectedUrl); };
             startingUrlEditor.CapturePostUrlRequested += btnVisualExtraction_Click;
         }
 
@@ -349,11 +349,19 @@ namespace Ixvivia.Client
         }
 
         /// <summary>
-        /// 可视化提取：在任务的第一个起始网址上打开窗口，关闭时取回它编辑的规则。
+        /// 可视化提取：在任务的第一个起始网址上打开窗口。
         /// </summary>
         private void btnVisualExtraction_Click(object sender, EventArgs e)
         {
-            using (VisualExtractionForm form = new VisualExtractionForm(task.StartingUrlList.Urls.FirstOrDefault(), task.NavigationRules, task.ExtractionRules, task.ElementActions))
+            OpenVisualExtraction(task.StartingUrlList.Urls.FirstOrDefault());
+        }
+
+        /// <summary>
+        /// 在网址上打开可视化提取窗口，关闭时取回它编辑的规则。
+        /// </summary>
+        private void OpenVisualExtraction(string url)
+        {
+            using (VisualExtractionForm form = new VisualExtractionForm(url, task.NavigationRules, task.ExtractionRules, task.ElementActions))
             {
                 form.ShowDialog(this);
                 task.NavigationRules.Clear();

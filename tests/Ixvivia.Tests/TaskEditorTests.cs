@@ -164,6 +164,35 @@ namespace Ixvivia.Tests
         }
     
         [Fact]
+        public void StartingUrlEditor_VisualExtractionOpensTheSelectedUrl()
+        {
+            Saved(task => task.StartingUrlList.Urls.AddRange(new[] { "http://127.0.0.1:1/a", "http://127.0.0.1:1/b", "http://127.0.0.1:1/c" }));
+            TaskEditorForm form = Open();
+            ShowTab(form, "tabPageStartingUrls");
+            StartingUrlEditor editor = Get<StartingUrlEditor>(form, "startingUrlEditor");
+            Get<ListBox>(editor, "lstStartingUrls").ClearSelected();
+            Get<ListBox>(editor, "lstStartingUrls").SelectedIndex = 2;
+            string opened = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        box.Close();
+                    VisualExtractionForm visual = Application.OpenForms.OfType<VisualExtractionForm>().FirstOrDefault();
+                    if (visual == null)
+                        return;
+                    timer.Stop();
+                    opened = Get<TextBox>(visual, "txtURL").Text;
+                    visual.Close();
+                };
+                timer.Start();
+                Click(editor, "btnVisualExtraction");
+            }
+            Assert.Equal("http://127.0.0.1:1/c", opened);
+        }
+
+        [Fact]
         public void TaskEditor_NavigationRuleRenameReachesExtractionRules()
         {
             Saved(task =>
