@@ -369,13 +369,15 @@ namespace Dranetra.Common
                 // With at least one entry selected, SelectedIndex is the first selected position,
                 // never -1.
                 var index = SelectedIndex;
-                // The selected entries are read before the first removal, because a change of the
-                // list may reset the selection.
-                var selectedItems = new object[SelectedItems.Count];
-                SelectedItems.CopyTo(selectedItems, 0);
-                foreach (var item in selectedItems)
+                // The selected positions are read before the first removal, because a change of the
+                // list may reset the selection. They are removed from the last one up, so equal
+                // entries elsewhere stay and the earlier positions still hold.
+                var selectedIndices = new int[SelectedIndices.Count];
+                SelectedIndices.CopyTo(selectedIndices, 0);
+                Array.Sort(selectedIndices);
+                for (var i = selectedIndices.Length - 1; i >= 0; i--)
                 {
-                    DataSource.Remove(item);
+                    DataSource.RemoveAt(selectedIndices[i]);
                 }
                 // Reselecting the old index selects the entry that moved up into the gap. When the
                 // last entries were deleted, the index is past the end and nothing is reselected.

@@ -103,6 +103,20 @@ namespace Ixvivia.Tests
         }
 
         [Fact]
+        public void ListBoxEditor_DeletesTheSelectedRowNotAnEqualOne()
+        {
+            using (var form = new Form())
+            {
+                var editor = Shown(form, new ListBoxEditor());
+                editor.SetDataSource(new List<string> { "A", "B", "A" });
+                editor.ClearSelected();
+                editor.SetSelected(2, true);
+                Assert.True(editor.DeleteSelectedItems());
+                Assert.Equal("A,B", string.Join(",", editor.GetList()));
+            }
+        }
+
+        [Fact]
         public void DataGridEditor_NumbersRowsAndCopiesAndPastesJsonRows()
         {
             using (var form = new Form())
