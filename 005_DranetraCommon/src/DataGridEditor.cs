@@ -347,6 +347,10 @@ namespace Dranetra.Common
         private void DataSource_ListChanged(object sender, ListChangedEventArgs e)
         {
             OnDataSourceListChanged(e);
+            // Mono doesn't call OnRowsAdded for rows added through the bound list, so the count
+            // change is reported from the list's own change.
+            if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted || e.ListChangedType == ListChangedType.Reset)
+                OnItemCountChanged(EventArgs.Empty);
         }
 
         /// <summary>
@@ -431,18 +435,11 @@ namespace Dranetra.Common
             base.OnCellDoubleClick(e);
         }
 
-        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
-        {
-            OnItemCountChanged(EventArgs.Empty);
-            base.OnRowsRemoved(e);
-        }
-
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             // Scrolls so that the first newly added row is visible.
             FirstDisplayedScrollingRowIndex = e.RowIndex;
 
-            OnItemCountChanged(EventArgs.Empty);
             base.OnRowsAdded(e);
         }
 

@@ -117,6 +117,23 @@ namespace Ixvivia.Tests
         }
 
         [Fact]
+        public void DataGridEditor_RaisesItemCountChangedOncePerAdd()
+        {
+            using (var form = new Form())
+            {
+                var grid = Shown(form, new DataGridEditor());
+                grid.CreateColumns<LibRule>();
+                grid.SetDataSource(new List<LibRule>());
+                var raised = 0;
+                grid.ItemCountChanged += (s, e) => raised++;
+                for (var i = 0; i < 4; i++)
+                    grid.AddEntity(new LibRule { Name = "r" + i });
+                Application.DoEvents();
+                Assert.Equal(4, raised);
+            }
+        }
+
+        [Fact]
         public void DataGridEditor_NumbersRowsAndCopiesAndPastesJsonRows()
         {
             using (var form = new Form())
