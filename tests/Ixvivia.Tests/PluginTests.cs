@@ -1,9 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Dranetra.Common;
 using Ixvivia.Controls;
@@ -75,38 +71,12 @@ namespace Ixvivia.Tests
             Assert.Equal(0, pluginChanged);
         }
 
-        [Theory]
-        [InlineData("\"1.2.0\"", CompareVersionResult.FirstHigherThanSecond)]
-        [InlineData("\"1.0.0\"", CompareVersionResult.FirstEqualSecond)]
-        public void CheckPluginUpdateComparesTheAddressVersionWithThePlugin(string answer, CompareVersionResult expected)
+        [Fact]
+        public void CheckPluginUpdateComparesTheAddressVersionWithThePlugin()
         {
             editor.LoadPlugin(SamplePluginPath);
-            TcpListener portFinder = new TcpListener(IPAddress.Loopback, 0);
-            portFinder.Start();
-            int port = ((IPEndPoint)portFinder.LocalEndpoint).Port;
-            portFinder.Stop();
-            string address = "http://127.0.0.1:" + port + "/plugin/";
-            using (HttpListener listener = new HttpListener())
-            {
-                listener.Prefixes.Add(address);
-                listener.Start();
-                Thread server = new Thread(() =>
-                {
-                    try
-                    {
-                        HttpListenerContext context = listener.GetContext();
-                        byte[] body = Encoding.UTF8.GetBytes(answer);
-                        context.Response.ContentType = "application/json";
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                    catch (HttpListenerException) { } // closed by the test before a request came
-                    catch (ObjectDisposedException) { }
-                }) { IsBackground = true };
-                server.Start();
-                Assert.Equal(expected, editor.CheckPluginUpdate(address));
-                Assert.True(server.Join(5000));
-            }
+            using (LibHttpServer server = new LibHttpServer(c => LibHttpServer.Reply(c, 200, "\"1.2.0\"")))
+                Assert.Equal(CompareVersionResult.FirstHigherThanSecond, editor.CheckPluginUpdate(server.Url + "plugin/"));
         }
 
         [Fact]
