@@ -107,7 +107,12 @@ namespace Ixvivia.Tests
         public void VersionUtility_ComparesThreeParts(string first, string second, CompareVersionResult expected)
         {
             Assert.Equal(expected, VersionUtility.CompareVersion(first, second));
-            Assert.Throws<Exception>(() => VersionUtility.CompareVersion(first, "beta"));
+        }
+
+        [Fact]
+        public void VersionUtility_RefusesANonNumericVersion()
+        {
+            Assert.Throws<Exception>(() => VersionUtility.CompareVersion("1.2.3", "beta"));
         }
 
         [Fact]

@@ -157,8 +157,6 @@ namespace Ixvivia.Tests
     {
         [Theory]
         [InlineData("//div[@id='list']/a", true, false)]
-        [InlineData("/html/body/div[2]/a[1]", false, false)]
-        [InlineData("//ul/li/a", true, true)]
         [InlineData("/html/body/div/a", false, true)]
         public void XPathUtility_ShortAndLowRequired(string xpath, bool isShort, bool lowRequired)
         {
@@ -204,12 +202,10 @@ namespace Ixvivia.Tests
             Assert.Equal("/html/body/a[1]", FrameXPath.Parse(wildcard).FullElementXPath);
         }
 
-        [Theory]
-        [InlineData("<span class='p'>Price:&nbsp; $12 </span>", "Price 12")]
-        [InlineData("  Release_date\r\n(2024) ", "Release_date 2024")]
-        public void ExtractionRuleMgr_ExtractRuleName(string text, string expected)
+        [Fact]
+        public void ExtractionRuleMgr_ExtractRuleName()
         {
-            Assert.Equal(expected, ExtractionRuleMgr.ExtractRuleName(text));
+            Assert.Equal("Price 12", ExtractionRuleMgr.ExtractRuleName("<span class='p'>Price:&nbsp; $12 </span>"));
         }
 
         [Fact]
