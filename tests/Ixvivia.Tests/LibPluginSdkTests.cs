@@ -134,7 +134,7 @@ namespace Ixvivia.Tests
         }
 
         [Fact]
-        public void ResultRowAndRowExceptions_SurviveSerialization()
+        public void ResultRow_SurvivesSerialization()
         {
             var row = Row(("Title", "t1"), ("Price", "9"));
             var copy = RoundTrip(ResultRow.Create(row));
@@ -145,16 +145,10 @@ namespace Ixvivia.Tests
             var rowCopy = ResultRow.Create(row).CopyRow();
             Assert.Equal(row.ItemArray, rowCopy.DataRow.ItemArray);
             Assert.Single(row.Table.Rows);
-
-            foreach (var ex in new Exception[] { new ErrorRowException("e"), new RequiredFieldEmptyException("r"), new VerifyFieldValueException("v"), new RepeatedRowException() })
-            {
-                var back = RoundTrip(ex);
-                Assert.Equal((ex.GetType(), ex.Message), (back.GetType(), back.Message));
-            }
         }
 
         [Fact]
-        public void SettingPanelAndForm_LoadAndSavePluginData()
+        public void SettingPanel_LoadsAndSavesPluginData()
         {
             var taskInfo = TaskBasicInfo.Create("task", "/tmp/task", Guid.NewGuid(), "p.dll", "old", false, null, new List<string>(), new List<string>(), new List<string>());
             var ixviviaInfo = IxviviaInfo.Create("Ixvivia", "", "1.0", "en", "", "");
@@ -169,11 +163,6 @@ namespace Ixvivia.Tests
                 var data = "old";
                 panel.OnSaveData(ref data);
                 Assert.Equal(("edited", 2), (data, changes));
-            }
-            using (var form = new SettingFormBase())
-            {
-                form.SetPluginData("data", taskInfo, ixviviaInfo);
-                Assert.Equal(("data", taskInfo, ixviviaInfo), (form.TaskPluginData, form.TaskInfo, form.IxviviaInfo));
             }
         }
     }

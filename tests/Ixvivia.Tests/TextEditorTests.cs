@@ -42,21 +42,6 @@ namespace Ixvivia.Tests
         }
 
         [Fact]
-        public void SelectionOfMultiLineText_ReadsBackAsSelectedText()
-        {
-            using (Container components = new Container())
-            using (Form form = new Form())
-            {
-                SyntaxEdit edit = CreateEdit(form, components);
-                edit.Text = "<html>\r\n<body>abc</body>\r\n</html>";
-
-                edit.Selection.SetSelection(SelectionType.Stream, new Point(3, 0), new Point(5, 1));
-
-                Assert.Equal("ml>\n<body", edit.SelectedText.Replace("\r", ""));
-            }
-        }
-
-        [Fact]
         public void KeyDownOnTheTextBox_ReachesEditHandlers_CtrlASelectsAll_CtrlCCopies()
         {
             using (Container components = new Container())

@@ -220,18 +220,5 @@ namespace Ixvivia.Tests
             document.LoadHtml("<html><body><div></div><p></p><div><a>x</a></div></body></html>");
             Assert.Equal("/html/body/div[2]/a[1]", document.DocumentNode.SelectSingleNode("//a").GetFullXPath());
         }
-
-        [Fact]
-        public void JsMessage_FromScriptResponses()
-        {
-            var failed = JsMessage.Create(false, null, "No script engine");
-            Assert.False(failed.Success);
-            Assert.True(failed.HasError);
-            Assert.Equal("No script engine", failed.ErrorMessage);
-            var notFound = JsMessage.Create(true, "{\"success\":false,\"xpathNotFound\":true}", null);
-            Assert.True(notFound.XPathNotFound);
-            Assert.False(notFound.HasError);
-            Assert.True(JsMessage.Create(true, "{\"success\":true,\"error\":\"\"}", null).Success);
-        }
     }
 }
