@@ -14,7 +14,6 @@ namespace CefSharp
     /// </summary>
     public interface IWebBrowser
     {
-        string Address { get; }
         bool IsLoading { get; }
         bool CanGoBack { get; }
         bool CanGoForward { get; }

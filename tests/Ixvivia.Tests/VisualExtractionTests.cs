@@ -59,7 +59,7 @@ namespace Ixvivia.Tests
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) box.Close();
                     var form = Application.OpenForms.OfType<VisualExtractionForm>().FirstOrDefault();
                     var cef = form == null ? null : Field<CefWebBrowser>(form, "cefWebBrowser");
-                    if (cef == null || cef.IsLoading || cef.Address != a) return;
+                    if (cef == null || !cef.IsBrowserInitialized || cef.IsLoading || Field<TextBox>(form, "txtURL").Text != a) return;
                     timer.Stop();
                     var txtURL = Field<TextBox>(form, "txtURL");
                     txtURL.Text = b;
@@ -117,7 +117,7 @@ namespace Ixvivia.Tests
             var form = ShowWithCef(url, 3);
             try
             {
-                Assert.True(Pump(() => { var c = Field<CefWebBrowser>(form, "cefWebBrowser"); return c != null && !c.IsLoading && c.Address == url; }));
+                Assert.True(Pump(() => { var c = Field<CefWebBrowser>(form, "cefWebBrowser"); return c != null && c.IsBrowserInitialized && !c.IsLoading && Field<TextBox>(form, "txtURL").Text == url; }));
                 var cef = Field<CefWebBrowser>(form, "cefWebBrowser");
                 Assert.Equal(Math.Log(1.25) / Math.Log(1.2), cef.ZoomLevel, 6);
                 Field<ComboBox>(form, "cbZoomLevel").SelectedIndex = 5;

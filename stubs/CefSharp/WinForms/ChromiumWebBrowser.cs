@@ -26,7 +26,6 @@ namespace CefSharp.WinForms
             BackColor = Color.White;
         }
 
-        public string Address { get; private set; }
         public bool IsLoading { get; private set; }
         public bool CanGoBack { get { return historyIndex > 0; } }
         public bool CanGoForward { get { return historyIndex < history.Count - 1; } }
@@ -119,7 +118,6 @@ namespace CefSharp.WinForms
         private void Navigate(string url)
         {
             var version = ++loadVersion;
-            Address = url;
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
             SetLoading(true);
             var scheduler = SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Current;
