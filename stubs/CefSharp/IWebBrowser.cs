@@ -14,22 +14,12 @@ namespace CefSharp
     /// </summary>
     public interface IWebBrowser
     {
-        bool IsLoading { get; }
-        bool CanGoBack { get; }
-        bool CanGoForward { get; }
-        event EventHandler<AddressChangedEventArgs> AddressChanged;
-        event EventHandler<LoadingStateChangedEventArgs> LoadingStateChanged;
-        event EventHandler<LoadErrorEventArgs> LoadError;
-        event EventHandler<JavascriptMessageReceivedEventArgs> JavascriptMessageReceived;
-        void Load(string url);
         void Stop();
         void Reload(bool ignoreCache);
         void Back();
         void Forward();
         void Paste();
-        void SetZoomLevel(double zoomLevel);
         Task<string> GetSourceAsync();
-        Task<JavascriptResponse> EvaluateScriptAsync(string script);
     }
 
     public class AddressChangedEventArgs : EventArgs
