@@ -1,9 +1,10 @@
 // Plain stand-in for the CEF browser engine (CefSharp.WinForms), written from this project's
-// callers only; it is not the real library and is not served. It loads file: and
-// http://127.0.0.1 pages by reading them (File/WebClient), keeps a back/forward history, raises
-// the address, loading and load-error events and gives the page source. It has no layout and no
-// script engine: the page source is drawn as plain text, and every script call answers a failed
-// response. As in the engine, zoom and script calls throw before the browser is initialised.
+// callers only; it is not the real library and is not served. It reads a file: address from disk
+// and any other (http, https; one that is not absolute is taken as http://) with WebClient, keeps a
+// back/forward history, raises the address, loading and load-error events and gives the page
+// source. It has no layout and no script engine: the page source is drawn as plain text, and every
+// script call answers a failed response. As in the engine, zoom and script calls throw before the
+// browser is initialised.
 using System;
 using System.Threading.Tasks;
 
