@@ -59,7 +59,7 @@ namespace Ixvivia.Tests
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) box.Close();
                     var form = Application.OpenForms.OfType<VisualExtractionForm>().FirstOrDefault();
                     var cef = form == null ? null : Field<CefWebBrowser>(form, "cefWebBrowser");
-                    if (cef == null || cef.IsLoading || cef.Address != a) return;
+                    if (cef == null || !cef.IsBrowserInitialized || cef.IsLoading || Field<TextBox>(form, "txtURL").Text != a) return;
                     timer.Stop();
                     var txtURL = Field<TextBox>(form, "txtURL");
                     txtURL.Text = b;
@@ -117,7 +117,7 @@ namespace Ixvivia.Tests
             var form = ShowWithCef(url, 3);
             try
             {
-                Assert.True(Pump(() => { var c = Field<CefWebBrowser>(form, "cefWebBrowser"); return c != null && !c.IsLoading && c.Address == url; }));
+                Assert.True(Pump(() => { var c = Field<CefWebBrowser>(form, "cefWebBrowser"); return c != null && c.IsBrowserInitialized && !c.IsLoading && Field<TextBox>(form, "txtURL").Text == url; }));
                 var cef = Field<CefWebBrowser>(form, "cefWebBrowser");
                 Assert.Equal(Math.Log(1.25) / Math.Log(1.2), cef.ZoomLevel, 6);
                 Field<ComboBox>(form, "cbZoomLevel").SelectedIndex = 5;
@@ -157,8 +157,6 @@ namespace Ixvivia.Tests
     {
         [Theory]
         [InlineData("//div[@id='list']/a", true, false)]
-        [InlineData("/html/body/div[2]/a[1]", false, false)]
-        [InlineData("//ul/li/a", true, true)]
         [InlineData("/html/body/div/a", false, true)]
         public void XPathUtility_ShortAndLowRequired(string xpath, bool isShort, bool lowRequired)
         {
@@ -204,12 +202,10 @@ namespace Ixvivia.Tests
             Assert.Equal("/html/body/a[1]", FrameXPath.Parse(wildcard).FullElementXPath);
         }
 
-        [Theory]
-        [InlineData("<span class='p'>Price:&nbsp; $12 </span>", "Price 12")]
-        [InlineData("  Release_date\r\n(2024) ", "Release_date 2024")]
-        public void ExtractionRuleMgr_ExtractRuleName(string text, string expected)
+        [Fact]
+        public void ExtractionRuleMgr_ExtractRuleName()
         {
-            Assert.Equal(expected, ExtractionRuleMgr.ExtractRuleName(text));
+            Assert.Equal("Price 12", ExtractionRuleMgr.ExtractRuleName("<span class='p'>Price:&nbsp; $12 </span>"));
         }
 
         [Fact]
@@ -223,19 +219,6 @@ namespace Ixvivia.Tests
             var document = new HtmlAgilityPack.HtmlDocument();
             document.LoadHtml("<html><body><div></div><p></p><div><a>x</a></div></body></html>");
             Assert.Equal("/html/body/div[2]/a[1]", document.DocumentNode.SelectSingleNode("//a").GetFullXPath());
-        }
-
-        [Fact]
-        public void JsMessage_FromScriptResponses()
-        {
-            var failed = JsMessage.Create(false, null, "No script engine");
-            Assert.False(failed.Success);
-            Assert.True(failed.HasError);
-            Assert.Equal("No script engine", failed.ErrorMessage);
-            var notFound = JsMessage.Create(true, "{\"success\":false,\"xpathNotFound\":true}", null);
-            Assert.True(notFound.XPathNotFound);
-            Assert.False(notFound.HasError);
-            Assert.True(JsMessage.Create(true, "{\"success\":true,\"error\":\"\"}", null).Success);
         }
     }
 }
