@@ -171,9 +171,10 @@ namespace Ixvivia.Client
         private void SaveTasks()
         {
             task.Save();
+            var enabledSections = BatchSections.Where(section => section.Editor.Enabled).ToArray();
             foreach (Task batchTask in batchTasks)
             {
-                foreach (var section in BatchSections.Where(section => section.Editor.Enabled))
+                foreach (var section in enabledSections)
                     section.CopyTo(batchTask);
                 batchTask.Save();
             }
