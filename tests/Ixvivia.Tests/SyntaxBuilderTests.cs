@@ -94,6 +94,21 @@ namespace Ixvivia.Tests
         }
 
         [Fact]
+        public void ClearWithAStyleSelected_EmptiesTheTree()
+        {
+            using (DlgSyntaxBuilder dialog = Build())
+            {
+                Field<TextBox>(dialog, "tbStyleName").Text = "Comment";
+                Click(dialog, "AddStyleClick");
+                Select(dialog, "Keyword");
+                Click(dialog, "btClear_Click");
+
+                Assert.Null(Node(dialog, "Keyword"));
+                Assert.Null(Node(dialog, "Normal"));
+            }
+        }
+
+        [Fact]
         public void LabelEdit_RenamesTheItem_AndFixedNodesCannotBeRenamed()
         {
             using (DlgSyntaxBuilder dialog = Build())

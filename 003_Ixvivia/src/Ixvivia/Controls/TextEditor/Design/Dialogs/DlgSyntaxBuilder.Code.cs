@@ -209,6 +209,12 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 
 		private void FillTree()
 		{
+			// Clearing the selected node would select a sibling, looked up by its index in the new scheme;
+			// the selection moves up to the Styles or States node first.
+			TreeNode selected = tvLexer.SelectedNode;
+			while (selected != null && selected.Level > 1)
+				selected = selected.Parent;
+			tvLexer.SelectedNode = selected;
 			StylesNode.Nodes.Clear();
 			StatesNode.Nodes.Clear();
 			foreach (LexStyle style in scheme.LexStyles)
