@@ -166,13 +166,13 @@ namespace Ixvivia.Client
         }
 
         /// <summary>
-        /// 保存显示的任务；批量编辑时把启用了编辑的部分写到其他任务，各自保存到自己的目录。
+        /// 保存显示的任务；批量编辑时把启用了编辑的部分写到其他未加锁的任务，各自保存到自己的目录。
         /// </summary>
         private void SaveTasks()
         {
             task.Save();
             var enabledSections = BatchSections.Where(section => section.Editor.Enabled).ToArray();
-            foreach (Task batchTask in batchTasks)
+            foreach (Task batchTask in batchTasks.Where(other => !other.IsLocked))
             {
                 foreach (var section in enabledSections)
                     section.CopyTo(batchTask);

@@ -227,9 +227,9 @@ namespace Ixvivia.Tests
         }
     
         [Fact]
-        public void TaskEditor_BatchWritesOnlyTheEnabledSectionsIntoEveryTask()
+        public void TaskEditor_BatchWritesOnlyTheEnabledSectionsIntoEveryUnlockedTask()
         {
-            string second = folder + "-2";
+            string second = folder + "-2", locked = folder + "-3";
             try
             {
                 Saved(task => task.StartingUrlList.Urls.Add("http://127.0.0.1/a"));
@@ -237,7 +237,12 @@ namespace Ixvivia.Tests
                 other.TaskName = "sport";
                 other.LoginVisitUrl = "http://127.0.0.1/old";
                 other.Save();
-                TaskEditorForm form = Program.CreateTaskEditor(folder, second);
+                Task lockedTask = Task.Load(locked);
+                lockedTask.TaskName = "lottery";
+                lockedTask.LockPassword = "hash";
+                lockedTask.Save();
+                byte[] lockedFile = File.ReadAllBytes(Path.Combine(locked, Task.TaskFileName));
+                TaskEditorForm form = Program.CreateTaskEditor(folder, second, locked);
                 form.Show();
                 Application.DoEvents();
                 Assert.False(Get<Control>(form, "startingUrlEditor").Enabled || Get<Control>(form, "taskLoginEditor").Enabled);
@@ -251,11 +256,12 @@ namespace Ixvivia.Tests
                 Assert.Equal(new[] { "http://127.0.0.1/login", "http://127.0.0.1/login" }, new[] { first.LoginVisitUrl, other.LoginVisitUrl });
                 Assert.Equal(new[] { "news", "sport" }, new[] { first.TaskName, other.TaskName });
                 Assert.Empty(other.StartingUrlList.Urls);
+                Assert.Equal(lockedFile, File.ReadAllBytes(Path.Combine(locked, Task.TaskFileName)));
             }
             finally
             {
-                if (Directory.Exists(second))
-                    Directory.Delete(second, true);
+                foreach (string batchFolder in new[] { second, locked }.Where(Directory.Exists))
+                    Directory.Delete(batchFolder, true);
             }
         }
     
