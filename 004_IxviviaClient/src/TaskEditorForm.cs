@@ -68,10 +68,10 @@ namespace Ixvivia.Client
                     (btnEditDescription, taskGeneralEditor, to => to.Description = task.Description),
                     (btnEditAdvanced, taskAdvancedEditor, to => to.IgnoreActionFailureMoniter = task.IgnoreActionFailureMoniter),
                     (btnEditLogin, taskLoginEditor, to => { to.LoginVisitUrl = task.LoginVisitUrl; to.LoginRequestMethod = task.LoginRequestMethod; to.LoginRequestPostData = task.LoginRequestPostData; }),
-                    (btnEditSchedule, scheduleEditor, to => to.ScheduleTimes = task.ScheduleTimes.ToList()),
+                    (btnEditSchedule, scheduleEditor, to => to.ScheduleTimes = task.ScheduleTimes),
                     (btnEditStartingUrls, startingUrlEditor, to => to.StartingUrlList = task.StartingUrlList),
-                    (btnEditNavigationRules, navigationRuleEditor, to => to.NavigationRules = task.NavigationRules.ToList()),
-                    (btnEditExtractionRules, extractionRuleEditor, to => to.ExtractionRules = task.ExtractionRules.ToList()),
+                    (btnEditNavigationRules, navigationRuleEditor, to => to.NavigationRules = task.NavigationRules),
+                    (btnEditExtractionRules, extractionRuleEditor, to => to.ExtractionRules = task.ExtractionRules),
                     (btnEditResult, taskResultEditor, to =>
                     {
                         to.DatabaseType = task.DatabaseType;
