@@ -389,10 +389,9 @@ namespace Ixvivia.Controls
         {
             if (dataGridEditor.RemoveSelectedEntity())
             {
-                // 删除后换选的行在 Mono 下不一定引发 SelectionChanged：明细按选中的规则重新载入。
-                var rule = dataGridEditor.GetSelectedEntity<ExtractionRule>();
-                if (rule != null)
-                    LoadDetails(rule);
+                // 删除后换选的行在 Mono 下不一定引发 SelectionChanged：按选中的行再处理一次。
+                if (dataGridEditor.GetSelectedEntity<ExtractionRule>() != null)
+                    dataGridEditor_SelectedItemChanged(sender, e);
                 else
                     NewRule();
             }
