@@ -217,13 +217,19 @@ namespace Ixvivia.Tests
         public void TaskEditor_SavingItsSizeKeepsTheSettingsAnotherWindowSaved()
         {
             TaskEditorForm form = Open();
-            Config saved = Config.Load();
-            saved.VisualExtractionFormWidth = 777;
-            saved.Save();
-            typeof(Form).GetMethod("OnResizeEnd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
-            Assert.Equal(777, Config.Load().VisualExtractionFormWidth);
-            Assert.Equal(form.Width, Config.Load().TaskEditorFormWidth);
-            File.Delete(Config.ConfigPath);
+            try
+            {
+                Config saved = Config.Load();
+                saved.VisualExtractionFormWidth = 777;
+                saved.Save();
+                typeof(Form).GetMethod("OnResizeEnd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                Assert.Equal(777, Config.Load().VisualExtractionFormWidth);
+                Assert.Equal(form.Width, Config.Load().TaskEditorFormWidth);
+            }
+            finally
+            {
+                File.Delete(Config.ConfigPath);
+            }
         }
     
         [Fact]

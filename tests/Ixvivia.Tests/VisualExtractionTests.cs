@@ -95,6 +95,7 @@ namespace Ixvivia.Tests
                 Directory.Delete(dir, true);
             }
         }
+
         private static VisualExtractionForm ShowWithCef(string url, int zoomIndex)
         {
             var form = new VisualExtractionForm(url, new List<NavigationRule>(), new List<ExtractionRule>(), new List<ElementAction>());
