@@ -1,11 +1,13 @@
 using Ixvivia.Entities;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 
 namespace Ixvivia.Controls
 {
     public partial class NavigationRuleEditor : EditorControlBase, Dranetra.Common.IBindDataSourceBase<List<NavigationRule>>
     {
-        private sealed partial class NavigationRuleHelpers
+        internal sealed partial class NavigationRuleHelpers
         {
             internal static object SelectName(object rule)
             {
@@ -18,6 +20,20 @@ namespace Ixvivia.Controls
             {
                 // String equality is ordinal and case-sensitive; two null names count as equal.
                 return (string)left == (string)right;
+            }
+
+            /// <summary>
+            /// An empty name, or one another row's rule holds, is refused: the cell shows why and its
+            /// rule gets the old name back.
+            /// </summary>
+            internal static bool ValidateName(DataGridViewCell cell, string oldName)
+            {
+                var name = (string)SelectName(cell.OwningRow.DataBoundItem);
+                cell.ErrorText = string.IsNullOrWhiteSpace(name) ? "A name is required."
+                    : cell.DataGridView.Rows.Cast<DataGridViewRow>().Any(row => row != cell.OwningRow && NameEquals(SelectName(row.DataBoundItem), name)) ? "Another rule has this name." : "";
+                if (cell.ErrorText != "")
+                    ((NavigationRule)cell.OwningRow.DataBoundItem).Name = oldName;
+                return cell.ErrorText == "";
             }
         }
     }

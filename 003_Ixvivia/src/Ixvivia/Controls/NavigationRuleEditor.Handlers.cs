@@ -98,6 +98,8 @@ namespace Ixvivia.Controls
                 var newName = (string)NavigationRuleHelpers.SelectName(dataGridEditor.Rows[e.RowIndex].DataBoundItem);
                 if (!NavigationRuleHelpers.NameEquals(oldName, newName))
                 {
+                    if (!NavigationRuleHelpers.ValidateName(dataGridEditor[e.ColumnIndex, e.RowIndex], oldName))
+                        return;
                     ruleNames[e.RowIndex] = newName;
                     NavigationRuleNameChanged?.Invoke(this, new NavigationRuleNameChangedEventArgs(oldName, newName));
                     OnNavigationRuleListChanged();

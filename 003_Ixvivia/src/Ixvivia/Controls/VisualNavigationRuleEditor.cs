@@ -20,7 +20,7 @@ namespace Ixvivia.Controls
             dataGridEditor.CellEndEdit += (s, e) =>
             {
                 var rule = SelectedRule;
-                if (rule != null && editingName != null && rule.Name != editingName)
+                if (rule != null && editingName != null && rule.Name != editingName && NavigationRuleEditor.NavigationRuleHelpers.ValidateName(dataGridEditor[e.ColumnIndex, e.RowIndex], editingName))
                 {
                     NavigationRuleNameChanged?.Invoke(this, new NavigationRuleNameChangedEventArgs(editingName, rule.Name));
                 }
