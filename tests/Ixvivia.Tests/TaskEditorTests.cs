@@ -212,6 +212,26 @@ namespace Ixvivia.Tests
             Assert.Equal("page", form.Task.ExtractionRules[0].Layer);
             Assert.Equal(new object[] { "page" }, Get<ComboBox>(Get<ExtractionRuleEditor>(form, "extractionRuleEditor"), "cbLayer").Items.Cast<object>());
         }
+
+        [Fact]
+        public void TaskEditor_NavigationRuleRenameToAnotherRulesNameIsRefused()
+        {
+            Saved(task =>
+            {
+                task.NavigationRules.AddRange(new[] { new NavigationRule { Name = "ListPage" }, new NavigationRule { Name = "Detail" } });
+                task.ExtractionRules.AddRange(new[] { new ExtractionRule { Name = "Title", Layer = "Detail" }, new ExtractionRule { Name = "Price", Layer = "ListPage" } });
+            });
+            TaskEditorForm form = Open();
+            DataGridEditor grid = Get<DataGridEditor>(Get<NavigationRuleEditor>(form, "navigationRuleEditor"), "dataGridEditor");
+            DataGridViewCell name = grid.Rows[1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Name").Index];
+            name.Value = "ListPage";
+            Assert.NotEqual("", name.ErrorText);
+            name.Value = "Detail";
+            Application.DoEvents();
+
+            Assert.Equal(new[] { "ListPage", "Detail" }, form.Task.NavigationRules.Select(rule => rule.Name));
+            Assert.Equal(new[] { "Detail", "ListPage" }, form.Task.ExtractionRules.Select(rule => rule.Layer));
+        }
     
         [Fact]
         public void TaskEditor_SavingItsSizeKeepsTheSettingsAnotherWindowSaved()
