@@ -29,11 +29,17 @@ namespace Ixvivia.Controls
             internal static bool ValidateName(DataGridViewCell cell, string oldName)
             {
                 var name = (string)SelectName(cell.OwningRow.DataBoundItem);
-                cell.ErrorText = string.IsNullOrWhiteSpace(name) ? "A name is required."
-                    : cell.DataGridView.Rows.Cast<DataGridViewRow>().Any(row => row != cell.OwningRow && NameEquals(SelectName(row.DataBoundItem), name)) ? "Another rule has this name." : "";
-                if (cell.ErrorText != "")
-                    ((NavigationRule)cell.OwningRow.DataBoundItem).Name = oldName;
-                return cell.ErrorText == "";
+                if (string.IsNullOrWhiteSpace(name))
+                    cell.ErrorText = "A name is required.";
+                else if (cell.DataGridView.Rows.Cast<DataGridViewRow>().Any(row => row != cell.OwningRow && NameEquals(SelectName(row.DataBoundItem), name)))
+                    cell.ErrorText = "Another rule has this name.";
+                else
+                {
+                    cell.ErrorText = "";
+                    return true;
+                }
+                ((NavigationRule)cell.OwningRow.DataBoundItem).Name = oldName;
+                return false;
             }
         }
     }
