@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -33,9 +34,8 @@ namespace Dranetra.Common
 
         public static string GetDataMemberName(Control control)
         {
-            // Strips every "chk", "txt" and "rb" anywhere in the name, not just a prefix:
-            // "txtAmount" gives "Amount".
-            return control.Name.Replace("chk", "").Replace("txt", "").Replace("rb", "");
+            // Strips a leading "chk", "txt" or "rb" only: "txtAmount" gives "Amount", "chkVerbose" gives "Verbose".
+            return Regex.Replace(control.Name, "^(chk|txt|rb)", "");
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Dranetra.Common
         /// Clamps to the control's range, e.g. 150 with Minimum 0 and Maximum 100 gives 100,
         /// because assigning an out-of-range Value to NumericUpDown throws.
         /// </summary>
-        public static decimal GetRangeValue(NumericUpDown nudControl,int value)
+        public static decimal GetRangeValue(NumericUpDown nudControl,decimal value)
         {
             return Math.Max(Math.Min(value, nudControl.Maximum), nudControl.Minimum);
         }
@@ -70,14 +70,14 @@ namespace Dranetra.Common
                 b.FormattingEnabled = true;
                 b.FormatString = formatString;
             }
-            // The cast to int assumes the bound member is an int; a decimal, long or null value
-            // throws here.
+            // Any numeric member (int, decimal, long or a nullable one) converts to the control's
+            // decimal Value; null shows as 0 within the range.
             b.Format += (sender,e) =>
             {
                 //数值是否在范围内
                 if (control is NumericUpDown)
                 {
-                    e.Value = GetRangeValue((NumericUpDown)control, (int)e.Value);
+                    e.Value = GetRangeValue((NumericUpDown)control, Convert.ToDecimal(e.Value));
                 }
             };
             // Clearing first lets a control be rebound without a duplicate-binding error for the
@@ -106,7 +106,7 @@ namespace Dranetra.Common
                 //数值是否在范围内
                 if (control is NumericUpDown)
                 {
-                    e.Value = GetRangeValue((NumericUpDown)control, (int)e.Value);
+                    e.Value = GetRangeValue((NumericUpDown)control, Convert.ToDecimal(e.Value));
                 }
             };
             control.DataBindings.Add(b);

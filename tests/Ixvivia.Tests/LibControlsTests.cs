@@ -21,6 +21,7 @@ namespace Ixvivia.Tests
         public string Name { get; set; } = "start";
         public bool Enabled { get; set; } = true;
         public int Count { get; set; } = 150;
+        public decimal Price { get; set; } = 2.5m;
         public List<string> Items { get; set; } = new List<string> { "b" };
         public string Mode { get; set; } = "y";
     }
@@ -166,15 +167,16 @@ namespace Ixvivia.Tests
                 var text = new TextBox { Name = "txtName" };
                 var check = new CheckBox { Name = "chkEnabled" };
                 var number = new NumericUpDown { Name = "Count", Maximum = 10 };
+                var price = new NumericUpDown { Name = "Price", DecimalPlaces = 1 };
                 var list = new ListSelector { Name = "Items", Items = { "a", "b", "c" } };
                 var radios = new RadioFlowPanel { Name = "rbMode" };
                 radios.Controls.Add(new RadioButton { Tag = "x" });
                 radios.Controls.Add(new RadioButton { Tag = "y" });
-                form.Controls.AddRange(new Control[] { text, check, number, list, radios });
+                form.Controls.AddRange(new Control[] { text, check, number, price, list, radios });
                 form.Show();
                 foreach (Control control in form.Controls) control.BindData(source, DataBindingExtension.GetDataMemberName(control));
                 Application.DoEvents();
-                Assert.Equal(("start", true, 10m, "b", "y"), (text.Text, check.Checked, number.Value, string.Join(",", list.CheckedItemValues), radios.SelectedRadioTag));
+                Assert.Equal(("start", true, 10m, 2.5m, "b", "y"), (text.Text, check.Checked, number.Value, price.Value, string.Join(",", list.CheckedItemValues), radios.SelectedRadioTag));
 
                 text.Text = "typed";
                 check.Checked = false;
