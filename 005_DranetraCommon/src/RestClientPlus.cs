@@ -21,18 +21,19 @@ namespace Dranetra.Common
         public string MsgNameJsonPath { get; set; } = "$.msgName";
 
         /// <summary>
-        /// Prefers the message at MsgJsonPath; if that is empty, the whole body becomes the
-        /// message. An empty body falls back to RestSharp's transport error text.
+        /// Prefers the message at MsgJsonPath; if that is empty, or the body is not a JSON object,
+        /// the whole body becomes the message. An empty body falls back to RestSharp's transport
+        /// error text.
         /// </summary>
         private RestMessageException GetServerError(IRestResponse response)
         {
             if (response.Content != "")
             {
-                // A non-JSON error body throws a JsonReaderException from here instead of a
-                // RestMessageException.
-                var content = JsonConvert.DeserializeObject<JObject>(response.Content);
-                var serverMessage = content.SelectToken(MsgJsonPath)?.ToString() ?? "";
-                var serverMessageName = content.SelectToken(MsgNameJsonPath)?.ToString() ?? "";
+                // A plain text, HTML or JSON array body is no JSON object: it reads as no message.
+                JObject content = null;
+                try { content = JsonConvert.DeserializeObject<JObject>(response.Content); } catch (JsonException) { }
+                var serverMessage = content?.SelectToken(MsgJsonPath)?.ToString() ?? "";
+                var serverMessageName = content?.SelectToken(MsgNameJsonPath)?.ToString() ?? "";
                 //保证错误提示的正确读取
                 if(serverMessage != "")
                 {
@@ -174,8 +175,8 @@ namespace Dranetra.Common
         {
             RestRequest request = new RestRequest(method);
             request.RequestFormat = DataFormat.None;
-            // The content type is passed as the file part's type.
-            request.AddFile(requestParam, filePath, "multipart/form-data");           
+            // The file part's type is left to RestSharp; the request itself is sent as multipart/form-data.
+            request.AddFile(requestParam, filePath);           
             AttachCookieOrToken(request);
             return RequestUrl<TResult>(url, request, false);
         }

@@ -42,6 +42,8 @@ namespace Ixvivia.Tests
                 }
                 else if (request.Url.AbsolutePath == "/fail")
                     LibHttpServer.Reply(context, 400, "{\"msg\":\"No such task\",\"msgName\":\"TaskMissing\"}");
+                else if (request.Url.AbsolutePath == "/down")
+                    LibHttpServer.Reply(context, 502, "<html>Bad gateway</html>");
                 else
                     LibHttpServer.Reply(context, 200, "{\"code\":1,\"data\":" + JsonString(request.Headers["Cookie"] + "|" + request.Headers["X-Token"] + "|" + request.ContentType + "|" + body) + "}");
             }))
@@ -58,6 +60,8 @@ namespace Ixvivia.Tests
 
                 var ex = Assert.Throws<RestMessageException>(() => client.Request<ResponseResult>(server.Url + "fail", Method.GET));
                 Assert.Equal(("No such task", "TaskMissing", HttpStatusCode.BadRequest), (ex.Message, ex.MessageName, ex.StatusCode));
+                ex = Assert.Throws<RestMessageException>(() => client.Request<ResponseResult>(server.Url + "down", Method.GET));
+                Assert.Equal(("<html>Bad gateway</html>", HttpStatusCode.BadGateway), (ex.Message, ex.StatusCode));
             }
         }
 
