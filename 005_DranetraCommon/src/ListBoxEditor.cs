@@ -12,6 +12,8 @@ namespace Dranetra.Common
     /// </summary>
     public class ListBoxEditor : ListBox
     {
+        private const int WM_LBUTTONDOWN = 0x0201;
+
         /// <summary>
         /// 数据绑定源
         /// </summary>
@@ -248,19 +250,23 @@ namespace Dranetra.Common
         /// <summary>
         /// 鼠标按下（选择）
         /// </summary>
-        /// <param name="e"></param>
-        protected override void OnMouseDown(MouseEventArgs e)
+        /// <param name="m"></param>
+        protected override void WndProc(ref Message m)
         {
-            // A handler can set Cancel to veto the click. The base handler is then skipped, so the
-            // selection stays as it is.
-            var args = new BeforeSelectItemEventArgs();
-            OnBeforeSelectItem(args);
-            if (args.Cancel)
+            // A handler can set Cancel to veto the click. The list box selects while it handles the
+            // button-down message, before MouseDown is raised, so the message itself is dropped and
+            // the selection stays as it is.
+            if (m.Msg == WM_LBUTTONDOWN)
             {
-                return;
+                var args = new BeforeSelectItemEventArgs();
+                OnBeforeSelectItem(args);
+                if (args.Cancel)
+                {
+                    return;
+                }
             }
 
-            base.OnMouseDown(e);
+            base.WndProc(ref m);
         }
 
         /// <summary>
@@ -276,15 +282,18 @@ namespace Dranetra.Common
                 e.DrawBackground();
                 e.DrawFocusRectangle();
 
-                var sf = new StringFormat();
-                sf.LineAlignment = StringAlignment.Center;
-                sf.Alignment = StringAlignment.Near;
-                sf.FormatFlags |= StringFormatFlags.NoWrap;
+                using (var sf = new StringFormat())
+                using (var brush = new SolidBrush(e.ForeColor))
+                {
+                    sf.LineAlignment = StringAlignment.Center;
+                    sf.Alignment = StringAlignment.Near;
+                    sf.FormatFlags |= StringFormatFlags.NoWrap;
 
-                // With an owner-drawn mode the control draws no text itself, so each entry is
-                // drawn here on one unwrapped line, vertically centred.
-                e.Graphics.DrawString(Items[e.Index].ToString(), e.Font,
-                    new SolidBrush(e.ForeColor), e.Bounds, sf);
+                    // With an owner-drawn mode the control draws no text itself, so each entry is
+                    // drawn here on one unwrapped line, vertically centred.
+                    e.Graphics.DrawString(Items[e.Index].ToString(), e.Font,
+                        brush, e.Bounds, sf);
+                }
             }
             base.OnDrawItem(e);
         }
