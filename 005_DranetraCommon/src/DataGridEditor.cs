@@ -25,9 +25,9 @@ namespace Dranetra.Common
         private const string OrderColumnName = "OrderColumn";
 
         /// <summary>
-        /// 当前剪贴板内容是否由本控件复制
+        /// 本控件最后复制的文本，据此判断当前剪贴板内容是否由本控件复制
         /// </summary>
-        private bool currentCopy;
+        private string currentCopy;
 
         /// <summary>
         /// 数据绑定源
@@ -51,8 +51,8 @@ namespace Dranetra.Common
         /// <summary>
         /// 列头高度调整模式
         /// </summary>
-        [Description("允许调整列头高度：已测试，无效果，需要拖放控件后手动设置。")]
-        [DefaultValue(DataGridViewColumnHeadersHeightSizeMode.EnableResizing)]
+        [Description("允许调整列头高度")]
+        [DefaultValue(DataGridViewColumnHeadersHeightSizeMode.DisableResizing)]
         public new DataGridViewColumnHeadersHeightSizeMode ColumnHeadersHeightSizeMode
         {
             get { return base.ColumnHeadersHeightSizeMode; }
@@ -517,8 +517,9 @@ namespace Dranetra.Common
         /// </summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
-            // Null values skip the extension, and so do calls made while the grid has no rows.
-            if (e.Value != null && Rows.Count > 0)
+            // Null values skip the extension, and so do column header cells (row index -1) and
+            // calls made while the grid has no rows.
+            if (e.Value != null && Rows.Count > 0 && e.RowIndex >= 0)
             {
                 var dataPropertyName = Columns[e.ColumnIndex].DataPropertyName;
                 var entity = Rows[e.RowIndex].DataBoundItem;
@@ -815,13 +816,13 @@ namespace Dranetra.Common
                 {
                     sdic.Add(row.Index + 1, row.DataBoundItem);
                 }
-                Clipboard.SetText(IOUtility.SaveAsJson(sdic));
+                // Kept so that PastingItem handlers are told whether the clipboard still holds what
+                // this control copied.
+                currentCopy = IOUtility.SaveAsJson(sdic);
+                Clipboard.SetText(currentCopy);
 
                 //更新粘贴状态
                 OnCanPasteItemsChanged(EventArgs.Empty);
-
-                // Tells PastingItem handlers that this control has put entries on the clipboard.
-                currentCopy = true;
                 return true;
             }
             return false;
@@ -849,7 +850,7 @@ namespace Dranetra.Common
                         //触发插入的扩展事件
                         if (PastingItem != null)
                         {
-                            var args = new PastingItemEventArgs(index - 1, sdic[index], currentCopy);
+                            var args = new PastingItemEventArgs(index - 1, sdic[index], text == currentCopy);
                             OnPastingItem(args);
                             rowIndices.Add(args.FinalIndex);
                             // StopPasting ends the paste after this entry; its FinalIndex has
