@@ -69,7 +69,8 @@ namespace Dranetra.Common
         private void WebClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             var waitingWorker = e.UserState as WaitingWorker;
-            waitingWorker.ReportProgessValue((int)e.BytesReceived, (int)e.TotalBytesToReceive);
+            // The percentage fits an int for any size; an unknown length (-1) keeps the maximum at -1.
+            waitingWorker.ReportProgessValue(e.ProgressPercentage, e.TotalBytesToReceive < 0 ? -1 : 100);
             waitingWorker.ReportProgessStatus(statusLable);
         }
 

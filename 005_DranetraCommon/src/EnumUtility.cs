@@ -51,7 +51,7 @@ namespace Dranetra.Common
         {
             string enumString = enumValue.ToString();
             Type enumType = enumValue.GetType();
-            var customAttr = enumType.GetField(enumString).GetCustomAttribute(typeof(DescriptionAttribute), false) as DescriptionAttribute;
+            var customAttr = enumType.GetField(enumString)?.GetCustomAttribute(typeof(DescriptionAttribute), false) as DescriptionAttribute;
             if (customAttr == null)
             {
                 throw new Exception(string.Format("Description of {0} not defined in {1}.", enumString, enumType.Name));

@@ -6,30 +6,38 @@ namespace Dranetra.Common
     {
         public static byte[] EncryptData(byte[] data, string publicKey)
         {
-            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024);
-            rsa.FromXmlString(publicKey);
-            return rsa.Encrypt(data, false);
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
+            {
+                rsa.FromXmlString(publicKey);
+                return rsa.Encrypt(data, false);
+            }
         }
 
         public static byte[] DecryptData(byte[] data, string privateKey)
         {
-            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024);
-            rsa.FromXmlString(privateKey);
-            return rsa.Decrypt(data, false);
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
+            {
+                rsa.FromXmlString(privateKey);
+                return rsa.Decrypt(data, false);
+            }
         }
 
         public static byte[] Sign(byte[] data, string privateKey)
         {
-            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024);
-            rsa.FromXmlString(privateKey);
-            return rsa.SignData(data, "MD5");
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
+            {
+                rsa.FromXmlString(privateKey);
+                return rsa.SignData(data, "MD5");
+            }
         }
 
         public static bool Verify(byte[] data, byte[] signature, string publicKey)
         {
-            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024);
-            rsa.FromXmlString(publicKey);
-            return rsa.VerifyData(data, "MD5", signature);
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
+            {
+                rsa.FromXmlString(publicKey);
+                return rsa.VerifyData(data, "MD5", signature);
+            }
         }
     }
 }

@@ -68,11 +68,13 @@ namespace Dranetra.Common
             {
                 ms = new MemoryStream(Convert.FromBase64String(parameters));
                 //使用MemoryStream实例化CryptoStream
-                Rijndael rijndael = Rijndael.Create();
-                ICryptoTransform cryptoTransform = rijndael.CreateDecryptor(Convert.FromBase64String(key), Convert.FromBase64String(iv));
-                CryptoStream cs = new CryptoStream(ms, cryptoTransform, CryptoStreamMode.Read);
-                StreamReader sr = new StreamReader(cs);
-                return sr.ReadToEnd(); ;
+                using (Rijndael rijndael = Rijndael.Create())
+                using (ICryptoTransform cryptoTransform = rijndael.CreateDecryptor(Convert.FromBase64String(key), Convert.FromBase64String(iv)))
+                using (CryptoStream cs = new CryptoStream(ms, cryptoTransform, CryptoStreamMode.Read))
+                using (StreamReader sr = new StreamReader(cs))
+                {
+                    return sr.ReadToEnd();
+                }
             }
             catch (Exception ex)
             {
