@@ -23,12 +23,10 @@ namespace Ixvivia.Plugin
 
         public static Image ConvertBytesToImage(byte[] bytes)
         {
-            // GDI+ requires the stream to stay open for the Image's whole lifetime. Disposing it
-            // here can make later Save or draw calls on the returned image fail.
-            using (MemoryStream memoryStream = new MemoryStream(bytes))
-            {
-                return Image.FromStream(memoryStream);
-            }
+            // GDI+ requires the stream to stay open for the Image's whole lifetime, so it is not
+            // disposed here: later Save or draw calls on the returned image read from it.
+            MemoryStream memoryStream = new MemoryStream(bytes);
+            return Image.FromStream(memoryStream);
         }
     }
 
