@@ -682,9 +682,11 @@ namespace Ixvivia.Plugin
             {
                 return "";
             }
-            MD5CryptoServiceProvider hashServiceProvider = new MD5CryptoServiceProvider();
-            byte[] textBytes = new ASCIIEncoding().GetBytes(text);
-            return GetHexString(hashServiceProvider.ComputeHash(textBytes));
+            using (MD5CryptoServiceProvider hashServiceProvider = new MD5CryptoServiceProvider())
+            {
+                byte[] textBytes = new ASCIIEncoding().GetBytes(text);
+                return GetHexString(hashServiceProvider.ComputeHash(textBytes));
+            }
         }
 
         // 和 Ixvivia 的哈希码算法中 ComputeHashString 步骤内的 GetHexString 方法一致
