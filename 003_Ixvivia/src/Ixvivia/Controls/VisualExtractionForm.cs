@@ -728,7 +728,7 @@ namespace Ixvivia.Controls
 			this.tabPageNavigationRules.Padding = new System.Windows.Forms.Padding(3);
 			this.tabPageNavigationRules.Size = new System.Drawing.Size(1363, 274);
 			this.tabPageNavigationRules.TabIndex = 1;
-			this.tabPageNavigationRules.Text = "XPath Rule";
+			this.tabPageNavigationRules.Text = "Navigation Rules";
 			this.tabPageNavigationRules.UseVisualStyleBackColor = true;
 			// 
 			// btnEditNavigationRules
@@ -762,7 +762,7 @@ namespace Ixvivia.Controls
 			this.tabPageExtractionRules.Padding = new System.Windows.Forms.Padding(3);
 			this.tabPageExtractionRules.Size = new System.Drawing.Size(1363, 274);
 			this.tabPageExtractionRules.TabIndex = 0;
-			this.tabPageExtractionRules.Text = "Navigation Rules";
+			this.tabPageExtractionRules.Text = "XPath Rule";
 			this.tabPageExtractionRules.UseVisualStyleBackColor = true;
 			// 
 			// visualExtractionRuleEditor
