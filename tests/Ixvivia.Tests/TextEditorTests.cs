@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
@@ -74,6 +75,26 @@ namespace Ixvivia.Tests
                 Assert.Equal(form.ClientSize, edit.Size);
                 Assert.Equal(edit.ClientRectangle, edit.Controls[0].Bounds);
             }
+        }
+
+        // The brace tracker of "(a)": an open brace at column 0 and a closing one at column 2, both of kind 0.
+        private static object CreateBraceTracker(out Type type)
+        {
+            type = typeof(SyntaxEdit).Assembly.GetType("BraceMatching.BraceTracker");
+            object tracker = Activator.CreateInstance(type);
+            type.GetMethod("AddBrace").Invoke(tracker, new object[] { 0, 0, 0, true });
+            type.GetMethod("AddBrace").Invoke(tracker, new object[] { 0, 2, 0, false });
+            return tracker;
+        }
+
+        [Fact]
+        public void BraceTracker_FromTheOpenBraceOfAPair_FindsItsClosingBrace()
+        {
+            object tracker = CreateBraceTracker(out Type type);
+            object[] args = { new Point(0, 0), 0, 1 };
+
+            Assert.True((bool)type.GetMethod("FindClosingBrace").Invoke(tracker, args));
+            Assert.Equal(new Point(2, 0), args[0]);
         }
     }
 }

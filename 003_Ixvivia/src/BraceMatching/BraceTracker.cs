@@ -15,11 +15,11 @@ namespace BraceMatching
     {
         #region Fields
 
-        private object sortComparer;
-        private object lineSearchComparer;
-        private object braceSearchComparer;
-        private object lineComparer;
-        private object columnComparer;
+        private object sortComparer = new LineComparer();
+        private object lineSearchComparer = new LineBelowComparer();
+        private object braceSearchComparer = new ColumnLimitComparer();
+        private object lineComparer = new LineIndexComparer();
+        private object columnComparer = new ColumnComparer();
 
         #endregion // Fields
 
@@ -303,7 +303,7 @@ namespace BraceMatching
             #region IComparer Members
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public int Compare(object x, object y)
-                => ((int)y <= ((BraceInfo)x).Column) ? 1 : 0;
+                => ((int)y < ((BraceInfo)x).Column) ? 1 : 0;
             #endregion
         }
 
