@@ -96,5 +96,15 @@ namespace Ixvivia.Tests
             Assert.True((bool)type.GetMethod("FindClosingBrace").Invoke(tracker, args));
             Assert.Equal(new Point(2, 0), args[0]);
         }
+
+        [Fact]
+        public void BraceTracker_FromTheClosingBraceOfAPair_FindsItsOpenBrace()
+        {
+            object tracker = CreateBraceTracker(out Type type);
+            object[] args = { new Point(2, 0), 0, 1 };
+
+            Assert.True((bool)type.GetMethod("FindOpenBrace").Invoke(tracker, args));
+            Assert.Equal(new Point(0, 0), args[0]);
+        }
     }
 }

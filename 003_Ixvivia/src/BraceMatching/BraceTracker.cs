@@ -220,12 +220,15 @@ namespace BraceMatching
                 sl = LineAt(line);
 
                 int startPos;
-                // On the starting line, the scan begins at the index the search returns, or skips
-                // the line when it fails; lines above are scanned from their last brace.
+                // On the starting line, the scan begins just before the brace found at or before
+                // position.X, or skips the line when that search fails; lines above are scanned from
+                // their last brace.
                 if (sl.Line != position.Y)
                     startPos = sl.GetBraceList().Count - 1;
                 else if (!sl.GetBraceList().FindLast(position.X, out startPos, (IComparer)braceSearchComparer))
                     startPos = -1;
+                else
+                    --startPos;
 
                 for (counter = startPos; counter >= 0; --counter)
                 {
