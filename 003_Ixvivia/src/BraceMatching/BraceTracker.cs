@@ -15,11 +15,11 @@ namespace BraceMatching
     {
         #region Fields
 
-        private object sortComparer;
-        private object lineSearchComparer;
-        private object braceSearchComparer;
-        private object lineComparer;
-        private object columnComparer;
+        private object sortComparer = new LineComparer();
+        private object lineSearchComparer = new LineBelowComparer();
+        private object braceSearchComparer = new ColumnLimitComparer();
+        private object lineComparer = new LineIndexComparer();
+        private object columnComparer = new ColumnComparer();
 
         #endregion // Fields
 
@@ -220,12 +220,15 @@ namespace BraceMatching
                 sl = LineAt(line);
 
                 int startPos;
-                // On the starting line, the scan begins at the index the search returns, or skips
-                // the line when it fails; lines above are scanned from their last brace.
+                // On the starting line, the scan begins just before the brace found at or before
+                // position.X, or skips the line when that search fails; lines above are scanned from
+                // their last brace.
                 if (sl.Line != position.Y)
                     startPos = sl.GetBraceList().Count - 1;
                 else if (!sl.GetBraceList().FindLast(position.X, out startPos, (IComparer)braceSearchComparer))
                     startPos = -1;
+                else
+                    --startPos;
 
                 for (counter = startPos; counter >= 0; --counter)
                 {
@@ -303,7 +306,7 @@ namespace BraceMatching
             #region IComparer Members
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public int Compare(object x, object y)
-                => ((int)y <= ((BraceInfo)x).Column) ? 1 : 0;
+                => ((int)y < ((BraceInfo)x).Column) ? 1 : 0;
             #endregion
         }
 
