@@ -77,34 +77,19 @@ namespace Ixvivia.Tests
             }
         }
 
-        // The brace tracker of "(a)": an open brace at column 0 and a closing one at column 2, both of kind 0.
-        private static object CreateBraceTracker(out Type type)
+        [Fact]
+        public void BraceTracker_MatchesAPairFromEitherBrace()
         {
-            type = typeof(SyntaxEdit).Assembly.GetType("BraceMatching.BraceTracker");
+            // The brace tracker of "(a)": an open brace at column 0 and a closing one at column 2, both of kind 0.
+            Type type = typeof(SyntaxEdit).Assembly.GetType("BraceMatching.BraceTracker");
             object tracker = Activator.CreateInstance(type);
             type.GetMethod("AddBrace").Invoke(tracker, new object[] { 0, 0, 0, true });
             type.GetMethod("AddBrace").Invoke(tracker, new object[] { 0, 2, 0, false });
-            return tracker;
-        }
 
-        [Fact]
-        public void BraceTracker_FromTheOpenBraceOfAPair_FindsItsClosingBrace()
-        {
-            object tracker = CreateBraceTracker(out Type type);
-            object[] args = { new Point(0, 0), 0, 1 };
-
-            Assert.True((bool)type.GetMethod("FindClosingBrace").Invoke(tracker, args));
-            Assert.Equal(new Point(2, 0), args[0]);
-        }
-
-        [Fact]
-        public void BraceTracker_FromTheClosingBraceOfAPair_FindsItsOpenBrace()
-        {
-            object tracker = CreateBraceTracker(out Type type);
-            object[] args = { new Point(2, 0), 0, 1 };
-
-            Assert.True((bool)type.GetMethod("FindOpenBrace").Invoke(tracker, args));
-            Assert.Equal(new Point(0, 0), args[0]);
+            object[] fromOpen = { new Point(0, 0), 0, 1 }, fromClosing = { new Point(2, 0), 0, 1 };
+            Assert.True((bool)type.GetMethod("FindClosingBrace").Invoke(tracker, fromOpen));
+            Assert.True((bool)type.GetMethod("FindOpenBrace").Invoke(tracker, fromClosing));
+            Assert.Equal((new Point(2, 0), new Point(0, 0)), ((Point)fromOpen[0], (Point)fromClosing[0]));
         }
     }
 }
