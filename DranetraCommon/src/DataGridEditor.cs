@@ -581,15 +581,15 @@ namespace Dranetra.Common
                 //序号列
                 if (ShowOrderColumn)
                 {
-                    var imgColumn = new DataGridViewTextBoxColumn();
-                    imgColumn.Name = OrderColumnName;
-                    imgColumn.HeaderText = OrderColumnHeaderText;
-                    imgColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    imgColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    imgColumn.Width = GetColumnWidth(graphics, OrderColumnHeaderText, 50);
+                    var orderColumn = new DataGridViewTextBoxColumn();
+                    orderColumn.Name = OrderColumnName;
+                    orderColumn.HeaderText = OrderColumnHeaderText;
+                    orderColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    orderColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    orderColumn.Width = GetColumnWidth(graphics, OrderColumnHeaderText, 50);
                     // Added after the attribute columns but inserted at index 0, so the order
                     // column is always leftmost.
-                    Columns.Insert(0, imgColumn);
+                    Columns.Insert(0, orderColumn);
                 }
             }
         }
@@ -788,9 +788,9 @@ namespace Dranetra.Common
                 var index = SelectedRows[0].Index;
                 var downIndex = index + 1;
 
-                var upObject = DataSource[downIndex];
+                var downObject = DataSource[downIndex];
                 DataSource[downIndex] = DataSource[index];
-                DataSource[index] = upObject;
+                DataSource[index] = downObject;
 
                 Rows[index].Selected = false;
                 Rows[downIndex].Selected = true;
@@ -811,14 +811,14 @@ namespace Dranetra.Common
             {
                 // Keys are 1-based row positions, and the sorted dictionary writes them in row
                 // order. Example: rows 4 and 1 selected give keys 2 and 5.
-                var sdic = new SortedDictionary<int, object>();
+                var itemsByRow = new SortedDictionary<int, object>();
                 foreach (DataGridViewRow row in SelectedRows)
                 {
-                    sdic.Add(row.Index + 1, row.DataBoundItem);
+                    itemsByRow.Add(row.Index + 1, row.DataBoundItem);
                 }
                 // Kept so that PastingItem handlers are told whether the clipboard still holds what
                 // this control copied.
-                currentCopy = IOUtility.SaveAsJson(sdic);
+                currentCopy = IOUtility.SaveAsJson(itemsByRow);
                 Clipboard.SetText(currentCopy);
 
                 //更新粘贴状态
@@ -840,17 +840,17 @@ namespace Dranetra.Common
                 {
                     // The 1-based keys from CopyItems come back here; subtracting 1 gives the row
                     // index to insert at.
-                    var sdic = IOUtility.LoadFromJson<SortedDictionary<int, T>>(text);
+                    var itemsByRow = IOUtility.LoadFromJson<SortedDictionary<int, T>>(text);
                     //接收新插入的行
                     var rowIndices = new List<int>();
                     // Keys are taken in ascending order, so each entry lands at its copied
                     // position counted after the earlier inserts.
-                    foreach (var index in sdic.Keys)
+                    foreach (var index in itemsByRow.Keys)
                     {
                         //触发插入的扩展事件
                         if (PastingItem != null)
                         {
-                            var args = new PastingItemEventArgs(index - 1, sdic[index], text == currentCopy);
+                            var args = new PastingItemEventArgs(index - 1, itemsByRow[index], text == currentCopy);
                             OnPastingItem(args);
                             rowIndices.Add(args.FinalIndex);
                             // StopPasting ends the paste after this entry; its FinalIndex has
@@ -862,8 +862,8 @@ namespace Dranetra.Common
                             continue;
                         }
 
-                        var row = InsertEntity(index - 1, sdic[index]);
-                        rowIndices.Add(row);
+                        var rowIndex = InsertEntity(index - 1, itemsByRow[index]);
+                        rowIndices.Add(rowIndex);
                     }
                     ClearSelection();
                     rowIndices.ForEach(i =>

@@ -436,12 +436,12 @@ namespace Dranetra.Common
                 // Moves the entry above the selection to just after the selected entry's current
                 // position, instead of moving the selected entry itself.
                 var index = SelectedIndex;
-                var i = index - 1;
-                var selected = Items[i];
-                DataSource.RemoveAt(i);
-                DataSource.Insert(index, selected);
+                var upIndex = index - 1;
+                var upItem = Items[upIndex];
+                DataSource.RemoveAt(upIndex);
+                DataSource.Insert(index, upItem);
                 ClearSelected();
-                SetSelected(i, true);
+                SetSelected(upIndex, true);
                 Focus();
                 return true;
             }
@@ -458,16 +458,16 @@ namespace Dranetra.Common
             {
                 CheckDataSourceNotNull();
                 // Takes the entry below out and reinserts it in front of the selected one.
-                // Example: selected 2, i = 3; after the insert the selected entry sits at 3, which
+                // Example: selected 2, downIndex = 3; after the insert the selected entry sits at 3, which
                 // is then selected.
                 var index = SelectedIndex;
-                var i = index + 1;
-                var selected = Items[i];
-                DataSource.RemoveAt(i);
-                DataSource.Insert(index, selected);
+                var downIndex = index + 1;
+                var downItem = Items[downIndex];
+                DataSource.RemoveAt(downIndex);
+                DataSource.Insert(index, downItem);
                 ClearSelected();
                 ClearSelected();
-                SetSelected(i, true);
+                SetSelected(downIndex, true);
                 Focus();
                 return true;
             }
