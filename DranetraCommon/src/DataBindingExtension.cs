@@ -63,16 +63,16 @@ namespace Dranetra.Common
         {
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
-            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember);
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             if (formatString != null)
             {
-                b.FormattingEnabled = true;
-                b.FormatString = formatString;
+                binding.FormattingEnabled = true;
+                binding.FormatString = formatString;
             }
             // Any numeric member (int, decimal, long or a nullable one) converts to the control's
             // decimal Value; null shows as 0 within the range.
-            b.Format += (sender,e) =>
+            binding.Format += (sender,e) =>
             {
                 //数值是否在范围内
                 if (control is NumericUpDown)
@@ -83,7 +83,7 @@ namespace Dranetra.Common
             // Clearing first lets a control be rebound without a duplicate-binding error for the
             // same property.
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
         /// <summary>
@@ -95,13 +95,13 @@ namespace Dranetra.Common
         {
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember, false,updateMode);
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember, false,updateMode);
             if (formatString != null)
             {
-                b.FormattingEnabled = true;
-                b.FormatString = formatString;
+                binding.FormattingEnabled = true;
+                binding.FormatString = formatString;
             }
-            b.Format += (sender, e) =>
+            binding.Format += (sender, e) =>
             {
                 //数值是否在范围内
                 if (control is NumericUpDown)
@@ -109,7 +109,7 @@ namespace Dranetra.Common
                     e.Value = GetRangeValue((NumericUpDown)control, Convert.ToDecimal(e.Value));
                 }
             };
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
 
@@ -118,12 +118,12 @@ namespace Dranetra.Common
         {
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
-            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            b.Format += format;
-            b.Parse += parse;
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember);
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            binding.Format += format;
+            binding.Parse += parse;
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
         
@@ -134,14 +134,14 @@ namespace Dranetra.Common
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
             // Never pushes the control's value back, so reverse only needs to apply on Format.
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember, false, DataSourceUpdateMode.Never);
-            b.Format += (sender, e) =>
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember, false, DataSourceUpdateMode.Never);
+            binding.Format += (sender, e) =>
             {
                 if(reverse)
                     e.Value = !((bool)e.Value);
             };
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
         public static void BindBooleanOneWay(this Control control, BindingSource dataSource,
@@ -151,10 +151,10 @@ namespace Dranetra.Common
                 propertyName = GetBindingName(control);
             // An empty data member binds the whole current item, so the format handler receives
             // the entire object.
-            Binding b = new Binding(propertyName.ToString(), dataSource, "", false, DataSourceUpdateMode.Never);
-            b.Format += format;
+            Binding binding = new Binding(propertyName.ToString(), dataSource, "", false, DataSourceUpdateMode.Never);
+            binding.Format += format;
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
 
@@ -163,9 +163,9 @@ namespace Dranetra.Common
         {
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
-            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            b.Parse += (sender, args) =>
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember);
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            binding.Parse += (sender, args) =>
             { 
                 // Empty or null text is left as is, so parsing is skipped until a value is chosen.
                 if (args.Value != null && args.Value.ToString() != "")
@@ -174,7 +174,7 @@ namespace Dranetra.Common
                 }
             };
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
         /// <summary>
@@ -185,22 +185,22 @@ namespace Dranetra.Common
         {
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
-            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            b.Format += (sender, args) => {
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember);
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            binding.Format += (sender, args) => {
                 if(args.Value != null && args.Value.ToString() != "")
                 {
                     args.Value = EnumUtility.GetDescriptionByEnum<T>(args.Value.ToString());
                 }
             };
-            b.Parse += (sender, args) => {
+            binding.Parse += (sender, args) => {
                 if (args.Value != null && args.Value.ToString() != "")
                 {
                     args.Value = EnumUtility.GetEnumByDescription<T>(args.Value.ToString());
                 }
             };
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
         /// <summary>
@@ -211,10 +211,10 @@ namespace Dranetra.Common
         {
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
-            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember);
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
         public static void BindEnumListByDesc<T>(this Control control, BindingSource dataSource, string dataMember,
@@ -222,9 +222,9 @@ namespace Dranetra.Common
         {
             if (propertyName == BindingName.AutoRecognize)
                 propertyName = GetBindingName(control);
-            Binding b = new Binding(propertyName.ToString(), dataSource, dataMember);
-            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            b.Format += (sender, args) => {
+            Binding binding = new Binding(propertyName.ToString(), dataSource, dataMember);
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            binding.Format += (sender, args) => {
                 if (args.Value != null)
                 {
                     // The source holds enum names as a string array; the control receives a list
@@ -233,7 +233,7 @@ namespace Dranetra.Common
                     args.Value = list;
                 }
             };
-            b.Parse += (sender, args) => {
+            binding.Parse += (sender, args) => {
                 if (args.Value != null)
                 {
                     // Reverses the Format step, turning description list back into a name array.
@@ -242,7 +242,7 @@ namespace Dranetra.Common
                 }
             };
             control.DataBindings.Clear();
-            control.DataBindings.Add(b);
+            control.DataBindings.Add(binding);
         }
 
     }

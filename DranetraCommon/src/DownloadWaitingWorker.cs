@@ -12,19 +12,19 @@ namespace Dranetra.Common
     {
         private WebClient webClient;
         private string title;
-        private string statusLable;
+        private string statusText;
 
         private bool downloadFinished;
         private byte[] downloadedBytes;
         private Exception downloadException;
 
-        public DownloadWaitingWorker(string title, string statusLable)
+        public DownloadWaitingWorker(string title, string statusText)
         {
             webClient = new WebClient();
             webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(WebClient_DownloadProgressChanged);
             webClient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(WebClient_DownloadDataCompleted);
             this.title = title;
-            this.statusLable = statusLable;
+            this.statusText = statusText;
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace Dranetra.Common
             var waitingWorker = e.UserState as WaitingWorker;
             // The percentage fits an int for any size; an unknown length (-1) keeps the maximum at -1.
             waitingWorker.ReportProgessValue(e.ProgressPercentage, e.TotalBytesToReceive < 0 ? -1 : 100);
-            waitingWorker.ReportProgessStatus(statusLable);
+            waitingWorker.ReportProgessStatus(statusText);
         }
 
         private void WebClient_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)

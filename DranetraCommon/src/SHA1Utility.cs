@@ -6,30 +6,30 @@ namespace Dranetra.Common
 
     public class SHA1Utility
     {
-        private static string GetHexString(byte[] bt)
+        private static string GetHexString(byte[] bytes)
         {
-            string s = string.Empty;
-            for (int i = 0; i < bt.Length; i++)
+            string hex = string.Empty;
+            for (int i = 0; i < bytes.Length; i++)
             {
-                byte b = bt[i];
-                int n, n1, n2;
-                n = (int)b;
-                n1 = n & 15;
-                n2 = (n >> 4) & 15;
-                if (n2 > 9)
-                    s += ((char)(n2 - 10 + (int)'A')).ToString();
+                byte b = bytes[i];
+                int n, low, high;
+                n = b;
+                low = n & 15;
+                high = (n >> 4) & 15;
+                if (high > 9)
+                    hex += ((char)(high - 10 + 'A')).ToString();
                 else
-                    s += n2.ToString();
-                if (n1 > 9)
-                    s += ((char)(n1 - 10 + (int)'A')).ToString();
+                    hex += high.ToString();
+                if (low > 9)
+                    hex += ((char)(low - 10 + 'A')).ToString();
                 else
-                    s += n1.ToString();
-                if ((i + 1) != bt.Length && (i + 1) % 2 == 0)
+                    hex += low.ToString();
+                if ((i + 1) != bytes.Length && (i + 1) % 2 == 0)
                 {
-                    s += "-";
+                    hex += "-";
                 }
             }
-            return s;
+            return hex;
         }
 
         /// <summary>
@@ -40,9 +40,9 @@ namespace Dranetra.Common
         {
             string appName = "<salt-placeholder>";
             text += appName;
-            SHA1 sHA1 = SHA1.Create();
-            byte[] bytes_sha1_in = Encoding.ASCII.GetBytes(text);
-            return sHA1.ComputeHash(bytes_sha1_in);
+            SHA1 sha1 = SHA1.Create();
+            byte[] textBytes = Encoding.ASCII.GetBytes(text);
+            return sha1.ComputeHash(textBytes);
         }
 
         /// <summary>
@@ -50,8 +50,8 @@ namespace Dranetra.Common
         /// </summary>
         public static string GetHashBase64String(string text)
         {
-            byte[] bytes_sha1_out = GetHashBytes(text);
-            return System.Convert.ToBase64String(bytes_sha1_out);
+            byte[] hashBytes = GetHashBytes(text);
+            return System.Convert.ToBase64String(hashBytes);
         }
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace Dranetra.Common
         /// </summary>
         public static string GetHashHexString(string text)
         {
-            byte[] bytes_sha1_out = GetHashBytes(text);
-            return GetHexString(bytes_sha1_out);
+            byte[] hashBytes = GetHashBytes(text);
+            return GetHexString(hashBytes);
         }
     }
 }
