@@ -229,16 +229,14 @@ namespace Dranetra.Common
                 {
                     // The source holds enum names as a string array; the control receives a list
                     // of their descriptions.
-                    var list = ((string[])args.Value).Select(v => EnumUtility.GetDescriptionByEnum<T>(v)).ToList();
-                    args.Value = list;
+                    args.Value = ((string[])args.Value).Select(v => EnumUtility.GetDescriptionByEnum<T>(v)).ToList();
                 }
             };
             binding.Parse += (sender, args) => {
                 if (args.Value != null)
                 {
                     // Reverses the Format step, turning description list back into a name array.
-                    var array = ((List<string>)args.Value).Select(v => EnumUtility.GetEnumByDescription<T>(v).ToString()).ToArray();
-                    args.Value = array;
+                    args.Value = ((List<string>)args.Value).Select(v => EnumUtility.GetEnumByDescription<T>(v).ToString()).ToArray();
                 }
             };
             control.DataBindings.Clear();

@@ -36,8 +36,7 @@ namespace Dranetra.Common
             int versionPart1 = ParseVersionPart(match.Groups["a"].Value);
             int versionPart2 = ParseVersionPart(match.Groups["b"].Value);
             int versionPart3 = ParseVersionPart(match.Groups["c"].Value);
-            Version version = new Version(versionPart1, versionPart2, versionPart3);
-            return version;
+            return new Version(versionPart1, versionPart2, versionPart3);
         }
 
         /// <summary>
