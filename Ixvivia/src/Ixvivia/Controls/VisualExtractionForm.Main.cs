@@ -340,7 +340,7 @@ namespace Ixvivia.Controls
         }
 
         /// <summary>
-        /// 以 J9 的 HTML 窗口显示整个页面的源码。
+        /// 以 HTML 窗口显示整个页面的源码。
         /// </summary>
         private async void btnViewHtml_Click(object sender, EventArgs e)
         {

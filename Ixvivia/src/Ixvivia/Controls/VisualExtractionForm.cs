@@ -795,7 +795,7 @@ namespace Ixvivia.Controls
 			// 
 			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("FNp.ImageStream")));
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
-			this.imageList.Images.AddStrip(new System.Drawing.Bitmap(48, 16)); // the three tab icons are not in the source: blank placeholders
+			this.imageList.Images.AddStrip(new System.Drawing.Bitmap(48, 16)); // blank placeholders for the three tab icons
 			this.imageList.Images.SetKeyName(0, StringResources.StringLookup.e8Z2cyNK3(70330));
 			this.imageList.Images.SetKeyName(1, StringResources.StringLookup.e8Z2cyNK3(70364));
 			this.imageList.Images.SetKeyName(2, StringResources.StringLookup.e8Z2cyNK3(70398));
