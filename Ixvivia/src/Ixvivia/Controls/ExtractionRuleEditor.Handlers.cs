@@ -149,7 +149,7 @@ namespace Ixvivia.Controls
             IOUtility.SaveList(dataGridEditor.GetList<ExtractionRule>(), filePath);
         }
 
-        private static void AddExtractionDownloadEditorFocusHandler(ExtractionDownloadEditor editor, EventHandler handler)
+        private static void AddExtractionDownloadEditorValueChangedHandler(ExtractionDownloadEditor editor, EventHandler handler)
         {
             editor.ValueChanged += handler;
         }
@@ -448,7 +448,7 @@ namespace Ixvivia.Controls
         /// <summary>
         /// 明细的选项改变：更新它们控制的控件。
         /// </summary>
-        private void SetListEditorFocus(object sender, EventArgs e)
+        private void DetailOption_Changed(object sender, EventArgs e)
         {
             UpdateOptionStates();
         }

@@ -176,7 +176,7 @@ namespace Ixvivia.Controls
             this.cbLayer.Size = new System.Drawing.Size(160, 20);
             this.cbLayer.TabIndex = 3;
             this.toolTipBase.SetToolTip(this.cbLayer, StringResources.StringLookup.GetString(25494));
-            this.cbLayer.SelectedIndexChanged += new System.EventHandler(this.SetListEditorFocus);
+            this.cbLayer.SelectedIndexChanged += new System.EventHandler(this.DetailOption_Changed);
             // 
             // btnMoveUp
             // 
@@ -253,7 +253,7 @@ namespace Ixvivia.Controls
             this.chkDataUnique.TabIndex = 6;
             this.chkDataUnique.Text = "Make the retrieved data unique";
             this.toolTipBase.SetToolTip(this.chkDataUnique, StringResources.StringLookup.GetString(72198));
-            this.chkDataUnique.CheckedChanged += new System.EventHandler(this.SetListEditorFocus);
+            this.chkDataUnique.CheckedChanged += new System.EventHandler(this.DetailOption_Changed);
             // 
             // chkFindingFromTop
             // 
@@ -299,7 +299,7 @@ namespace Ixvivia.Controls
             this.chkIsRegexSearch.TabIndex = 2;
             this.chkIsRegexSearch.Text = "RegEx";
             this.toolTipBase.SetToolTip(this.chkIsRegexSearch, StringResources.StringLookup.GetString(72734));
-            this.chkIsRegexSearch.CheckedChanged += new System.EventHandler(this.SetListEditorFocus);
+            this.chkIsRegexSearch.CheckedChanged += new System.EventHandler(this.DetailOption_Changed);
             // 
             // chkPositionNotMove
             // 
@@ -495,7 +495,7 @@ namespace Ixvivia.Controls
             this.chkUseRegex.TabIndex = 2;
             this.chkUseRegex.Text = StringResources.StringLookup.GetString(60936);
             this.toolTipBase.SetToolTip(this.chkUseRegex, StringResources.StringLookup.GetString(60952));
-            this.chkUseRegex.CheckedChanged += new System.EventHandler(this.SetListEditorFocus);
+            this.chkUseRegex.CheckedChanged += new System.EventHandler(this.DetailOption_Changed);
             // 
             // cbRegex
             // 
@@ -557,7 +557,7 @@ namespace Ixvivia.Controls
             this.extractionDownloadEditor.Name = "extractionDownloadEditor";
             this.extractionDownloadEditor.Size = new System.Drawing.Size(792, 163);
             this.extractionDownloadEditor.TabIndex = 7;
-            AddExtractionDownloadEditorFocusHandler(this.extractionDownloadEditor, new System.EventHandler(this.SetListEditorFocus));
+            AddExtractionDownloadEditorValueChangedHandler(this.extractionDownloadEditor, new System.EventHandler(this.DetailOption_Changed));
             // 
             // tabHtmlMarks
             // 
@@ -625,7 +625,7 @@ namespace Ixvivia.Controls
             this.chkHtmlMarkOption.TabIndex = 6;
             this.chkHtmlMarkOption.Text = StringResources.StringLookup.GetString(74446);
             this.toolTipBase.SetToolTip(this.chkHtmlMarkOption, StringResources.StringLookup.GetString(74466));
-            this.chkHtmlMarkOption.CheckedChanged += new System.EventHandler(this.SetListEditorFocus);
+            this.chkHtmlMarkOption.CheckedChanged += new System.EventHandler(this.DetailOption_Changed);
             // 
             // chkIsAfterIndexOf
             // 
@@ -659,7 +659,7 @@ namespace Ixvivia.Controls
             this.chkIsDefaultIndexOf.TabStop = true;
             this.chkIsDefaultIndexOf.Text = StringResources.StringLookup.GetString(74912);
             this.chkIsDefaultIndexOf.UseVisualStyleBackColor = true;
-            this.chkIsDefaultIndexOf.CheckedChanged += new System.EventHandler(this.SetListEditorFocus);
+            this.chkIsDefaultIndexOf.CheckedChanged += new System.EventHandler(this.DetailOption_Changed);
             // 
             // btnSelectAllHtmlMarks
             // 
@@ -866,7 +866,7 @@ namespace Ixvivia.Controls
             this.extractionModeEditor.Name = "extractionModeEditor";
             this.extractionModeEditor.Size = new System.Drawing.Size(845, 80);
             this.extractionModeEditor.TabIndex = 3;
-            this.extractionModeEditor.ValueChanged += new System.EventHandler(this.SetListEditorFocus);
+            this.extractionModeEditor.ValueChanged += new System.EventHandler(this.DetailOption_Changed);
             // 
             // panelButtons
             // 
