@@ -73,7 +73,7 @@ namespace Ixvivia.Controls
         private System.Windows.Forms.ToolStripMenuItem mnuAttachmentUrlPatternWord;
         private System.Windows.Forms.ToolStripMenuItem mnuAttachmentUrlPatternExcel;
         private System.Windows.Forms.ToolStripMenuItem mnuAttachmentUrlPatternHtml;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripSeparator mnuAttachmentUrlPatternSeparator;
         private System.Windows.Forms.ToolStripMenuItem mnuAttachmentUrlPatternClear;
     }
 }

@@ -89,7 +89,7 @@ namespace Ixvivia.Controls
             this.mnuAttachmentUrlPatternWord = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAttachmentUrlPatternExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAttachmentUrlPatternHtml = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuAttachmentUrlPatternSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mnuAttachmentUrlPatternClear = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.errorProviderBase)).BeginInit();
             this.tabControl.SuspendLayout();
@@ -929,7 +929,7 @@ namespace Ixvivia.Controls
             this.mnuAttachmentUrlPatternWord,
             this.mnuAttachmentUrlPatternExcel,
             this.mnuAttachmentUrlPatternHtml,
-            this.toolStripSeparator3,
+            this.mnuAttachmentUrlPatternSeparator,
             this.mnuAttachmentUrlPatternClear});
             this.wildcardMenu.Name = "wildcardMenu";
             this.wildcardMenu.Size = new System.Drawing.Size(207, 142);
@@ -969,10 +969,10 @@ namespace Ixvivia.Controls
             this.mnuAttachmentUrlPatternHtml.Text = "Html/Javascript";
             this.mnuAttachmentUrlPatternHtml.Click += new System.EventHandler(this.mnuAttachmentUrlPatternHtml_Click);
             // 
-            // toolStripSeparator3
+            // mnuAttachmentUrlPatternSeparator
             // 
-            this.toolStripSeparator3.Name = "toolStripSeparator3";
-            this.toolStripSeparator3.Size = new System.Drawing.Size(203, 6);
+            this.mnuAttachmentUrlPatternSeparator.Name = "mnuAttachmentUrlPatternSeparator";
+            this.mnuAttachmentUrlPatternSeparator.Size = new System.Drawing.Size(203, 6);
             // 
             // mnuAttachmentUrlPatternClear
             // 
