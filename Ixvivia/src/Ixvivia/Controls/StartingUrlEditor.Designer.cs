@@ -428,9 +428,9 @@ namespace Ixvivia.Controls
             this.lstStartingUrls.Size = new System.Drawing.Size(762, 240);
             this.lstStartingUrls.TabIndex = 2;
             this.lstStartingUrls.DeletePress += new System.EventHandler(this.btnDelete_Click);
-            this.lstStartingUrls.SelectedItemChanged += new System.EventHandler(this.listBoxEditor_SelectedItemChanged);
-            this.lstStartingUrls.ItemCountChanged += new System.EventHandler(this.listBoxEditor_ItemCountChanged);
-            this.lstStartingUrls.DataSourceListChanged += new System.ComponentModel.ListChangedEventHandler(this.listBoxEditor_DataSourceListChanged);
+            this.lstStartingUrls.SelectedItemChanged += new System.EventHandler(this.lstStartingUrls_SelectedItemChanged);
+            this.lstStartingUrls.ItemCountChanged += new System.EventHandler(this.lstStartingUrls_ItemCountChanged);
+            this.lstStartingUrls.DataSourceListChanged += new System.ComponentModel.ListChangedEventHandler(this.lstStartingUrls_DataSourceListChanged);
             this.lstStartingUrls.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstStartingUrls_KeyDown);
             this.btnImport.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.btnImport.AutoSize = true;

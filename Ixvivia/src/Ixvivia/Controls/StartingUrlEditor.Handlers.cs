@@ -472,19 +472,19 @@ namespace Ixvivia.Controls
 			}
 		}
 
-		private void listBoxEditor_SelectedItemChanged(object sender, EventArgs e)
+		private void lstStartingUrls_SelectedItemChanged(object sender, EventArgs e)
 		{
 			if (lstStartingUrls.CanModifyItem)
 				txtStartUrl.Text = lstStartingUrls.SelectedItem.ToString();
 			UpdateButtons();
 		}
 
-		private void listBoxEditor_ItemCountChanged(object sender, EventArgs e)
+		private void lstStartingUrls_ItemCountChanged(object sender, EventArgs e)
 		{
 			UpdateButtons();
 		}
 
-		private void listBoxEditor_DataSourceListChanged(object sender, ListChangedEventArgs e)
+		private void lstStartingUrls_DataSourceListChanged(object sender, ListChangedEventArgs e)
 		{
 			OnListChanged(EventArgs.Empty);
 		}
