@@ -224,7 +224,7 @@ namespace Ixvivia.Controls
         /// </summary>
         internal static void SetControlError(object errorProvider, object control, object message) { ((ErrorProvider)errorProvider).SetError((Control)control, (string)message); }
         internal static object TrimToWildcard(object xpath) { return XPathUtility.TrimToWildcardSegment((string)xpath); }
-        internal static bool IsControlVisible2(object control) { return ((Control)control).Visible; }
+        internal static bool IsControlVisible(object control) { return ((Control)control).Visible; }
         internal static object ChangeRangeXPathType(object manager, Ixvivia.Entities.XPathType xpathType) { return ((XPathRangeManager)manager).ChangeXPathType(xpathType); }
         internal static object ApplyFrameWildcard(object xpath) { return Ixvivia.Entities.FrameXPath.UseFrameWildcard((string)xpath); }
         /// <summary>

@@ -793,7 +793,7 @@ namespace Ixvivia.Controls
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("FNp.ImageStream")));
+			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList.Images.AddStrip(new System.Drawing.Bitmap(48, 16)); // blank placeholders for the three tab icons
 			this.imageList.Images.SetKeyName(0, StringResources.StringLookup.e8Z2cyNK3(70330));
