@@ -1,6 +1,5 @@
 using Ixvivia.Controls.TextEditor.Editor;
 using Ixvivia.Controls.TextEditor.Syntax;
-using ji;
 
 namespace Outlines
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using LCf;
 namespace Highlighting.Styles
 {
     internal partial class StyleCatalog

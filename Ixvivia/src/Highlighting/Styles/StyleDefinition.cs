@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace LCf
+namespace Highlighting.Styles
 {
     /// <summary>A named text style: its colours, font style and whether it is plain text.</summary>
     internal class StyleDefinition

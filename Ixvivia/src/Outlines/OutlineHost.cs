@@ -1,7 +1,7 @@
 using Ixvivia.Controls.TextEditor.Editor;
 using Ixvivia.Controls.TextEditor.Syntax;
 
-namespace ji
+namespace Outlines
 {
     /// <summary>Owns outline items and the display strings they are shown in.</summary>
     internal class OutlineHost
