@@ -1,7 +1,7 @@
 /// <summary>Start-up hooks the caches and style catalog run; they have nothing to set up.</summary>
 internal static class ActionInvoker
 {
-    internal static void JHkpiz() { }
+    internal static void InitializeCaches() { }
 
     internal static void Initialize() { }
 }

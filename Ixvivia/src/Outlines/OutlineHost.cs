@@ -17,6 +17,6 @@ namespace Outlines
                 strings.MaxLineChanged();
         }
 
-        public object Nlu() { return strings; }
+        public object GetDisplayStrings() { return strings; }
     }
 }

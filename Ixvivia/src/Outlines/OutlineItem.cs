@@ -33,7 +33,7 @@ namespace Outlines
 			{
 				// Shows Text when there is no host or DrawButtons is set; otherwise shows an empty
 				// string.
-				if (host == null || (((DisplayStrings)((OutlineHost)host).Nlu()).OutlineOptions & OutlineOptions.DrawButtons) != 0)
+				if (host == null || (((DisplayStrings)((OutlineHost)host).GetDisplayStrings()).OutlineOptions & OutlineOptions.DrawButtons) != 0)
 				{
 					return Text;
 				}

@@ -3,6 +3,6 @@ namespace App.Caching
     internal partial class IndexedText
     {
         /// <summary>Runs for each new instance; nothing is registered.</summary>
-        internal static void NP98(IndexedText instance) { }
+        internal static void RegisterInstance(IndexedText instance) { }
     }
 }

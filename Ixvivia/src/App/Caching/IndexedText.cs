@@ -14,7 +14,7 @@ namespace App.Caching
 			{
 				IndexedText.Initialize();
 			}
-			IndexedText.NP98((IndexedText)this);
+			IndexedText.RegisterInstance((IndexedText)this);
 			this.Text = s;
 			this.Index = index;
 		}
@@ -30,7 +30,7 @@ namespace App.Caching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Initialize()
 		{
-			ActionInvoker.JHkpiz();
+			ActionInvoker.InitializeCaches();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
