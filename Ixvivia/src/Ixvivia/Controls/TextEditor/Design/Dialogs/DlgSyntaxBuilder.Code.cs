@@ -414,7 +414,7 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 
 		#region handlers
 
-		private void MainForm_Load(object sender, EventArgs e)
+		private void DlgSyntaxBuilder_Load(object sender, EventArgs e)
 		{
 			scheme = ((LexScheme)GetLexerScheme(Lexer) ?? new LexScheme()).Clone();
 			ShowScheme();
@@ -600,7 +600,7 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 		}
 
 		/// <summary>The tree menu: add style, add state, add block, add word set, delete the node's item.</summary>
-		private void menuItem5_Click(object sender, EventArgs e)
+		private void TreeMenuItem_Click(object sender, EventArgs e)
 		{
 			if (sender == menuItem1)
 				AddStyleClick(sender, e);

@@ -970,31 +970,31 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			//
 			this.menuItem1.Index = 0;
 			this.menuItem1.Text = StringResources.StringLookup.e8Z2cyNK3(114506);
-			this.menuItem1.Click += new System.EventHandler(this.menuItem5_Click);
+			this.menuItem1.Click += new System.EventHandler(this.TreeMenuItem_Click);
 			//
 			// menuItem2
 			//
 			this.menuItem2.Index = 1;
 			this.menuItem2.Text = StringResources.StringLookup.e8Z2cyNK3(114582);
-			this.menuItem2.Click += new System.EventHandler(this.menuItem5_Click);
+			this.menuItem2.Click += new System.EventHandler(this.TreeMenuItem_Click);
 			//
 			// menuItem3
 			//
 			this.menuItem3.Index = 2;
 			this.menuItem3.Text = StringResources.StringLookup.e8Z2cyNK3(114614);
-			this.menuItem3.Click += new System.EventHandler(this.menuItem5_Click);
+			this.menuItem3.Click += new System.EventHandler(this.TreeMenuItem_Click);
 			//
 			// menuItem4
 			//
 			this.menuItem4.Index = 3;
 			this.menuItem4.Text = StringResources.StringLookup.e8Z2cyNK3(114764);
-			this.menuItem4.Click += new System.EventHandler(this.menuItem5_Click);
+			this.menuItem4.Click += new System.EventHandler(this.TreeMenuItem_Click);
 			//
 			// menuItem5
 			//
 			this.menuItem5.Index = 4;
 			this.menuItem5.Text = StringResources.StringLookup.e8Z2cyNK3(114812);
-			this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+			this.menuItem5.Click += new System.EventHandler(this.TreeMenuItem_Click);
 			//
 			// laFileType
 			//
@@ -1045,7 +1045,7 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = StringResources.StringLookup.e8Z2cyNK3(109920);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.DlgSyntaxBuilder_Closing);
-			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.Load += new System.EventHandler(this.DlgSyntaxBuilder_Load);
 			this.pnButtons.ResumeLayout(false);
 			this.pnPages.ResumeLayout(false);
 			this.tcPages.ResumeLayout(false);
