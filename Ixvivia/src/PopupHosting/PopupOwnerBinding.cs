@@ -10,8 +10,8 @@ namespace PopupHosting
 	/// </summary>
 	internal class PopupOwnerBinding
 	{
-		PopupNativeWindow sw;
-		object hwnd;
+		PopupNativeWindow parentWindow;
+		object mdiParentWindow;
 		ICodeCompletionWindow popup;
 		Control popupParent;
 
@@ -20,9 +20,9 @@ namespace PopupHosting
 		{
 			// Reuses a wrapper already attached to this handle, so the window is subclassed once
 			// and all its popups share one list.
-			NativeWindow obj = NativeWindow.FromHandle(handle);
-			if(obj is PopupNativeWindow)
-				return (PopupNativeWindow) obj;
+			NativeWindow window = NativeWindow.FromHandle(handle);
+			if(window is PopupNativeWindow)
+				return (PopupNativeWindow) window;
 			else
 				return new PopupNativeWindow(handle);
 		}
@@ -36,8 +36,8 @@ namespace PopupHosting
 			// add the popup.
 			if(popupParent != null && popupParent.IsHandleCreated)
 			{
-				sw = GetNativeWindow(popupParent.Handle);
-				sw.Add(popup);
+				parentWindow = GetNativeWindow(popupParent.Handle);
+				parentWindow.Add(popup);
 			}
 
 			// get form on which popup is to be hosted
@@ -54,8 +54,8 @@ namespace PopupHosting
 					// and add the popup to its list of popups
 					if(frm != null && frm.IsHandleCreated)
 					{
-						hwnd = GetNativeWindow(frm.Handle);
-						((PopupNativeWindow)hwnd).Add(popup);
+						mdiParentWindow = GetNativeWindow(frm.Handle);
+						((PopupNativeWindow)mdiParentWindow).Add(popup);
 					}
 				}
 			}
@@ -67,15 +67,15 @@ namespace PopupHosting
 		public void Release()
 		{
 			// Fields are cleared after removal, so calling Release again does nothing.
-			if(hwnd != null)
+			if(mdiParentWindow != null)
 			{
-				((PopupNativeWindow)hwnd).Remove(popup);
-				hwnd = null;
+				((PopupNativeWindow)mdiParentWindow).Remove(popup);
+				mdiParentWindow = null;
 			}
-			if(sw != null)
+			if(parentWindow != null)
 			{
-				sw.Remove(popup);
-				sw = null;
+				parentWindow.Remove(popup);
+				parentWindow = null;
 			}
 		}
 
