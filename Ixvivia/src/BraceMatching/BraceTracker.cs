@@ -373,7 +373,7 @@ namespace BraceMatching
             [System.Runtime.CompilerServices.SpecialName]
             public SortList GetBraceList()
             {
-                return (Ixvivia.Controls.TextEditor.Common.SortList)braces;
+                return braces;
             }
         }
 

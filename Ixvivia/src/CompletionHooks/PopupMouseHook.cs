@@ -55,7 +55,7 @@ namespace CompletionHooks {
                 form = (Control)FindParentForm(window);
                 // A click anywhere inside the popup's own form keeps the popup open.
                 if (form == null || IsControlWithin(form, control)) continue;
-                if ((object)form == (object)control || (object)window == (object)control) continue;
+                if (form == control || window == control) continue;
                 if (WindowContainsControl(window, control)) continue;
                 bounds = GetControlBounds(window);
                 if (bounds.Contains(mousePos)) continue;
@@ -121,7 +121,7 @@ namespace CompletionHooks {
             int index;
             for (index = GetListCount(popups) - 1; index >= 0; index--) {
                 PopupHosting.PopupOwnerBinding binding = (PopupHosting.PopupOwnerBinding)GetListItem(popups, index);
-                if (UnwrapPopup(binding) != (object)popup) continue;
+                if (UnwrapPopup(binding) != popup) continue;
                 ReleaseEntry(binding);
                 RemoveListItem(popups, index);
                 break;
@@ -137,7 +137,7 @@ namespace CompletionHooks {
         /// is active.
         /// </summary>
         internal static void PopupShowing(ICodeCompletionWindow popup) {
-            AddListItem(popups, new PopupHosting.PopupOwnerBinding(popup, (Control)FindParentForm(GetOwnerControl((CodeCompletionWindow)(object)popup))));
+            AddListItem(popups, new PopupHosting.PopupOwnerBinding(popup, (Control)FindParentForm(GetOwnerControl((CodeCompletionWindow)popup))));
 
             if (IsHandleEqual(hookHandle, IntPtr.Zero)) {
                 EnsureHookInstalled();

@@ -48,7 +48,7 @@ namespace PopupHosting
 				// is MDI child
 				if(frm.IsMdiChild)
 				{
-					frm = (Form) frm.MdiParent;
+					frm = frm.MdiParent;
 
 					// check if the MDI parent is already created
 					// and add the popup to its list of popups

@@ -15,7 +15,7 @@ namespace RangeLists
 			/// </summary>
 			public int Compare(object x, object y)
 			{
-				Point endPoint = ((IRange)((SortRange)x).Range).EndPoint;
+				Point endPoint = ((SortRange)x).Range.EndPoint;
 				Point point = (Point)y;
 				if (point.Y >= endPoint.Y)
 				{
@@ -34,11 +34,11 @@ namespace RangeLists
 			public int Compare(object x, object y)
 			{
 				PositionedOutlineItem item = ((SortRange)x).Range as PositionedOutlineItem;
-				Point endPoint = ((Range)item).EndPoint;
+				Point endPoint = item.EndPoint;
 				int displayY = endPoint.Y + item.OffsetY;
 				// The shown end is the shifted end moved left by the text length minus one: end X
 				// 10, OffsetX -5 and a 3-character text give 3.
-				int displayX = endPoint.X + item.OffsetX - (((OutlineRange)item).DisplayText.Length - 1);
+				int displayX = endPoint.X + item.OffsetX - (item.DisplayText.Length - 1);
 				Point point = (Point)y;
 				if (point.Y >= displayY)
 				{

@@ -14,7 +14,7 @@ namespace App.Caching
 			{
 				IndexedText.Initialize();
 			}
-			IndexedText.RegisterInstance((IndexedText)this);
+			IndexedText.RegisterInstance(this);
 			this.Text = s;
 			this.Index = index;
 		}
