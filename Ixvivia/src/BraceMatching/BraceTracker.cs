@@ -29,21 +29,21 @@ namespace BraceMatching
         public bool BlockDeleting(Rectangle rect)
         {
             bool ret = false;
-            int n;
+            int index;
 
-            FindFirst(rect.Bottom, out n, (IComparer)lineComparer);
-            if (n < 0)
+            FindFirst(rect.Bottom, out index, (IComparer)lineComparer);
+            if (index < 0)
                 return ret;
 
             // The scan walks backwards so that RemoveAt does not shift the entries still to be
             // visited. It stops at the first line above rect.Top.
-            for (int i = Math.Min(n, Count - 1); i >= 0; --i)
+            for (int i = Math.Min(index, Count - 1); i >= 0; --i)
             {
-                BraceLine sl = LineAt(i);
-                if (sl.Line < rect.Top)
+                BraceLine braceLine = LineAt(i);
+                if (braceLine.Line < rect.Top)
                     break;
 
-                if (sl.Line <= rect.Bottom)
+                if (braceLine.Line <= rect.Bottom)
                 {
                     ret = true;
                     RemoveAt(i);
@@ -55,7 +55,7 @@ namespace BraceMatching
 
         public bool PositionChanged(int x, int y, int deltaX, int deltaY)
         {
-            int n;
+            int index;
             int i;
             bool ret = false;
 
@@ -63,18 +63,18 @@ namespace BraceMatching
             if (deltaY == 0)
                 return false;
 
-            FindFirst(y, out n, (IComparer)lineComparer);
-            if (n < 0)
+            FindFirst(y, out index, (IComparer)lineComparer);
+            if (index < 0)
                 return false;
 
-            for (i = n; i < Count; ++i)
+            for (i = index; i < Count; ++i)
             {
-                BraceLine sl = LineAt(i);
+                BraceLine braceLine = LineAt(i);
                 // X is fixed at 0 because only the line part of the shifted position is kept.
-                Point pt = new Point(0, sl.Line);
+                Point pt = new Point(0, braceLine.Line);
                 if (!SortList.UpdatePos(x, y, deltaX, deltaY, ref pt, true))
                     continue;
-                sl.Line = pt.Y;
+                braceLine.Line = pt.Y;
                 ret = true;
             }
 
@@ -94,20 +94,20 @@ namespace BraceMatching
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AddBrace(int y, int x, int braceIndex, bool open)
         {
-            int s;
-            BraceLine sl;
+            int index;
+            BraceLine braceLine;
 
             // Each line number has at most one BraceLine. A new one is inserted at the index the
             // failed search reported.
-            if (FindLast(y, out s, (IComparer)lineComparer))
-                sl = LineAt(s);
+            if (FindLast(y, out index, (IComparer)lineComparer))
+                braceLine = LineAt(index);
             else
             {
-                sl = new BraceLine(y);
-                Insert(s, sl);
+                braceLine = new BraceLine(y);
+                Insert(index, braceLine);
             }
 
-            sl.AddBrace(new BraceInfo(x, braceIndex, open), (IComparer)columnComparer);
+            braceLine.AddBrace(new BraceInfo(x, braceIndex, open), (IComparer)columnComparer);
         }
 
         public void RemoveBraces(int line)
@@ -120,15 +120,15 @@ namespace BraceMatching
         public bool FindBrace(Point position, out bool open)
         {
             int counter;
-            BraceLine sl;
+            BraceLine braceLine;
             int bracePos;
 
             if (FindLast(position.Y, out counter, (IComparer)lineComparer))
             {
-                sl = LineAt(counter);
-                if (sl.FindBrace(position.X, out bracePos, (IComparer)columnComparer))
+                braceLine = LineAt(counter);
+                if (braceLine.FindBrace(position.X, out bracePos, (IComparer)columnComparer))
                 {
-                    open = ((BraceInfo)sl.GetBraceList()[bracePos]).IsOpen;
+                    open = ((BraceInfo)braceLine.GetBraceList()[bracePos]).IsOpen;
                     return true;
                 }
             }
@@ -142,7 +142,7 @@ namespace BraceMatching
             int counter, i;
             int[] openBraces;
             int line;
-            BraceLine sl = null;
+            BraceLine braceLine = null;
             BraceInfo brace;
 
             if (!FindLast(position.Y, out line, (IComparer)lineSearchComparer))
@@ -158,22 +158,22 @@ namespace BraceMatching
 
             for ( ; line < Count; ++line)
             {
-                sl = LineAt(line);
+                braceLine = LineAt(line);
 
                 int startPos = 0;
                 // On the starting line, scanning begins just after the brace found at or before
                 // position.X. If that search fails, no brace on the starting line is scanned.
-                if (sl.Line == position.Y)
+                if (braceLine.Line == position.Y)
                 {
-                    if (sl.GetBraceList().FindLast(position.X, out counter, (IComparer)braceSearchComparer))
+                    if (braceLine.GetBraceList().FindLast(position.X, out counter, (IComparer)braceSearchComparer))
                         startPos = counter + 1;
                     else
-                        startPos = sl.GetBraceList().Count;
+                        startPos = braceLine.GetBraceList().Count;
                 }
 
-                for (i = startPos; i < sl.GetBraceList().Count; ++i)
+                for (i = startPos; i < braceLine.GetBraceList().Count; ++i)
                 {
-                    brace = (BraceInfo)sl.GetBraceList()[i];
+                    brace = (BraceInfo)braceLine.GetBraceList()[i];
 
                     if (brace.IsOpen)
                     {
@@ -191,7 +191,7 @@ namespace BraceMatching
 
                     // Position and braceIndex are overwritten only on success; when false is
                     // returned they are left as given.
-                    position = new Point(brace.Column, sl.Line);
+                    position = new Point(brace.Column, braceLine.Line);
                     braceIndex = brace.Index;
                     return true;
                 }
@@ -205,7 +205,7 @@ namespace BraceMatching
             int counter;
             int[] openBraces;
             int line;
-            BraceLine sl = null;
+            BraceLine braceLine = null;
             BraceInfo brace;
 
             if (!FindLast(position.Y, out line, (IComparer)lineSearchComparer))
@@ -217,22 +217,22 @@ namespace BraceMatching
 
             for ( ; line >= 0; --line)
             {
-                sl = LineAt(line);
+                braceLine = LineAt(line);
 
                 int startPos;
                 // On the starting line, the scan begins just before the brace found at or before
                 // position.X, or skips the line when that search fails; lines above are scanned from
                 // their last brace.
-                if (sl.Line != position.Y)
-                    startPos = sl.GetBraceList().Count - 1;
-                else if (!sl.GetBraceList().FindLast(position.X, out startPos, (IComparer)braceSearchComparer))
+                if (braceLine.Line != position.Y)
+                    startPos = braceLine.GetBraceList().Count - 1;
+                else if (!braceLine.GetBraceList().FindLast(position.X, out startPos, (IComparer)braceSearchComparer))
                     startPos = -1;
                 else
                     --startPos;
 
                 for (counter = startPos; counter >= 0; --counter)
                 {
-                    brace = (BraceInfo)sl.GetBraceList()[counter];
+                    brace = (BraceInfo)braceLine.GetBraceList()[counter];
 
                     // This mirrors FindClosingBrace: scanning backwards, a closing brace raises
                     // its kind's count and an opening brace lowers it.
@@ -248,7 +248,7 @@ namespace BraceMatching
                     if (braceIndex >= 0 && braceIndex != brace.Index)
                         continue;
 
-                    position = new Point(brace.Column, sl.Line);
+                    position = new Point(brace.Column, braceLine.Line);
                     braceIndex = brace.Index;
                     return true;
                 }
