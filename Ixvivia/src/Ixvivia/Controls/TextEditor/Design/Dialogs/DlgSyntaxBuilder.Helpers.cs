@@ -1,14 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Ixvivia.Controls.TextEditor;
 using Ixvivia.Controls.TextEditor.Syntax;
-
-using Dranetra.Common;
-
-using Ixvivia.Plugin;
-using System.Runtime;
-using HtmlAgilityPack;
-using System.Web;
 
 namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 {
