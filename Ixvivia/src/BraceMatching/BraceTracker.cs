@@ -292,7 +292,7 @@ namespace BraceMatching
         }
 
 
-        class ColumnComparer : IComparer //Point
+        class ColumnComparer : IComparer
         {
             #region IComparer Members
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -301,7 +301,7 @@ namespace BraceMatching
         }
 
 
-        class ColumnLimitComparer : IComparer //Point
+        class ColumnLimitComparer : IComparer
         {
             #region IComparer Members
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
