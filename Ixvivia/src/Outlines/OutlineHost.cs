@@ -1,7 +1,7 @@
 using Ixvivia.Controls.TextEditor.Editor;
 using Ixvivia.Controls.TextEditor.Syntax;
 
-namespace ji
+namespace Outlines
 {
     /// <summary>Owns outline items and the display strings they are shown in.</summary>
     internal class OutlineHost
@@ -17,6 +17,6 @@ namespace ji
                 strings.MaxLineChanged();
         }
 
-        public object Nlu() { return strings; }
+        public object GetDisplayStrings() { return strings; }
     }
 }
