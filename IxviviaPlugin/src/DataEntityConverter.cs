@@ -88,9 +88,9 @@ namespace Ixvivia.Plugin
         }
 
         /// <summary>
-        /// Always throws. The name describes the failure it reports.
+        /// Always throws, reporting a result table without the required field.
         /// </summary>
-        private static void CheckNotContainField(string requriedField)
+        private static void ThrowFieldMissing(string requriedField)
         {
             throw new RequiredFieldEmptyException(string.Format("Result table must contains field of {0}.", requriedField));
         }
@@ -98,7 +98,7 @@ namespace Ixvivia.Plugin
         /// <summary>
         /// Always throws, reporting a required field whose value is blank.
         /// </summary>
-        private static void CheckFieldValueIsEmpty(string requriedField)
+        private static void ThrowFieldValueEmpty(string requriedField)
         {
             throw new RequiredFieldEmptyException(string.Format("Requried field {0} can not be empty.", requriedField));
         }
@@ -121,11 +121,11 @@ namespace Ixvivia.Plugin
         {
             if (!row.Table.Columns.Contains(requriedField))
             {
-                CheckNotContainField(requriedField);
+                ThrowFieldMissing(requriedField);
             }
             if (row[requriedField].ToString().Trim() == "")
             {
-                CheckFieldValueIsEmpty(requriedField);
+                ThrowFieldValueEmpty(requriedField);
             }
         }
 
@@ -194,13 +194,13 @@ namespace Ixvivia.Plugin
                     // field instead of reporting a conversion failure.
                     if (mapping.IsRequiredField && row[mapping.DataField].ToString().Trim() == "")
                     {
-                        CheckFieldValueIsEmpty(mapping.DataField);
+                        ThrowFieldValueEmpty(mapping.DataField);
                     }
                     propertyInfos[mapping.EntityProperty].SetValue(entity, ConvertType(propertyInfos[mapping.EntityProperty].PropertyType, row[mapping.DataField].ToString()), null);
                 }
                 else if (mapping.IsRequiredField)
                 {
-                    CheckNotContainField(mapping.DataField);
+                    ThrowFieldMissing(mapping.DataField);
                 }
             }
 
