@@ -27,7 +27,7 @@ namespace Ixvivia.Plugin
                     default:
                         // The match is on the short type name, so Nullable types (named
                         // "Nullable`1"), Single and Int16 all fall to the unsupported branch.
-                        switch (type.Name.ToString().ToLower())
+                        switch (type.Name.ToLower())
                         {
                             case "boolean":
                                 return Convert.ToBoolean(oldValue);
@@ -50,7 +50,7 @@ namespace Ixvivia.Plugin
                             case "datetime":
                                 return Convert.ToDateTime(oldValue);
                             default:
-                                throw new Exception(string.Format("The type of {0} is not supported.", type.Name.ToString()));
+                                throw new Exception(string.Format("The type of {0} is not supported.", type.Name));
                         }
                 }
             }

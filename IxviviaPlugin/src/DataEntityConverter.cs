@@ -25,7 +25,7 @@ namespace Ixvivia.Plugin
                     case true:
                         return Enum.Parse(type, oldValue);
                     default:
-                        switch (type.Name.ToString().ToLower())
+                        switch (type.Name.ToLower())
                         {
                             case "boolean":
                                 return Convert.ToBoolean(oldValue);
@@ -48,7 +48,7 @@ namespace Ixvivia.Plugin
                             case "datetime":
                                 return Convert.ToDateTime(oldValue);
                             default:
-                                throw new Exception(string.Format("The type of {0} is not supported.", type.Name.ToString()));
+                                throw new Exception(string.Format("The type of {0} is not supported.", type.Name));
                         }
                 }
             }
