@@ -16,39 +16,39 @@ namespace Ixvivia.Plugin
         /// their short CLR type name. Any failure, including an unsupported type, is rethrown as a
         /// plain Exception with this method's name in front, so the inner exception type is lost.
         /// </summary>
-        private static object ConvertType(Type type, string oldValue)
+        private static object ConvertType(Type type, string value)
         {
             try
             {
                 switch (type.IsEnum)
                 {
                     case true:
-                        return Enum.Parse(type, oldValue);
+                        return Enum.Parse(type, value);
                     default:
                         // The match is on the short type name, so Nullable types (named
                         // "Nullable`1"), Single and Int16 all fall to the unsupported branch.
                         switch (type.Name.ToLower())
                         {
                             case "boolean":
-                                return Convert.ToBoolean(oldValue);
+                                return Convert.ToBoolean(value);
                             case "byte":
-                                return Convert.ToByte(oldValue);
+                                return Convert.ToByte(value);
                             case "sbyte":
-                                return Convert.ToSByte(oldValue);
+                                return Convert.ToSByte(value);
                             case "char":
-                                return Convert.ToChar(oldValue);
+                                return Convert.ToChar(value);
                             case "decimal":
-                                return Convert.ToDecimal(oldValue);
+                                return Convert.ToDecimal(value);
                             case "double":
-                                return Convert.ToDouble(oldValue);
+                                return Convert.ToDouble(value);
                             case "int32":
-                                return Convert.ToInt32(oldValue);
+                                return Convert.ToInt32(value);
                             case "int64":
-                                return Convert.ToInt64(oldValue);
+                                return Convert.ToInt64(value);
                             case "string":
-                                return Convert.ToString(oldValue);
+                                return Convert.ToString(value);
                             case "datetime":
-                                return Convert.ToDateTime(oldValue);
+                                return Convert.ToDateTime(value);
                             default:
                                 throw new Exception(string.Format("The type of {0} is not supported.", type.Name));
                         }
