@@ -339,11 +339,11 @@ namespace Ixvivia.Plugin
 
         public static SetClassFieldValue Create(string tableName, string fieldName, string fieldValue)
         {
-            SetClassFieldValue IESimClkSet = new SetClassFieldValue();
-            IESimClkSet.TableName = tableName;
-            IESimClkSet.FieldName = fieldName;
-            IESimClkSet.FieldValue = fieldValue;
-            return IESimClkSet;
+            SetClassFieldValue setClassFieldValue = new SetClassFieldValue();
+            setClassFieldValue.TableName = tableName;
+            setClassFieldValue.FieldName = fieldName;
+            setClassFieldValue.FieldValue = fieldValue;
+            return setClassFieldValue;
         }
     }
 }
