@@ -177,19 +177,19 @@ namespace Ixvivia.Plugin
         /// </summary>
         public static string SubStrUtf8(this string text, int length)
         {
-            var str = new StringBuilder();
-            int nLength = 0;
-            char[] myChar = text.ToCharArray();
-            for (int i = 0; i != myChar.Length; i++)
+            var builder = new StringBuilder();
+            int countedLength = 0;
+            char[] chars = text.ToCharArray();
+            for (int i = 0; i != chars.Length; i++)
             {
-                if (nLength >= length) break;
-                if ((int)myChar[i] < 255)
-                    nLength++;
+                if (countedLength >= length) break;
+                if (chars[i] < 255)
+                    countedLength++;
                 else
-                    nLength += 2;
-                str.Append(myChar[i]);
+                    countedLength += 2;
+                builder.Append(chars[i]);
             }
-            return str.ToString();
+            return builder.ToString();
         }
 
         public static string AddWithLine(this string text, string newLineText)
