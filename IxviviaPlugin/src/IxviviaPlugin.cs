@@ -749,7 +749,7 @@ namespace Ixvivia.Plugin
         /// </summary>
         protected ResultRow(SerializationInfo info, StreamingContext context)
         {
-            DataTable dataTable = info.GetValue("DataTable", new DataTable().GetType()) as DataTable;
+            DataTable dataTable = info.GetValue("DataTable", typeof(DataTable)) as DataTable;
             this.DataRow = dataTable.Rows[0];
         }
 
