@@ -605,7 +605,7 @@ namespace Ixvivia.Plugin
             // accept it only with exact case.
             if (Enum.IsDefined(typeof(TReturnEnum), enumString))
             {
-                return (TReturnEnum)Enum.Parse(typeof(TReturnEnum), enumString.ToString());
+                return (TReturnEnum)Enum.Parse(typeof(TReturnEnum), enumString);
             }
             else
             {
@@ -617,7 +617,7 @@ namespace Ixvivia.Plugin
         {
             if (Enum.IsDefined(typeof(TReturnEnum), enumString))
             {
-                return (TReturnEnum)Enum.Parse(typeof(TReturnEnum), enumString.ToString());
+                return (TReturnEnum)Enum.Parse(typeof(TReturnEnum), enumString);
             }
             else
             {
@@ -643,9 +643,9 @@ namespace Ixvivia.Plugin
         /// </summary>
         public static string TryParseAndConvert<TReturnEnum, TParseEnum>(string enumString)
         {
-            if (enumString.ToString().Trim() == "")
+            if (enumString.Trim() == "")
             {
-                return enumString.ToString();
+                return enumString;
             }
             TParseEnum enumValue;
             if (Enum.IsDefined(typeof(TParseEnum), enumString))
@@ -654,7 +654,7 @@ namespace Ixvivia.Plugin
             }
             else
             {
-                return enumString.ToString();
+                return enumString;
             }
             object convertedReturnEnum = Convert.ToInt32(enumValue);
             // When TReturnEnum is not an enum type, Enum.IsDefined throws ArgumentException
