@@ -42,7 +42,7 @@ namespace Ixvivia.Plugin
         {
             //Need for designer support
             InitializeComponent();
-            this.Size = new Size(867, 292);
+            this.Size = SizeDefault;
         }
 
         //preferences size
