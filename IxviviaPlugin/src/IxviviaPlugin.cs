@@ -690,32 +690,32 @@ namespace Ixvivia.Plugin
         }
 
         // 和 Ixvivia 的哈希码算法中 ComputeHashString 步骤内的 GetHexString 方法一致
-        private static string GetHexString(byte[] bt)
+        private static string GetHexString(byte[] bytes)
         {
-            string s = string.Empty;
-            for (int i = 0; i < bt.Length; i++)
+            string hex = string.Empty;
+            for (int i = 0; i < bytes.Length; i++)
             {
-                byte b = bt[i];
-                int n, n1, n2;
-                n = (int)b;
-                n1 = n & 15;
-                n2 = (n >> 4) & 15;
+                byte b = bytes[i];
+                int n, low, high;
+                n = b;
+                low = n & 15;
+                high = (n >> 4) & 15;
                 // For a nibble from 10 to 15, adding 65 - 10 gives the ASCII letters 'A' through
                 // 'F'.
-                if (n2 > 9)
-                    s += ((char)(n2 - 10 + 65)).ToString();
+                if (high > 9)
+                    hex += ((char)(high - 10 + 65)).ToString();
                 else
-                    s += n2.ToString();
-                if (n1 > 9)
-                    s += ((char)(n1 - 10 + 65)).ToString();
+                    hex += high.ToString();
+                if (low > 9)
+                    hex += ((char)(low - 10 + 65)).ToString();
                 else
-                    s += n1.ToString();
-                if ((i + 1) != bt.Length && (i + 1) % 2 == 0)
+                    hex += low.ToString();
+                if ((i + 1) != bytes.Length && (i + 1) % 2 == 0)
                 {
-                    s += "-";
+                    hex += "-";
                 }
             }
-            return s;
+            return hex;
         }
     }
 
