@@ -16,39 +16,39 @@ namespace Ixvivia.Plugin
         /// Uses the same conversion rules as ConfigManager.ConvertType. Failures are rethrown with
         /// this prefix, and the original exception type is lost.
         /// </summary>
-        private static object ConvertType(Type type, string oldValue)
+        private static object ConvertType(Type type, string value)
         {
             try
             {
                 switch (type.IsEnum)
                 {
                     case true:
-                        return Enum.Parse(type, oldValue);
+                        return Enum.Parse(type, value);
                     default:
-                        switch (type.Name.ToString().ToLower())
+                        switch (type.Name.ToLower())
                         {
                             case "boolean":
-                                return Convert.ToBoolean(oldValue);
+                                return Convert.ToBoolean(value);
                             case "byte":
-                                return Convert.ToByte(oldValue);
+                                return Convert.ToByte(value);
                             case "sbyte":
-                                return Convert.ToSByte(oldValue);
+                                return Convert.ToSByte(value);
                             case "char":
-                                return Convert.ToChar(oldValue);
+                                return Convert.ToChar(value);
                             case "decimal":
-                                return Convert.ToDecimal(oldValue);
+                                return Convert.ToDecimal(value);
                             case "double":
-                                return Convert.ToDouble(oldValue);
+                                return Convert.ToDouble(value);
                             case "int32":
-                                return Convert.ToInt32(oldValue);
+                                return Convert.ToInt32(value);
                             case "int64":
-                                return Convert.ToInt64(oldValue);
+                                return Convert.ToInt64(value);
                             case "string":
-                                return Convert.ToString(oldValue);
+                                return Convert.ToString(value);
                             case "datetime":
-                                return Convert.ToDateTime(oldValue);
+                                return Convert.ToDateTime(value);
                             default:
-                                throw new Exception(string.Format("The type of {0} is not supported.", type.Name.ToString()));
+                                throw new Exception(string.Format("The type of {0} is not supported.", type.Name));
                         }
                 }
             }
@@ -88,9 +88,9 @@ namespace Ixvivia.Plugin
         }
 
         /// <summary>
-        /// Always throws. The name describes the failure it reports.
+        /// Always throws, reporting a result table without the required field.
         /// </summary>
-        private static void CheckNotContainField(string requriedField)
+        private static void ThrowFieldMissing(string requriedField)
         {
             throw new RequiredFieldEmptyException(string.Format("Result table must contains field of {0}.", requriedField));
         }
@@ -98,7 +98,7 @@ namespace Ixvivia.Plugin
         /// <summary>
         /// Always throws, reporting a required field whose value is blank.
         /// </summary>
-        private static void CheckFieldValueIsEmpty(string requriedField)
+        private static void ThrowFieldValueEmpty(string requriedField)
         {
             throw new RequiredFieldEmptyException(string.Format("Requried field {0} can not be empty.", requriedField));
         }
@@ -121,11 +121,11 @@ namespace Ixvivia.Plugin
         {
             if (!row.Table.Columns.Contains(requriedField))
             {
-                CheckNotContainField(requriedField);
+                ThrowFieldMissing(requriedField);
             }
             if (row[requriedField].ToString().Trim() == "")
             {
-                CheckFieldValueIsEmpty(requriedField);
+                ThrowFieldValueEmpty(requriedField);
             }
         }
 
@@ -194,13 +194,13 @@ namespace Ixvivia.Plugin
                     // field instead of reporting a conversion failure.
                     if (mapping.IsRequiredField && row[mapping.DataField].ToString().Trim() == "")
                     {
-                        CheckFieldValueIsEmpty(mapping.DataField);
+                        ThrowFieldValueEmpty(mapping.DataField);
                     }
                     propertyInfos[mapping.EntityProperty].SetValue(entity, ConvertType(propertyInfos[mapping.EntityProperty].PropertyType, row[mapping.DataField].ToString()), null);
                 }
                 else if (mapping.IsRequiredField)
                 {
-                    CheckNotContainField(mapping.DataField);
+                    ThrowFieldMissing(mapping.DataField);
                 }
             }
 
