@@ -57,17 +57,17 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 		private System.Windows.Forms.CheckBox chbBold;
 		private System.Windows.Forms.TabPage tpStates;
 		private System.Windows.Forms.Panel pnStates;
-		private System.Windows.Forms.GroupBox gbreswordSetProperties;
-		private System.Windows.Forms.TextBox tbreswordSetName;
-		private System.Windows.Forms.Label lareswordSetName;
-		private System.Windows.Forms.Panel pnreswordSetButtons;
-		private System.Windows.Forms.Button btreswordSetDelete;
-		private System.Windows.Forms.Button btreswordSetEdit;
-		private System.Windows.Forms.Button btreswordSetAdd;
-		private System.Windows.Forms.ComboBox cbreswordStyle;
-		private System.Windows.Forms.TextBox tbreswords;
-		private System.Windows.Forms.Label laBlockreswords;
-		private System.Windows.Forms.Label lareswordStyle;
+		private System.Windows.Forms.GroupBox gbReswordSetProperties;
+		private System.Windows.Forms.TextBox tbReswordSetName;
+		private System.Windows.Forms.Label laReswordSetName;
+		private System.Windows.Forms.Panel pnReswordSetButtons;
+		private System.Windows.Forms.Button btReswordSetDelete;
+		private System.Windows.Forms.Button btReswordSetEdit;
+		private System.Windows.Forms.Button btReswordSetAdd;
+		private System.Windows.Forms.ComboBox cbReswordStyle;
+		private System.Windows.Forms.TextBox tbReswords;
+		private System.Windows.Forms.Label laBlockReswords;
+		private System.Windows.Forms.Label laReswordStyle;
 		private System.Windows.Forms.GroupBox gbSyntaxBlockProperties;
 		private System.Windows.Forms.TextBox tbExpressions;
 		private System.Windows.Forms.TextBox tbBlockName;
@@ -323,8 +323,8 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			string[] styles = scheme.LexStyles.Select(s => s.Name).ToArray();
 			cbStyle.Items.Clear();
 			cbStyle.Items.AddRange(styles);
-			cbreswordStyle.Items.Clear();
-			cbreswordStyle.Items.AddRange(styles);
+			cbReswordStyle.Items.Clear();
+			cbReswordStyle.Items.AddRange(styles);
 			cbLeaveState.Items.Clear();
 			cbLeaveState.Items.AddRange(scheme.LexStates.Select(s => s.Name).ToArray());
 		}
@@ -391,16 +391,16 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 
 		private void ShowReswordSet(LexReswordSet set)
 		{
-			tbreswordSetName.Text = set.Name;
-			tbreswords.Text = string.Join(" ", set.Reswords);
-			cbreswordStyle.SelectedIndex = scheme.LexStyles.IndexOf(set.ReswordStyle as LexStyle);
+			tbReswordSetName.Text = set.Name;
+			tbReswords.Text = string.Join(" ", set.Reswords);
+			cbReswordStyle.SelectedIndex = scheme.LexStyles.IndexOf(set.ReswordStyle as LexStyle);
 		}
 
 		private void ReadReswordSet(LexReswordSet set)
 		{
-			set.Name = tbreswordSetName.Text;
-			set.Reswords = tbreswords.Text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-			int style = GetSelectedIndex(cbreswordStyle);
+			set.Name = tbReswordSetName.Text;
+			set.Reswords = tbReswords.Text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+			int style = GetSelectedIndex(cbReswordStyle);
 			SetReswordStyle(set, style >= 0 ? scheme.LexStyles[style] : null);
 		}
 
@@ -565,7 +565,7 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			SelectItem(block);
 		}
 
-		private void AddreswordSetClick(object sender, EventArgs e)
+		private void AddReswordSetClick(object sender, EventArgs e)
 		{
 			LexSyntaxBlock block = BlockOf(tvLexer.SelectedNode);
 			if (block == null)
@@ -578,7 +578,7 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			SelectItem(set);
 		}
 
-		private void DeletereswordSetClick(object sender, EventArgs e)
+		private void DeleteReswordSetClick(object sender, EventArgs e)
 		{
 			LexReswordSet set = ReswordSetOf(tvLexer.SelectedNode);
 			if (set == null)
@@ -589,7 +589,7 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			SelectItem(block);
 		}
 
-		private void btreswordSetEdit_Click(object sender, EventArgs e)
+		private void btReswordSetEdit_Click(object sender, EventArgs e)
 		{
 			LexReswordSet set = ReswordSetOf(tvLexer.SelectedNode);
 			if (set == null)
@@ -609,14 +609,14 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			else if (sender == menuItem3)
 				AddBlockClick(sender, e);
 			else if (sender == menuItem4)
-				AddreswordSetClick(sender, e);
+				AddReswordSetClick(sender, e);
 			else
 				switch (KindOf(tvLexer.SelectedNode))
 				{
 					case NodeKind.nkStyle: DeleteStyleClick(sender, e); break;
 					case NodeKind.nkState: DeleteStateClick(sender, e); break;
 					case NodeKind.nkSyntaxBlock: DeleteBlockClick(sender, e); break;
-					case NodeKind.nkreswordSet: DeletereswordSetClick(sender, e); break;
+					case NodeKind.nkreswordSet: DeleteReswordSetClick(sender, e); break;
 				}
 		}
 

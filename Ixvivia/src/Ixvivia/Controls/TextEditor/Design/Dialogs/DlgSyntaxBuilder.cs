@@ -65,17 +65,17 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			this.chbBold = new System.Windows.Forms.CheckBox();
 			this.tpStates = new System.Windows.Forms.TabPage();
 			this.pnStates = new System.Windows.Forms.Panel();
-			this.gbreswordSetProperties = new System.Windows.Forms.GroupBox();
-			this.tbreswordSetName = new System.Windows.Forms.TextBox();
-			this.lareswordSetName = new System.Windows.Forms.Label();
-			this.pnreswordSetButtons = new System.Windows.Forms.Panel();
-			this.btreswordSetDelete = new System.Windows.Forms.Button();
-			this.btreswordSetEdit = new System.Windows.Forms.Button();
-			this.btreswordSetAdd = new System.Windows.Forms.Button();
-			this.cbreswordStyle = new System.Windows.Forms.ComboBox();
-			this.tbreswords = new System.Windows.Forms.TextBox();
-			this.laBlockreswords = new System.Windows.Forms.Label();
-			this.lareswordStyle = new System.Windows.Forms.Label();
+			this.gbReswordSetProperties = new System.Windows.Forms.GroupBox();
+			this.tbReswordSetName = new System.Windows.Forms.TextBox();
+			this.laReswordSetName = new System.Windows.Forms.Label();
+			this.pnReswordSetButtons = new System.Windows.Forms.Panel();
+			this.btReswordSetDelete = new System.Windows.Forms.Button();
+			this.btReswordSetEdit = new System.Windows.Forms.Button();
+			this.btReswordSetAdd = new System.Windows.Forms.Button();
+			this.cbReswordStyle = new System.Windows.Forms.ComboBox();
+			this.tbReswords = new System.Windows.Forms.TextBox();
+			this.laBlockReswords = new System.Windows.Forms.Label();
+			this.laReswordStyle = new System.Windows.Forms.Label();
 			this.gbSyntaxBlockProperties = new System.Windows.Forms.GroupBox();
 			this.tbExpressions = new System.Windows.Forms.TextBox();
 			this.tbBlockName = new System.Windows.Forms.TextBox();
@@ -128,8 +128,8 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			this.gbFontStyles.SuspendLayout();
 			this.tpStates.SuspendLayout();
 			this.pnStates.SuspendLayout();
-			this.gbreswordSetProperties.SuspendLayout();
-			this.pnreswordSetButtons.SuspendLayout();
+			this.gbReswordSetProperties.SuspendLayout();
+			this.pnReswordSetButtons.SuspendLayout();
 			this.gbSyntaxBlockProperties.SuspendLayout();
 			this.pnBlockButtons.SuspendLayout();
 			this.gbStateProperties.SuspendLayout();
@@ -597,7 +597,7 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			// pnStates
 			//
 			this.pnStates.BackColor = System.Drawing.Color.White;
-			this.pnStates.Controls.Add(this.gbreswordSetProperties);
+			this.pnStates.Controls.Add(this.gbReswordSetProperties);
 			this.pnStates.Controls.Add(this.gbSyntaxBlockProperties);
 			this.pnStates.Controls.Add(this.gbStateProperties);
 			this.pnStates.Location = new System.Drawing.Point(0, 0);
@@ -606,114 +606,114 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			this.pnStates.TabIndex = 3;
 			this.pnStates.Visible = false;
 			//
-			// gbreswordSetProperties
+			// gbReswordSetProperties
 			//
-			this.gbreswordSetProperties.Controls.Add(this.tbreswordSetName);
-			this.gbreswordSetProperties.Controls.Add(this.lareswordSetName);
-			this.gbreswordSetProperties.Controls.Add(this.pnreswordSetButtons);
-			this.gbreswordSetProperties.Controls.Add(this.cbreswordStyle);
-			this.gbreswordSetProperties.Controls.Add(this.tbreswords);
-			this.gbreswordSetProperties.Controls.Add(this.laBlockreswords);
-			this.gbreswordSetProperties.Controls.Add(this.lareswordStyle);
-			this.gbreswordSetProperties.Location = new System.Drawing.Point(8, 312);
-			this.gbreswordSetProperties.Name = StringResources.StringLookup.e8Z2cyNK3(113286);
-			this.gbreswordSetProperties.Size = new System.Drawing.Size(380, 144);
-			this.gbreswordSetProperties.TabIndex = 2;
-			this.gbreswordSetProperties.TabStop = false;
-			this.gbreswordSetProperties.Text = StringResources.StringLookup.e8Z2cyNK3(113330);
+			this.gbReswordSetProperties.Controls.Add(this.tbReswordSetName);
+			this.gbReswordSetProperties.Controls.Add(this.laReswordSetName);
+			this.gbReswordSetProperties.Controls.Add(this.pnReswordSetButtons);
+			this.gbReswordSetProperties.Controls.Add(this.cbReswordStyle);
+			this.gbReswordSetProperties.Controls.Add(this.tbReswords);
+			this.gbReswordSetProperties.Controls.Add(this.laBlockReswords);
+			this.gbReswordSetProperties.Controls.Add(this.laReswordStyle);
+			this.gbReswordSetProperties.Location = new System.Drawing.Point(8, 312);
+			this.gbReswordSetProperties.Name = StringResources.StringLookup.e8Z2cyNK3(113286);
+			this.gbReswordSetProperties.Size = new System.Drawing.Size(380, 144);
+			this.gbReswordSetProperties.TabIndex = 2;
+			this.gbReswordSetProperties.TabStop = false;
+			this.gbReswordSetProperties.Text = StringResources.StringLookup.e8Z2cyNK3(113330);
 			//
-			// tbreswordSetName
+			// tbReswordSetName
 			//
-			this.tbreswordSetName.Location = new System.Drawing.Point(112, 16);
-			this.tbreswordSetName.Name = StringResources.StringLookup.e8Z2cyNK3(113378);
-			this.tbreswordSetName.Size = new System.Drawing.Size(256, 20);
-			this.tbreswordSetName.TabIndex = 1;
-			this.tbreswordSetName.Text = "";
+			this.tbReswordSetName.Location = new System.Drawing.Point(112, 16);
+			this.tbReswordSetName.Name = StringResources.StringLookup.e8Z2cyNK3(113378);
+			this.tbReswordSetName.Size = new System.Drawing.Size(256, 20);
+			this.tbReswordSetName.TabIndex = 1;
+			this.tbReswordSetName.Text = "";
 			//
-			// lareswordSetName
+			// laReswordSetName
 			//
-			this.lareswordSetName.AutoSize = true;
-			this.lareswordSetName.Location = new System.Drawing.Point(8, 19);
-			this.lareswordSetName.Name = StringResources.StringLookup.e8Z2cyNK3(113414);
-			this.lareswordSetName.Size = new System.Drawing.Size(38, 16);
-			this.lareswordSetName.TabIndex = 0;
-			this.lareswordSetName.Text = StringResources.StringLookup.e8Z2cyNK3(110148);
+			this.laReswordSetName.AutoSize = true;
+			this.laReswordSetName.Location = new System.Drawing.Point(8, 19);
+			this.laReswordSetName.Name = StringResources.StringLookup.e8Z2cyNK3(113414);
+			this.laReswordSetName.Size = new System.Drawing.Size(38, 16);
+			this.laReswordSetName.TabIndex = 0;
+			this.laReswordSetName.Text = StringResources.StringLookup.e8Z2cyNK3(110148);
 			//
-			// pnreswordSetButtons
+			// pnReswordSetButtons
 			//
-			this.pnreswordSetButtons.Controls.Add(this.btreswordSetDelete);
-			this.pnreswordSetButtons.Controls.Add(this.btreswordSetEdit);
-			this.pnreswordSetButtons.Controls.Add(this.btreswordSetAdd);
-			this.pnreswordSetButtons.Location = new System.Drawing.Point(8, 124);
-			this.pnreswordSetButtons.Name = StringResources.StringLookup.e8Z2cyNK3(113450);
-			this.pnreswordSetButtons.Size = new System.Drawing.Size(52, 18);
-			this.pnreswordSetButtons.TabIndex = 7;
+			this.pnReswordSetButtons.Controls.Add(this.btReswordSetDelete);
+			this.pnReswordSetButtons.Controls.Add(this.btReswordSetEdit);
+			this.pnReswordSetButtons.Controls.Add(this.btReswordSetAdd);
+			this.pnReswordSetButtons.Location = new System.Drawing.Point(8, 124);
+			this.pnReswordSetButtons.Name = StringResources.StringLookup.e8Z2cyNK3(113450);
+			this.pnReswordSetButtons.Size = new System.Drawing.Size(52, 18);
+			this.pnReswordSetButtons.TabIndex = 7;
 			//
-			// btreswordSetDelete
+			// btReswordSetDelete
 			//
-			this.btreswordSetDelete.ImageIndex = 2;
-			this.btreswordSetDelete.ImageList = this.imlButtons;
-			this.btreswordSetDelete.Location = new System.Drawing.Point(17, 0);
-			this.btreswordSetDelete.Name = StringResources.StringLookup.e8Z2cyNK3(113486);
-			this.btreswordSetDelete.Size = new System.Drawing.Size(17, 17);
-			this.btreswordSetDelete.TabIndex = 1;
-			this.btreswordSetDelete.Click += new System.EventHandler(this.DeletereswordSetClick);
+			this.btReswordSetDelete.ImageIndex = 2;
+			this.btReswordSetDelete.ImageList = this.imlButtons;
+			this.btReswordSetDelete.Location = new System.Drawing.Point(17, 0);
+			this.btReswordSetDelete.Name = StringResources.StringLookup.e8Z2cyNK3(113486);
+			this.btReswordSetDelete.Size = new System.Drawing.Size(17, 17);
+			this.btReswordSetDelete.TabIndex = 1;
+			this.btReswordSetDelete.Click += new System.EventHandler(this.DeleteReswordSetClick);
 			//
-			// btreswordSetEdit
+			// btReswordSetEdit
 			//
-			this.btreswordSetEdit.ImageIndex = 1;
-			this.btreswordSetEdit.ImageList = this.imlButtons;
-			this.btreswordSetEdit.Location = new System.Drawing.Point(34, 0);
-			this.btreswordSetEdit.Name = StringResources.StringLookup.e8Z2cyNK3(113526);
-			this.btreswordSetEdit.Size = new System.Drawing.Size(17, 17);
-			this.btreswordSetEdit.TabIndex = 2;
-			this.btreswordSetEdit.Click += new System.EventHandler(this.btreswordSetEdit_Click);
+			this.btReswordSetEdit.ImageIndex = 1;
+			this.btReswordSetEdit.ImageList = this.imlButtons;
+			this.btReswordSetEdit.Location = new System.Drawing.Point(34, 0);
+			this.btReswordSetEdit.Name = StringResources.StringLookup.e8Z2cyNK3(113526);
+			this.btReswordSetEdit.Size = new System.Drawing.Size(17, 17);
+			this.btReswordSetEdit.TabIndex = 2;
+			this.btReswordSetEdit.Click += new System.EventHandler(this.btReswordSetEdit_Click);
 			//
-			// btreswordSetAdd
+			// btReswordSetAdd
 			//
-			this.btreswordSetAdd.ImageIndex = 0;
-			this.btreswordSetAdd.ImageList = this.imlButtons;
-			this.btreswordSetAdd.Location = new System.Drawing.Point(0, 0);
-			this.btreswordSetAdd.Name = StringResources.StringLookup.e8Z2cyNK3(113562);
-			this.btreswordSetAdd.Size = new System.Drawing.Size(17, 17);
-			this.btreswordSetAdd.TabIndex = 0;
-			this.btreswordSetAdd.Click += new System.EventHandler(this.AddreswordSetClick);
+			this.btReswordSetAdd.ImageIndex = 0;
+			this.btReswordSetAdd.ImageList = this.imlButtons;
+			this.btReswordSetAdd.Location = new System.Drawing.Point(0, 0);
+			this.btReswordSetAdd.Name = StringResources.StringLookup.e8Z2cyNK3(113562);
+			this.btReswordSetAdd.Size = new System.Drawing.Size(17, 17);
+			this.btReswordSetAdd.TabIndex = 0;
+			this.btReswordSetAdd.Click += new System.EventHandler(this.AddReswordSetClick);
 			//
-			// cbreswordStyle
+			// cbReswordStyle
 			//
-			this.cbreswordStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbreswordStyle.Location = new System.Drawing.Point(112, 40);
-			this.cbreswordStyle.Name = StringResources.StringLookup.e8Z2cyNK3(113596);
-			this.cbreswordStyle.Size = new System.Drawing.Size(256, 21);
-			this.cbreswordStyle.TabIndex = 3;
+			this.cbReswordStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cbReswordStyle.Location = new System.Drawing.Point(112, 40);
+			this.cbReswordStyle.Name = StringResources.StringLookup.e8Z2cyNK3(113596);
+			this.cbReswordStyle.Size = new System.Drawing.Size(256, 21);
+			this.cbReswordStyle.TabIndex = 3;
 			//
-			// tbreswords
+			// tbReswords
 			//
-			this.tbreswords.Location = new System.Drawing.Point(112, 64);
-			this.tbreswords.Multiline = true;
-			this.tbreswords.Name = StringResources.StringLookup.e8Z2cyNK3(113628);
-			this.tbreswords.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.tbreswords.Size = new System.Drawing.Size(256, 64);
-			this.tbreswords.TabIndex = 5;
-			this.tbreswords.Text = "";
+			this.tbReswords.Location = new System.Drawing.Point(112, 64);
+			this.tbReswords.Multiline = true;
+			this.tbReswords.Name = StringResources.StringLookup.e8Z2cyNK3(113628);
+			this.tbReswords.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.tbReswords.Size = new System.Drawing.Size(256, 64);
+			this.tbReswords.TabIndex = 5;
+			this.tbReswords.Text = "";
 			//
-			// laBlockreswords
+			// laBlockReswords
 			//
-			this.laBlockreswords.AutoSize = true;
-			this.laBlockreswords.Location = new System.Drawing.Point(8, 67);
-			this.laBlockreswords.Name = StringResources.StringLookup.e8Z2cyNK3(113652);
-			this.laBlockreswords.Size = new System.Drawing.Size(58, 16);
-			this.laBlockreswords.TabIndex = 4;
-			this.laBlockreswords.Text = StringResources.StringLookup.e8Z2cyNK3(113686);
+			this.laBlockReswords.AutoSize = true;
+			this.laBlockReswords.Location = new System.Drawing.Point(8, 67);
+			this.laBlockReswords.Name = StringResources.StringLookup.e8Z2cyNK3(113652);
+			this.laBlockReswords.Size = new System.Drawing.Size(58, 16);
+			this.laBlockReswords.TabIndex = 4;
+			this.laBlockReswords.Text = StringResources.StringLookup.e8Z2cyNK3(113686);
 			//
-			// lareswordStyle
+			// laReswordStyle
 			//
-			this.lareswordStyle.AutoSize = true;
-			this.lareswordStyle.Location = new System.Drawing.Point(8, 43);
-			this.lareswordStyle.Name = StringResources.StringLookup.e8Z2cyNK3(113708);
-			this.lareswordStyle.Size = new System.Drawing.Size(83, 16);
-			this.lareswordStyle.TabIndex = 2;
-			this.lareswordStyle.Text = StringResources.StringLookup.e8Z2cyNK3(113740);
+			this.laReswordStyle.AutoSize = true;
+			this.laReswordStyle.Location = new System.Drawing.Point(8, 43);
+			this.laReswordStyle.Name = StringResources.StringLookup.e8Z2cyNK3(113708);
+			this.laReswordStyle.Size = new System.Drawing.Size(83, 16);
+			this.laReswordStyle.TabIndex = 2;
+			this.laReswordStyle.Text = StringResources.StringLookup.e8Z2cyNK3(113740);
 			//
 			// gbSyntaxBlockProperties
 			//
@@ -1059,8 +1059,8 @@ namespace Ixvivia.Controls.TextEditor.Design.Dialogs
 			this.gbFontStyles.ResumeLayout(false);
 			this.tpStates.ResumeLayout(false);
 			this.pnStates.ResumeLayout(false);
-			this.gbreswordSetProperties.ResumeLayout(false);
-			this.pnreswordSetButtons.ResumeLayout(false);
+			this.gbReswordSetProperties.ResumeLayout(false);
+			this.pnReswordSetButtons.ResumeLayout(false);
 			this.gbSyntaxBlockProperties.ResumeLayout(false);
 			this.pnBlockButtons.ResumeLayout(false);
 			this.gbStateProperties.ResumeLayout(false);
