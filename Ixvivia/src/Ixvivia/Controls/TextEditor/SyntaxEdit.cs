@@ -17,57 +17,57 @@ namespace Ixvivia.Controls.TextEditor
         /// throws InvalidCastException at the cast, and a null target throws NullReferenceException
         /// when the member is used. The cast is the only check made.
         /// </summary>
-        internal static int InvokeStorePosition(object a, Point position)
+        internal static int InvokeStorePosition(object navigate, Point position)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)a).StorePosition(position);
+            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)navigate).StorePosition(position);
         }
 
-        internal static Point InvokeRestorePosition(object a, int index)
+        internal static Point InvokeRestorePosition(object navigate, int index)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)a).RestorePosition(index);
+            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)navigate).RestorePosition(index);
         }
 
-        internal static object GetDisplayString(object a, int index)
+        internal static object GetDisplayString(object displayStrings, int index)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a)[index];
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings)[index];
         }
 
         /// <summary>
-        /// A null a throws NullReferenceException.
+        /// A null text throws NullReferenceException.
         /// </summary>
-        internal static int GetStringLength(object a)
+        internal static int GetStringLength(object text)
         {
-            return ((string)a).Length;
+            return ((string)text).Length;
         }
 
-        internal static int InvokeBeginSourceUpdate(object a, UpdateReason reason)
+        internal static int InvokeBeginSourceUpdate(object notify, UpdateReason reason)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.ISourceNotify)a).BeginUpdate(reason);
+            return ((Ixvivia.Controls.TextEditor.Editor.ISourceNotify)notify).BeginUpdate(reason);
         }
 
-        internal static Ixvivia.Controls.TextEditor.Editor.NotifyState GetNotifyState(object a)
+        internal static Ixvivia.Controls.TextEditor.Editor.NotifyState GetNotifyState(object notify)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.ISourceNotify)a).State;
+            return ((Ixvivia.Controls.TextEditor.Editor.ISourceNotify)notify).State;
         }
 
-        internal static void SetNotifyState(object a, Ixvivia.Controls.TextEditor.Editor.NotifyState value)
+        internal static void SetNotifyState(object notify, Ixvivia.Controls.TextEditor.Editor.NotifyState value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.ISourceNotify)a).State = value;
+            ((Ixvivia.Controls.TextEditor.Editor.ISourceNotify)notify).State = value;
         }
 
-        internal static Point ConvertDisplayPoint(object a, int x, int y, bool wrapEnd, bool rangeStart, bool tabEnd)
+        internal static Point ConvertDisplayPoint(object displayStrings, int x, int y, bool wrapEnd, bool rangeStart, bool tabEnd)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).DisplayPointToPoint(x, y, wrapEnd, rangeStart, tabEnd);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).DisplayPointToPoint(x, y, wrapEnd, rangeStart, tabEnd);
         }
 
-        internal static int InvokeEndUpdate(object a)
+        internal static int InvokeEndUpdate(object notify)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.INotify)a).EndUpdate();
+            return ((Ixvivia.Controls.TextEditor.Syntax.INotify)notify).EndUpdate();
         }
 
-        internal static int InvokeDisplayCount(object a)
+        internal static int InvokeDisplayCount(object displayStrings)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).GetCount();
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).GetCount();
         }
 
         internal static int MinOfInts(int a, int b)
@@ -75,388 +75,389 @@ namespace Ixvivia.Controls.TextEditor
             return Math.Min(a, b);
         }
 
-        internal static bool IsDelimiterAt(object a, object b, int pos)
+        internal static bool IsDelimiterAt(object displayStrings, object text, int pos)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).IsDelimiter((string)b, pos);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).IsDelimiter((string)text, pos);
         }
 
         /// <summary>
-        /// A null b trims whitespace, not nothing, as String.TrimStart does for a null or empty
-        /// array.
+        /// A null trimChars trims whitespace, not nothing, as String.TrimStart does for a null or
+        /// empty array.
         /// </summary>
-        internal static object TrimStartChars(object a, object b)
+        internal static object TrimStartChars(object text, object trimChars)
         {
-            return ((string)a).TrimStart((char[])b);
+            return ((string)text).TrimStart((char[])trimChars);
         }
 
-        internal static Point ConvertDisplayPointFrom(object a, Point point)
+        internal static Point ConvertDisplayPointFrom(object displayStrings, Point point)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).DisplayPointToPoint(point);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).DisplayPointToPoint(point);
         }
 
         /// <summary>
-        /// A null b trims whitespace, not nothing, as String.TrimEnd does for a null or empty
-        /// array.
+        /// A null trimChars trims whitespace, not nothing, as String.TrimEnd does for a null or
+        /// empty array.
         /// </summary>
-        internal static object TrimEndChars(object a, object b)
+        internal static object TrimEndChars(object text, object trimChars)
         {
-            return ((string)a).TrimEnd((char[])b);
+            return ((string)text).TrimEnd((char[])trimChars);
         }
 
-        internal static int GetCollectionCount(object a)
+        internal static int GetCollectionCount(object collection)
         {
-            return ((System.Collections.ICollection)a).Count;
+            return ((System.Collections.ICollection)collection).Count;
         }
 
-        internal static int GetSyntaxLength(object a, int index)
+        internal static int GetSyntaxLength(object lines, int index)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.ISyntaxStrings)a).GetLength(index);
+            return ((Ixvivia.Controls.TextEditor.Editor.ISyntaxStrings)lines).GetLength(index);
         }
 
-        internal static object GetClosingBraces(object a)
+        internal static object GetClosingBraces(object braces)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.Braces)a).ClosingBraces;
+            return ((Ixvivia.Controls.TextEditor.Editor.Braces)braces).ClosingBraces;
         }
 
-        internal static char GetCharAtPosition(object a, Point position)
+        internal static char GetCharAtPosition(object lines, Point position)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.ISyntaxStrings)a).GetCharAt(position);
+            return ((Ixvivia.Controls.TextEditor.Editor.ISyntaxStrings)lines).GetCharAt(position);
         }
 
-        internal static object GetOpenBraces(object a)
+        internal static object GetOpenBraces(object braces)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.Braces)a).OpenBraces;
+            return ((Ixvivia.Controls.TextEditor.Editor.Braces)braces).OpenBraces;
         }
 
-        internal static Point GetNavigatePosition(object a)
+        internal static Point GetNavigatePosition(object navigate)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)a).Position;
+            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)navigate).Position;
         }
 
-        internal static void SetNavigatePosition(object a, Point value)
+        internal static void SetNavigatePosition(object navigate, Point value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.INavigate)a).Position = value;
+            ((Ixvivia.Controls.TextEditor.Editor.INavigate)navigate).Position = value;
         }
 
-        internal static Ixvivia.Controls.TextEditor.Editor.NavigateOptions GetNavigateOptions(object a)
+        internal static Ixvivia.Controls.TextEditor.Editor.NavigateOptions GetNavigateOptions(object navigate)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)a).NavigateOptions;
+            return ((Ixvivia.Controls.TextEditor.Editor.INavigate)navigate).NavigateOptions;
         }
 
-        internal static void SetNavigateOptions(object a, Ixvivia.Controls.TextEditor.Editor.NavigateOptions value)
+        internal static void SetNavigateOptions(object navigate, Ixvivia.Controls.TextEditor.Editor.NavigateOptions value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.INavigate)a).NavigateOptions = value;
+            ((Ixvivia.Controls.TextEditor.Editor.INavigate)navigate).NavigateOptions = value;
         }
 
-        internal static bool RefreshWordWrap(object a)
+        internal static bool RefreshWordWrap(object displayStrings)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).UpdateWordWrap();
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).UpdateWordWrap();
         }
 
-        internal static bool RefreshWordWrapRange(object a, int first, int last)
+        internal static bool RefreshWordWrapRange(object displayStrings, int first, int last)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).UpdateWordWrap(first, last);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).UpdateWordWrap(first, last);
         }
 
-        internal static int GetWrapMarginValue(object a)
+        internal static int GetWrapMarginValue(object displayStrings)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).GetWrapMargin();
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).GetWrapMargin();
         }
 
-        internal static bool GetWordWrapFlag(object a)
+        internal static bool GetWordWrapFlag(object displayStrings)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).WordWrap;
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).WordWrap;
         }
 
-        internal static void SetWordWrapFlag(object a, bool value)
+        internal static void SetWordWrapFlag(object displayStrings, bool value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).WordWrap = value;
+            ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).WordWrap = value;
         }
 
-        internal static bool GetWrapAtMarginFlag(object a)
+        internal static bool GetWrapAtMarginFlag(object displayStrings)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).WrapAtMargin;
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).WrapAtMargin;
         }
 
-        internal static void SetWrapAtMarginFlag(object a, bool value)
+        internal static void SetWrapAtMarginFlag(object displayStrings, bool value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).WrapAtMargin = value;
+            ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).WrapAtMargin = value;
         }
 
-        internal static int GetWrapMarginWidth(object a)
+        internal static int GetWrapMarginWidth(object displayStrings)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).WrapMargin;
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).WrapMargin;
         }
 
-        internal static bool SaveFileByName(object a, object b)
+        internal static bool SaveFileByName(object displayStrings, object fileName)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).SaveFile((string)b);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).SaveFile((string)fileName);
         }
 
-        internal static bool SaveFileWithFormat(object a, object b, Ixvivia.Controls.TextEditor.Editor.ExportFormat format)
+        internal static bool SaveFileWithFormat(object displayStrings, object fileName, Ixvivia.Controls.TextEditor.Editor.ExportFormat format)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).SaveFile((string)b, format);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).SaveFile((string)fileName, format);
         }
 
-        internal static bool SaveStreamContent(object a, object b)
+        internal static bool SaveStreamContent(object displayStrings, object writer)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).SaveStream((TextWriter)b);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).SaveStream((TextWriter)writer);
         }
 
-        internal static bool SaveStreamWithFormat(object a, object b, Ixvivia.Controls.TextEditor.Editor.ExportFormat format)
+        internal static bool SaveStreamWithFormat(object displayStrings, object writer, Ixvivia.Controls.TextEditor.Editor.ExportFormat format)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).SaveStream((TextWriter)b, format);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).SaveStream((TextWriter)writer, format);
         }
 
-        internal static object GetLineTerminator(object a)
+        internal static object GetLineTerminator(object stringList)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.IStringList)a).LineTerminator;
+            return ((Ixvivia.Controls.TextEditor.Syntax.IStringList)stringList).LineTerminator;
         }
 
-        internal static void SetLineTerminator(object a, object b)
+        internal static void SetLineTerminator(object stringList, object lineTerminator)
         {
-            ((Ixvivia.Controls.TextEditor.Syntax.IStringList)a).LineTerminator = (string)b;
+            ((Ixvivia.Controls.TextEditor.Syntax.IStringList)stringList).LineTerminator = (string)lineTerminator;
         }
 
-        internal static bool LoadFileByName(object a, object b)
+        internal static bool LoadFileByName(object displayStrings, object fileName)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).LoadFile((string)b);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).LoadFile((string)fileName);
         }
 
-        internal static bool LoadFileWithEncoding(object a, object b, Ixvivia.Controls.TextEditor.Editor.ExportFormat format, object c)
+        internal static bool LoadFileWithEncoding(object displayStrings, object fileName, Ixvivia.Controls.TextEditor.Editor.ExportFormat format, object encoding)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).LoadFile((string)b, format, (Encoding)c);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).LoadFile((string)fileName, format, (Encoding)encoding);
         }
 
-        internal static bool LoadStreamContent(object a, object b)
+        internal static bool LoadStreamContent(object displayStrings, object reader)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).LoadStream((TextReader)b);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).LoadStream((TextReader)reader);
         }
 
-        internal static bool LoadStreamWithFormat(object a, object b, Ixvivia.Controls.TextEditor.Editor.ExportFormat format)
+        internal static bool LoadStreamWithFormat(object displayStrings, object reader, Ixvivia.Controls.TextEditor.Editor.ExportFormat format)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)a).LoadStream((TextReader)b, format);
+            return ((Ixvivia.Controls.TextEditor.Editor.DisplayStrings)displayStrings).LoadStream((TextReader)reader, format);
         }
 
-        internal static bool GetReadOnlyFlag(object a)
+        internal static bool GetReadOnlyFlag(object edit)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).ReadOnly;
+            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).ReadOnly;
         }
 
-        internal static void SetReadOnlyFlag(object a, bool value)
+        internal static void SetReadOnlyFlag(object edit, bool value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).ReadOnly = value;
+            ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).ReadOnly = value;
         }
 
-        internal static void SetOverWriteMode(object a, bool value)
+        internal static void SetOverWriteMode(object edit, bool value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).OverWrite = value;
+            ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).OverWrite = value;
         }
 
-        internal static bool GetModifiedFlag(object a)
+        internal static bool GetModifiedFlag(object edit)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).Modified;
+            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).Modified;
         }
 
-        internal static void SetModifiedFlag(object a, bool value)
+        internal static void SetModifiedFlag(object edit, bool value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).Modified = value;
+            ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).Modified = value;
         }
 
-        internal static bool GetSingleLineFlag(object a)
+        internal static bool GetSingleLineFlag(object edit)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).SingleLineMode;
+            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).SingleLineMode;
         }
 
-        internal static void SetSingleLineFlag(object a, bool value)
+        internal static void SetSingleLineFlag(object edit, bool value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).SingleLineMode = value;
+            ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).SingleLineMode = value;
         }
 
-        internal static Ixvivia.Controls.TextEditor.Editor.IndentOptions GetIndentSettings(object a)
+        internal static Ixvivia.Controls.TextEditor.Editor.IndentOptions GetIndentSettings(object edit)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).IndentOptions;
+            return ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).IndentOptions;
         }
 
-        internal static void SetIndentSettings(object a, Ixvivia.Controls.TextEditor.Editor.IndentOptions value)
+        internal static void SetIndentSettings(object edit, Ixvivia.Controls.TextEditor.Editor.IndentOptions value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.IEdit)a).IndentOptions = value;
+            ((Ixvivia.Controls.TextEditor.Editor.IEdit)edit).IndentOptions = value;
         }
 
         /// <summary>
-        /// Throws ArgumentOutOfRangeException unless b and c are not negative and b + c is at most
-        /// the length. For example, "abcdef" with b 2 and c 3 gives "cde".
+        /// Throws ArgumentOutOfRangeException unless startIndex and length are not negative and
+        /// startIndex + length is at most the length. For example, "abcdef" with startIndex 2 and
+        /// length 3 gives "cde".
         /// </summary>
-        internal static object SubstringOf(object a, int b, int c)
+        internal static object SubstringOf(object text, int startIndex, int length)
         {
-            return ((string)a).Substring(b, c);
+            return ((string)text).Substring(startIndex, length);
         }
 
-        internal static object SplitStrItems(object a)
+        internal static object SplitStrItems(object text)
         {
-            return Ixvivia.Controls.TextEditor.Editor.StrItem.Split((string)a);
+            return Ixvivia.Controls.TextEditor.Editor.StrItem.Split((string)text);
         }
 
-        internal static void SetQuickInfoText(object a, object b)
+        internal static void SetQuickInfoText(object quickInfo, object text)
         {
-            ((Ixvivia.Controls.TextEditor.Syntax.IQuickInfo)a).Text = (string)b;
+            ((Ixvivia.Controls.TextEditor.Syntax.IQuickInfo)quickInfo).Text = (string)text;
         }
 
-        internal static void SetUseHtmlFormatting(object a, bool value)
+        internal static void SetUseHtmlFormatting(object provider, bool value)
         {
-            ((Ixvivia.Controls.TextEditor.Syntax.ICodeCompletionProvider)a).UseHtmlFormatting = value;
+            ((Ixvivia.Controls.TextEditor.Syntax.ICodeCompletionProvider)provider).UseHtmlFormatting = value;
         }
 
-        internal static bool IsCompletionWindowFocused(object a)
+        internal static bool IsCompletionWindowFocused(object window)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.CodeCompletionWindow)a).IsFocused();
+            return ((Ixvivia.Controls.TextEditor.Editor.CodeCompletionWindow)window).IsFocused();
         }
 
         /// <summary>
         /// Setting Enabled to true starts the Windows Forms timer, and setting it to false stops
         /// it.
         /// </summary>
-        internal static void SetTimerEnabled(object a, bool b)
+        internal static void SetTimerEnabled(object timer, bool enabled)
         {
-            ((System.Windows.Forms.Timer)a).Enabled = b;
+            ((System.Windows.Forms.Timer)timer).Enabled = enabled;
         }
 
-        internal static bool NeedsFormatText(object a)
+        internal static bool NeedsFormatText(object source)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)a).NeedFormatText();
+            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)source).NeedFormatText();
         }
 
-        internal static object GetSmartFormatChars(object a)
+        internal static object GetSmartFormatChars(object parser)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)a).SmartFormatChars;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)parser).SmartFormatChars;
         }
 
-        internal static void InvokeSmartFormatBlock(object a)
+        internal static void InvokeSmartFormatBlock(object selection)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.ISelection)a).SmartFormatBlock();
+            ((Ixvivia.Controls.TextEditor.Editor.ISelection)selection).SmartFormatBlock();
         }
 
-        internal static object GetAutoIndentChars(object a)
+        internal static object GetAutoIndentChars(object parser)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)a).AutoIndentChars;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)parser).AutoIndentChars;
         }
 
-        internal static void InvokeSmartIndent(object a)
+        internal static void InvokeSmartIndent(object selection)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.ISelection)a).SmartIndent();
+            ((Ixvivia.Controls.TextEditor.Editor.ISelection)selection).SmartIndent();
         }
 
-        internal static bool NeedsCodeCompletion(object a)
+        internal static bool NeedsCodeCompletion(object source)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)a).NeedCodeCompletion();
+            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)source).NeedCodeCompletion();
         }
 
-        internal static object GetCodeCompletionChars(object a)
+        internal static object GetCodeCompletionChars(object parser)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)a).CodeCompletionChars;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)parser).CodeCompletionChars;
         }
 
-        internal static void InitCompletionArgs(object a, CodeCompletionType completionType, Point position)
+        internal static void InitCompletionArgs(object args, CodeCompletionType completionType, Point position)
         {
-            ((Ixvivia.Controls.TextEditor.Syntax.CodeCompletionArgs)a).Init(completionType, position);
+            ((Ixvivia.Controls.TextEditor.Syntax.CodeCompletionArgs)args).Init(completionType, position);
         }
 
-        internal static void InvokeCodeCompletion(object a, object b, Point position, object c)
+        internal static void InvokeCodeCompletion(object parser, object text, Point position, object args)
         {
-            ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)a).CodeCompletion((string)b, position, (Ixvivia.Controls.TextEditor.Syntax.CodeCompletionArgs)c);
+            ((Ixvivia.Controls.TextEditor.Syntax.ISyntaxParser)parser).CodeCompletion((string)text, position, (Ixvivia.Controls.TextEditor.Syntax.CodeCompletionArgs)args);
         }
 
-        internal static object GetSnippetDeclarations(object a)
+        internal static object GetSnippetDeclarations(object snippet)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippet)a).Declarations;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippet)snippet).Declarations;
         }
 
-        internal static object GetEnumeratorOf(object a)
+        internal static object GetEnumeratorOf(object enumerable)
         {
-            return ((System.Collections.IEnumerable)a).GetEnumerator();
+            return ((System.Collections.IEnumerable)enumerable).GetEnumerator();
         }
 
         /// <summary>
         /// Read this only after MoveToNextItem has returned true. Before the first move, and after
         /// the end is reached, Current does not hold an item.
         /// </summary>
-        internal static object GetCurrentItem(object a)
+        internal static object GetCurrentItem(object enumerator)
         {
-            return ((System.Collections.IEnumerator)a).Current;
+            return ((System.Collections.IEnumerator)enumerator).Current;
         }
 
-        internal static object GetSnippetLiterals(object a)
+        internal static object GetSnippetLiterals(object declaration)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetDeclaration)a).Literals;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetDeclaration)declaration).Literals;
         }
 
         /// <summary>
         /// ArrayList.Add returns the zero-based index of the new item, which is the count before
         /// the add. For example, adding to a list of 3 items returns 3.
         /// </summary>
-        internal static int AddToList(object a, object b)
+        internal static int AddToList(object list, object item)
         {
-            return ((System.Collections.ArrayList)a).Add(b);
+            return ((System.Collections.ArrayList)list).Add(item);
         }
 
         /// <summary>
         /// Returns false once the last item has been passed, and keeps returning false after that.
         /// </summary>
-        internal static bool MoveToNextItem(object a)
+        internal static bool MoveToNextItem(object enumerator)
         {
-            return ((System.Collections.IEnumerator)a).MoveNext();
+            return ((System.Collections.IEnumerator)enumerator).MoveNext();
         }
 
         /// <summary>
-        /// Throws InvalidCastException if a does not implement IDisposable, and
-        /// NullReferenceException if a is null.
+        /// Throws InvalidCastException if resource does not implement IDisposable, and
+        /// NullReferenceException if resource is null.
         /// </summary>
-        internal static void DisposeResource(object a)
+        internal static void DisposeResource(object resource)
         {
-            ((System.IDisposable)a).Dispose();
+            ((System.IDisposable)resource).Dispose();
         }
 
-        internal static object GetSnippetObjects(object a)
+        internal static object GetSnippetObjects(object declaration)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetDeclaration)a).Objects;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetDeclaration)declaration).Objects;
         }
 
-        internal static object GetSnippetCode(object a)
+        internal static object GetSnippetCode(object snippet)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippet)a).Code;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippet)snippet).Code;
         }
 
-        internal static object GetSnippetCodeText(object a)
+        internal static object GetSnippetCodeText(object snippetCode)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetCode)a).Code;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetCode)snippetCode).Code;
         }
 
-        internal static object GetSnippetDelimiter(object a)
+        internal static object GetSnippetDelimiter(object snippetCode)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetCode)a).Delimiter;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetCode)snippetCode).Delimiter;
         }
 
         /// <summary>
         /// A null array throws ArgumentNullException, while null elements inside it add nothing.
         /// For example, { "x", null, "y" } gives "xy".
         /// </summary>
-        internal static object ConcatStringArray(object a)
+        internal static object ConcatStringArray(object strings)
         {
-            return string.Concat((string[])a);
+            return string.Concat((string[])strings);
         }
 
         /// <summary>
         /// A null text throws ArgumentNullException. When nothing matches, the result is an empty
         /// collection, not null.
         /// </summary>
-        internal static object MatchAllInText(object a, object b)
+        internal static object MatchAllInText(object regex, object text)
         {
-            return ((Regex)a).Matches((string)b);
+            return ((Regex)regex).Matches((string)text);
         }
 
-        internal static object GetMatchEnumerator(object a)
+        internal static object GetMatchEnumerator(object matches)
         {
-            return ((MatchCollection)a).GetEnumerator();
+            return ((MatchCollection)matches).GetEnumerator();
         }
 
         /// <summary>
@@ -464,14 +465,14 @@ namespace Ixvivia.Controls.TextEditor
         /// Those alone cannot tell a missing group from an empty match, so test Success before
         /// reading them.
         /// </summary>
-        internal static bool IsGroupSuccessful(object a)
+        internal static bool IsGroupSuccessful(object group)
         {
-            return ((System.Text.RegularExpressions.Group)a).Success;
+            return ((System.Text.RegularExpressions.Group)group).Success;
         }
 
-        internal static object GetCaptureValue(object a)
+        internal static object GetCaptureValue(object capture)
         {
-            return ((System.Text.RegularExpressions.Capture)a).Value;
+            return ((System.Text.RegularExpressions.Capture)capture).Value;
         }
 
         /// <summary>
@@ -497,19 +498,19 @@ namespace Ixvivia.Controls.TextEditor
         /// If the list gains or loses items while this enumerator is in use, its next MoveNext
         /// throws InvalidOperationException. Collect additions in a separate list instead.
         /// </summary>
-        internal static object GetListEnumerator(object a)
+        internal static object GetListEnumerator(object list)
         {
-            return ((ArrayList)a).GetEnumerator();
+            return ((ArrayList)list).GetEnumerator();
         }
 
-        internal static object GetLiteralId(object a)
+        internal static object GetLiteralId(object literal)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)a).Id;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)literal).Id;
         }
 
-        internal static object GetLiteralDefault(object a)
+        internal static object GetLiteralDefault(object literal)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)a).Default;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)literal).Default;
         }
 
         /// <summary>
@@ -517,117 +518,119 @@ namespace Ixvivia.Controls.TextEditor
         /// GetCaptureLength it gives the span for RemoveStringRange: with index 4 and length 3,
         /// characters 4 to 6 are removed.
         /// </summary>
-        internal static int GetCaptureIndex(object a)
+        internal static int GetCaptureIndex(object capture)
         {
-            return ((System.Text.RegularExpressions.Capture)a).Index;
+            return ((System.Text.RegularExpressions.Capture)capture).Index;
         }
 
-        internal static int GetCaptureLength(object a)
+        internal static int GetCaptureLength(object capture)
         {
-            return ((System.Text.RegularExpressions.Capture)a).Length;
-        }
-
-        /// <summary>
-        /// The bounds are the same as for Substring: b and c not negative, and b + c at most the
-        /// length. For example, "abcdef" with b 1 and c 2 gives "adef".
-        /// </summary>
-        internal static object RemoveStringRange(object a, int b, int c)
-        {
-            return ((string)a).Remove(b, c);
+            return ((System.Text.RegularExpressions.Capture)capture).Length;
         }
 
         /// <summary>
-        /// b may range from 0 to the length inclusive, so inserting at the length appends. For
-        /// example, "abc" with b 3 and c "d" gives "abcd". A null c throws ArgumentNullException.
+        /// The bounds are the same as for Substring: startIndex and count not negative, and
+        /// startIndex + count at most the length. For example, "abcdef" with startIndex 1 and count
+        /// 2 gives "adef".
         /// </summary>
-        internal static object InsertStringAt(object a, int b, object c)
+        internal static object RemoveStringRange(object text, int startIndex, int count)
         {
-            return ((string)a).Insert(b, (string)c);
+            return ((string)text).Remove(startIndex, count);
         }
 
-        internal static bool IsLiteralEditable(object a)
+        /// <summary>
+        /// startIndex may range from 0 to the length inclusive, so inserting at the length appends.
+        /// For example, "abc" with startIndex 3 and value "d" gives "abcd". A null value throws
+        /// ArgumentNullException.
+        /// </summary>
+        internal static object InsertStringAt(object text, int startIndex, object value)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)a).Editable;
+            return ((string)text).Insert(startIndex, (string)value);
         }
 
-        internal static object GetLiteralToolTip(object a)
+        internal static bool IsLiteralEditable(object literal)
         {
-            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)a).ToolTip;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)literal).Editable;
         }
 
-        internal static int GetListCount(object a)
+        internal static object GetLiteralToolTip(object literal)
         {
-            return ((ArrayList)a).Count;
+            return ((Ixvivia.Controls.TextEditor.Syntax.ICodeSnippetLiteral)literal).ToolTip;
         }
 
-        internal static Point GetRangeStartPoint(object a)
+        internal static int GetListCount(object list)
         {
-            return ((Ixvivia.Controls.TextEditor.Common.IRange)a).StartPoint;
+            return ((ArrayList)list).Count;
         }
 
-        internal static void SetRangeStartPoint(object a, Point value)
+        internal static Point GetRangeStartPoint(object range)
         {
-            ((Ixvivia.Controls.TextEditor.Common.IRange)a).StartPoint = value;
+            return ((Ixvivia.Controls.TextEditor.Common.IRange)range).StartPoint;
         }
 
-        internal static Point GetRangeEndPoint(object a)
+        internal static void SetRangeStartPoint(object range, Point value)
         {
-            return ((Ixvivia.Controls.TextEditor.Common.IRange)a).EndPoint;
+            ((Ixvivia.Controls.TextEditor.Common.IRange)range).StartPoint = value;
         }
 
-        internal static void SetRangeEndPoint(object a, Point value)
+        internal static Point GetRangeEndPoint(object range)
         {
-            ((Ixvivia.Controls.TextEditor.Common.IRange)a).EndPoint = value;
+            return ((Ixvivia.Controls.TextEditor.Common.IRange)range).EndPoint;
         }
 
-        internal static void SetCodeSnippets(object a, object b)
+        internal static void SetRangeEndPoint(object range, Point value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.TextSource)a).CodeSnippets = (Ixvivia.Controls.TextEditor.Syntax.CodeSnippetList)b;
+            ((Ixvivia.Controls.TextEditor.Common.IRange)range).EndPoint = value;
         }
 
-        internal static int GetSnippetUpdateCount(object a)
+        internal static void SetCodeSnippets(object source, object snippets)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)a).SnippetUpdateCount;
+            ((Ixvivia.Controls.TextEditor.Editor.TextSource)source).CodeSnippets = (Ixvivia.Controls.TextEditor.Syntax.CodeSnippetList)snippets;
         }
 
-        internal static void SetSnippetUpdateCount(object a, int value)
+        internal static int GetSnippetUpdateCount(object source)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.TextSource)a).SnippetUpdateCount = value;
+            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)source).SnippetUpdateCount;
         }
 
-        internal static void ApplySelectionRange(object a, Ixvivia.Controls.TextEditor.Editor.SelectionType selectionType, Point selectionStart, Point selectionEnd)
+        internal static void SetSnippetUpdateCount(object source, int value)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.Selection)a).SetSelection(selectionType, selectionStart, selectionEnd);
+            ((Ixvivia.Controls.TextEditor.Editor.TextSource)source).SnippetUpdateCount = value;
         }
 
-        internal static void InvokeSelectionSmartFormat(object a)
+        internal static void ApplySelectionRange(object selection, Ixvivia.Controls.TextEditor.Editor.SelectionType selectionType, Point selectionStart, Point selectionEnd)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.Selection)a).SmartFormat();
+            ((Ixvivia.Controls.TextEditor.Editor.Selection)selection).SetSelection(selectionType, selectionStart, selectionEnd);
         }
 
-        internal static int InvokeTextBeginUpdate(object a, UpdateReason reason)
+        internal static void InvokeSelectionSmartFormat(object selection)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)a).BeginUpdate(reason);
+            ((Ixvivia.Controls.TextEditor.Editor.Selection)selection).SmartFormat();
         }
 
-        internal static object GetSyntaxStringAt(object a, int index)
+        internal static int InvokeTextBeginUpdate(object source, UpdateReason reason)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.ISyntaxStrings)a)[index];
+            return ((Ixvivia.Controls.TextEditor.Editor.TextSource)source).BeginUpdate(reason);
         }
 
-        internal static bool IsWordBreakDelimiter(object a, object b, int pos)
+        internal static object GetSyntaxStringAt(object lines, int index)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.IWordBreak)a).IsDelimiter((string)b, pos);
+            return ((Ixvivia.Controls.TextEditor.Editor.ISyntaxStrings)lines)[index];
         }
 
-        internal static void InvokeSelectWord(object a)
+        internal static bool IsWordBreakDelimiter(object wordBreak, object text, int pos)
         {
-            ((Ixvivia.Controls.TextEditor.Editor.Selection)a).SelectWord();
+            return ((Ixvivia.Controls.TextEditor.Editor.IWordBreak)wordBreak).IsDelimiter((string)text, pos);
         }
 
-        internal static Ixvivia.Controls.TextEditor.Editor.SelectionType GetSelectionType(object a)
+        internal static void InvokeSelectWord(object selection)
         {
-            return ((Ixvivia.Controls.TextEditor.Editor.ISelection)a).SelectionType;
+            ((Ixvivia.Controls.TextEditor.Editor.Selection)selection).SelectWord();
+        }
+
+        internal static Ixvivia.Controls.TextEditor.Editor.SelectionType GetSelectionType(object selection)
+        {
+            return ((Ixvivia.Controls.TextEditor.Editor.ISelection)selection).SelectionType;
         }
     }
 }
